@@ -1,0 +1,42 @@
+/*
+ * Picks the OctoStat profile for a device type among seven variants covering the 30, 200, 200.DC
+ * and 5000 models. Each model has PIP Atmel and PIP MicroPC forms except 200.DC, which has one.
+ * Any other value gets the generic profile keyed by the OctoStat super type's name.
+ */
+using Entities.Devices.Enums.DeviceProperties;
+using Entities.Devices.HardwareProperties.SModule.sModule10A;
+using Entities.Devices.HardwareProperties.SModule.sModule20A;
+using Entities.Devices.HardwareProperties.SModule.sModule20V;
+using Entities.Devices.HardwareProperties.SModule.sModule100V;
+
+namespace Entities.Devices.HardwareProperties.OctoStat
+{
+    internal static class DevicePropertiesHelperMethodsOctoStat
+    {
+
+        /// <summary>
+        /// Each call builds a new profile through the chosen variant's method; nothing is cached
+        /// here.
+        /// </summary>
+        internal static DeviceHardwareProperties GetDeviceProperties(DeviceType deviceType)
+        {
+            // The discard arm catches every value not listed, including device types of other
+            // product lines. Passing another line's type therefore yields the generic OctoStat
+            // profile instead of an exception.
+            return deviceType switch
+            {
+                DeviceType.OctoStat30_PIP_Atmel => DevicePropertiesOctoStat30_PIP_Atmel.GetDeviceProperties(),
+                DeviceType.OctoStat30_PIP_MicroPC => DevicePropertiesOctoStat30_PIP_MicroPC.GetDeviceProperties(),
+                DeviceType.OctoStat200_PIP_Atmel => DevicePropertiesOctoStat200_PIP_Atmel.GetDeviceProperties(),
+                DeviceType.OctoStat200_PIP_MicroPC => DevicePropertiesOctoStat200_PIP_MicroPC.GetDeviceProperties(),
+                DeviceType.OctoStat200DC => DevicePropertiesOctoStat200DC.GetDeviceProperties(),
+                DeviceType.OctoStat5000_PIP_MicroPC => DevicePropertiesOctoStat5000_PIP_MicroPC.GetDeviceProperties(),
+                DeviceType.OctoStat5000_PIP_Atmel => DevicePropertiesOctoStat5000_PIP_Atmel.GetDeviceProperties(),
+
+                _ => DeviceHardwarePropertiesGeneric.GetDeviceProperties(DeviceSuperType.OctoStat.ToString())
+            };
+
+        }
+
+    }
+}

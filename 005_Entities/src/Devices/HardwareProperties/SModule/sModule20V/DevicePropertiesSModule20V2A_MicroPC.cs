@@ -1,0 +1,125 @@
+/*
+ * Builds the capability record for the 2A/20V sModule with a MicroPC controller, returned by the
+ * SModule dispatcher for DeviceType.SModule20V2A_MicroPC. A fixed argument list goes to the
+ * DeviceHardwareProperties constructor, and each call returns a new object with nothing cached.
+ * The enum names come through the using static directive for DeviceProperties, and the class is in
+ * the sModule20V namespace.
+ */
+using Entities.Devices.Enums;
+
+using static Entities.Devices.Enums.DeviceProperties;
+
+namespace Entities.Devices.HardwareProperties.SModule.sModule20V
+    {
+    #pragma warning disable IDE1006
+
+    internal static class DevicePropertiesSModule20V2A_MicroPC
+        {
+        /// <summary>
+        /// Deterministic and parameterless. Its values match the 20V2A PIP_MicroPC table, and they
+        /// differ from the PIP_Atmel table only in ControllerType. Unlike the 10V MicroPC tables,
+        /// its unlabeled bools follow the pattern with true in the second and third places.
+        /// </summary>
+        internal static DeviceHardwareProperties GetDeviceProperties()
+            {
+
+            // Four current-range arguments are passed by name, and C# accepts positional arguments
+            // after named ones only when each named one already sits at its own position. So the
+            // order here must still match the constructor. Renaming any of those four parameters
+            // also breaks the compile of this file alone. The rest binds by position, so a shift
+            // among the bools compiles unnoticed. The values passed are high current range
+            // CR_D_1A, low and lowest CR_D_100pA, measuring circuit CR_D_10nA, current bounds
+            // AC_POS_2_5A and AC_NEG_2_5A, and potential bounds AP_POS_10V and AP_NEG_10V.
+            // SupportsSubCforSpecialPixel is false.
+            return (new DeviceHardwareProperties( "sModule 2A/20V" ,                      //  string _DeviceInstanceType
+                        ControllerType.CT_MicroPC,                                //  ControllerType _ControllerType,
+                        _AllowedHighCurrentRange: CurrentRange.CR_D_1A,                                   //  CurrentRange _AllowedHighCurrentRange
+                        _AllowedLowCurrentRange:  CurrentRange.CR_D_100pA,                                   //  CurrentRange _AllowedLowCurrentRange    
+                        _AllowedLowestCurrentRange: CurrentRange.CR_D_100pA,                                   //  CurrentRange _AllowedLowestCurrentRange  
+                        _CurrentRangeMeasuringCircuit: CurrentRange.CR_D_10nA,                                   //  CurrentRange _CurrentRangeMeasuringCircuit 
+                        AppliedCurrent.AC_POS_2_5A,                               //  AppliedCurrent _MinimumCurrent 
+                        AppliedCurrent.AC_NEG_2_5A,                               //  AppliedCurrent _MaximumCurrent
+                        AppliedPotential.AP_POS_10V,                                 //  AppliedPotential PotentialUpLimit      
+                        AppliedPotential.AP_NEG_10V,                                 //  AppliedPotential _PotentialDownLimit
+                        DirectConnectStateType.csd_0,                             //  DirectConnectStateType _DirectStateType
+                        true, //  Targeting           
+                        true, //  Z-raster
+                        true,  //  XY-raster
+                        false , //  pixel
+                        1.00,  //  Xincrement 
+                        1.00,  //  Yincrement
+                        true, //  SUBRasterMachineEnabled
+                        false,  //  IdleRasterMachineEnabled
+                        AnalogOutType.AnaOut_10, //  AnalogOutType  
+                        false, //  UsesLithoPotential
+                        2,     //  DefaultLithoDelayMs
+                        true,
+                        true,                                                                   //  _LithoDependent
+                        true,  //  DisplayCurrent 
+                        true,  //  DisplayPotential
+                        false, //  Has DAtoChannel
+                        true,  //  HasSMU
+                        true,  //  Has_Tip
+                        true,                     //  UsesDACHOrtipNrForSetCurrentRange 
+                        true,
+                        AppliedPotential.AP_POS_10V,              //  AppliedPotential  _MinimumPotential 
+                        AppliedPotential.AP_NEG_10V,              //  AppliedPotential _MaximumPotential
+                        true,                       //  _UsesRasterDependentPotentialRanges
+                        PotentialRangeType.PRT_DEFAULT, //  Default PotentialRangeType in dependent raster
+                        true,                     // TipNr is executed at Z_strobe (false = Xiasmos and others with TipNr 0 )
+                        true,                   // Uses Direct AtoD
+                        true,                   // use DAC2 for oszi.
+                        true,
+
+                        CurrentRangeBiStat.CRB_10nA,    // _MinimumCurrentRange 
+                        CurrentRangeBiStat.CRB_100pA,   // _MaximumCurrentRange  ( the extendet biStat)
+
+                        CurrentRangeBiStat.CRB_10mA,    // MinimumCurrentRangeNoSwitch  
+
+                        false,                          //  NeedsUnitForeProgramming
+                        false,                          //  NeedsDataSender
+                        true,                           //  AppliedPotential_CanBeNegativeInInverseOperation
+                        false,                          //  SupportsKillFunction
+                        true,                           //  _SupportsSurfacePotentialInXYandIdle;
+                        true,                           //  SupportsZField
+                        false,                          //  SP_Needs_Offset_AtStrip 
+                        false,                          //  SubStrip_SubC_NewMethod
+                        true,                           //  SubstitutionTriggersSubC_UnconditionedInherited
+                        true,                           //  SupportsSubstitutionStripWise
+                        false,                          //  UsesPixelSubC
+                        false,                          //  SupportsSubstitutionPixelWiseWithParameterInterface
+                        true,                           //  Substitution_SubC_UnconditionedPerStrip
+                        true,                           //  Substitution_SubC_UnconditionedPerXY_line
+                        false,                          //  SupportsBackMinus
+                        false,                          //  SupportsObjectiveRetractOnSubC
+                        false,                          //  SupportsSubCforSpecialPixel
+                        false,                          //  PIP_SupportsPileOfPointOnOff
+                        true,                           //  SupportsSubC_InSubstitution
+
+                        true,                           //  PointLiftAsPointKillType
+                        false,                          //  PointLiftAllowsTipNrTurnWithOffSettling
+                        false,                          //  PointLiftAsAcRoutine
+                        false,                          //  SubCIsPureZafterXYreached                  
+                        false,
+                        true,
+                        true,
+                        false,
+                        false,
+                        true,
+                        false,
+                        false,
+                        false,
+                        true,
+                        true,
+                        DeviceDummyResistorSet.DRS_None,//   HasDummyLoadResistance
+                        true,                           //  DirectCurrentMeasurementPossible
+                        true,                           //  ProvidesDirectCurrentMeasurement
+                        true,                           //  ProvidesDirectPotentialMeasurement
+                        true,                           //  SupportsPostMeasureSettling
+                        true,                           //  SupportsPreMeasureSettling
+                        true                            //  SupportsConductionTest
+                    ));
+            }
+        }   
+    #pragma warning restore IDE1006
+    }

@@ -1,0 +1,127 @@
+/*
+ * Builds the capability record for the 2A/20V sModule driven by an Atmel controller, returned by
+ * the SModule dispatcher for DeviceType.SModule20V2A_PIP_Atmel. A single constructor call with
+ * fixed positional arguments produces a new DeviceHardwareProperties on every call, and nothing is
+ * kept. The unprefixed enum names depend on the using static directive for DeviceProperties, and
+ * the class is in the sModule20V namespace.
+ */
+using Entities.Devices.Enums;
+
+using static Entities.Devices.Enums.DeviceProperties;
+
+namespace Entities.Devices.HardwareProperties.SModule.sModule20V
+    {
+    #pragma warning disable IDE1006
+
+    internal static class DevicePropertiesSModule20V2A_PIP_Atmel
+        {
+        /// <summary>
+        /// Fixed output with no input. The two other 20V2A tables pass the same values except for
+        /// ControllerType, which is CT_MicroPC there and CT_Atmel here. Unlike the 20V2A_MicroPC
+        /// file, which names four of its arguments, this file passes everything by position.
+        /// </summary>
+        internal static DeviceHardwareProperties GetDeviceProperties()
+            {
+
+            // Each value reaches its parameter by position only. Adding, removing or reordering
+            // one shifts every later value, and among the many bools that still compiles. The
+            // unlabeled bools must be found by counting from a commented line. The values passed
+            // are high current range CR_D_1A, low and lowest CR_D_100pA, measuring circuit
+            // CR_D_10nA, current bounds AC_POS_2_5A and AC_NEG_2_5A, and potential bounds
+            // AP_POS_10V and AP_NEG_10V. The eleven unlabeled bools before DRS_None read false,
+            // true, true, false, false, true, false, false, false, true, true.
+            // SupportsSubCforSpecialPixel is false.
+            return (new DeviceHardwareProperties(
+                        "sModule 2A/20V",                                        //  string _DeviceInstanceType
+                        ControllerType.CT_Atmel,                                //  ControllerType _ControllerType,                          
+                        CurrentRange.CR_D_1A,                                    //  CurrentRange _AllowedHighCurrentRange
+                        CurrentRange.CR_D_100pA,                                   //  CurrentRange _AllowedLowCurrentRange    
+                        CurrentRange.CR_D_100pA,                                   //  CurrentRange _AllowedLowestCurrentRange  
+                        CurrentRange.CR_D_10nA,                                   //  CurrentRange _CurrentRangeMeasuringCircuit 
+                        AppliedCurrent.AC_POS_2_5A,                               //  AppliedCurrent _MinimumCurrent 
+                        AppliedCurrent.AC_NEG_2_5A,                               //  AppliedCurrent _MaximumCurrent
+                        AppliedPotential.AP_POS_10V,                                 //  AppliedPotential PotentialUpLimit      
+                        AppliedPotential.AP_NEG_10V,                                 //  AppliedPotential _PotentialDownLimit
+                        DirectConnectStateType.csd_0,                             //  DirectConnectStateType _DirectStateType
+                        true, //  Targeting           
+                        true, //  Z-raster
+                        true,  //  XY-raster
+                        false , //  pixel
+                        1.00,  //  Xincrement 
+                        1.00,  //  Yincrement
+                        true, //  SUBRasterMachineEnabled
+                        false,  //  IdleRasterMachineEnabled
+                        AnalogOutType.AnaOut_10, //  AnalogOutType  
+                        false, //  UsesLithoPotential
+                        2,     //  DefaultLithoDelayMs
+                        true,
+                        true,                                                                   //  _LithoDependent
+                        true,  //  DisplayCurrent 
+                        true,  //  DisplayPotential
+                        false, //  Has DAtoChannel
+                        true,  //  HasSMU
+                        true,  //  Has_Tip
+                        true,                     //  UsesDACHOrtipNrForSetCurrentRange 
+                        true,
+                        AppliedPotential.AP_POS_10V,              //  AppliedPotential  _MinimumPotential 
+                        AppliedPotential.AP_NEG_10V,              //  AppliedPotential _MaximumPotential
+                        true,                       //  _UsesRasterDependentPotentialRanges
+                        PotentialRangeType.PRT_DEFAULT, //  Default PotentialRangeType in dependent raster
+                        true,                     // TipNr is executed at Z_strobe (false = Xiasmos and others with TipNr 0 )
+                        true,                   // Uses Direct AtoD
+                        true,                   // use DAC2 for oszi.
+                        true,
+
+                        CurrentRangeBiStat.CRB_10nA,    // _MinimumCurrentRange 
+                        CurrentRangeBiStat.CRB_100pA,   // _MaximumCurrentRange  ( the extendet biStat)
+
+                        CurrentRangeBiStat.CRB_10mA,    // MinimumCurrentRangeNoSwitch 
+                        false,                          //  NeedsUnitForeProgramming
+                        false,                          //  NeedsDataSender
+                        true,                           //  AppliedPotential_CanBeNegativeInInverseOperation
+                        false,                          //  SupportsKillFunction
+                        true,                           //  _SupportsSurfacePotentialInXYandIdle;
+                        true,                           //  SupportsZField
+                        false,                          //  SP_Needs_Offset_AtStrip 
+                        false,                          //  SubStrip_SubC_NewMethod
+                        true,                           //  SubstitutionTriggersSubC_UnconditionedInherited
+                        true,                           //  SupportsSubstitutionStripWise
+                        false,                          //  UsesPixelSubC
+                        false,                          //  SupportsSubstitutionPixelWiseWithParameterInterface
+                        true,                           //  Substitution_SubC_UnconditionedPerStrip
+                        true,                           //  Substitution_SubC_UnconditionedPerXY_line
+                        false,                          //  SupportsBackMinus
+                        false,                          //  SupportsObjectiveRetractOnSubC
+                        false,                          //  SupportsSubCforSpecialPixel
+                        false,                          //  PIP_SupportsPileOfPointOnOff
+                        true,                           //  SupportsSubC_InSubstitution
+
+                        true,                           //  PointLiftAsPointKillType
+                        false,                          //  PointLiftAllowsTipNrTurnWithOffSettling
+                        false,                          //  PointLiftAsAcRoutine
+                        false,                          //  SubCIsPureZafterXYreached                  
+                        false,
+                        true,
+                        true,
+                        false,
+                        false,
+                        true,
+                        false,
+                        false,
+                        false,
+                        true,
+                        true,
+                        DeviceDummyResistorSet.DRS_None,//   HasDummyLoadResistance
+                        true,                           //  DirectCurrentMeasurementPossible
+                        true,                           //  ProvidesDirectCurrentMeasurement
+                        true,                           //  ProvidesDirectPotentialMeasurement
+                        true,                           //  SupportsPostMeasureSettling
+                        true,                           //  SupportsPreMeasureSettling
+                        true                            //  SupportsConductionTest
+                    ));
+
+            }
+
+        }
+    #pragma warning restore IDE1006
+    }

@@ -1,0 +1,125 @@
+/*
+ * Builds the capability record for the 5A/10V sModule with a MicroPC controller (the Type 1
+ * variant), returned by the SModule dispatcher for DeviceType.SModule10V5A_MicroPC_Type_1. It
+ * passes fixed positional values to the DeviceHardwareProperties constructor and returns a new
+ * object each time, keeping nothing. Like the other 10V tables it is declared in the
+ * sModule5A_2_5A namespace, and it relies on using static DeviceProperties for unprefixed enum
+ * names.
+ */
+using Entities.Devices.Enums;
+
+using static Entities.Devices.Enums.DeviceProperties;
+namespace Entities.Devices.HardwareProperties.SModule.sModule5A_2_5A
+    {
+    #pragma warning disable IDE1006
+    internal static class DevicePropertiesSModule10V5A_MicroPC_Type_1
+        {
+        /// <summary>
+        /// Returns the same contents on every call. Its arguments match those of the 5A Type_0 and
+        /// PIP_MicroPC tables exactly. The Type 0 and Type 1 DeviceType values remain separate
+        /// entries only because the dispatcher calls separate methods, so either one can be changed
+        /// here without affecting the other.
+        /// </summary>
+        internal static DeviceHardwareProperties GetDeviceProperties()
+            {
+            // The constructor receives these values strictly in order, with no names. Adding,
+            // removing or reordering one misaligns everything after it, and runs of bools let that
+            // compile unnoticed. Where no trailing comment exists, count from the nearest labelled
+            // position. Ranges: high current range CR_D_10A, low and lowest CR_D_100pA, measuring
+            // circuit CR_D_10nA, current bounds AC_POS_5A and AC_NEG_5A, potential bounds
+            // AP_POS_10V and AP_NEG_10V. SupportsSubCforSpecialPixel is true, and use DAC2 for
+            // oszi is true.
+            return (new DeviceHardwareProperties(
+                        "sModule 5A/10V",                                        //  string _DeviceInstanceType
+                        ControllerType.CT_MicroPC,                                //  ControllerType _ControllerType,                          
+                        CurrentRange.CR_D_10A,                                    //  CurrentRange _AllowedHighCurrentRange
+                        CurrentRange.CR_D_100pA,                                   //  CurrentRange _AllowedLowCurrentRange    
+                        CurrentRange.CR_D_100pA,                                   //  CurrentRange _AllowedLowestCurrentRange  
+                        CurrentRange.CR_D_10nA,                                   //  CurrentRange _CurrentRangeMeasuringCircuit 
+                        AppliedCurrent.AC_POS_5A,                               //  AppliedCurrent _MinimumCurrent 
+                        AppliedCurrent.AC_NEG_5A,                               //  AppliedCurrent _MaximumCurrent
+                        AppliedPotential.AP_POS_10V,                                 //  AppliedPotential PotentialUpLimit      
+                        AppliedPotential.AP_NEG_10V,                                 //  AppliedPotential _PotentialDownLimit
+                        DirectConnectStateType.csd_0,                             //  DirectConnectStateType _DirectStateType
+                        true, //  Targeting           
+                        true, //  Z-raster
+                        true,  //  XY-raster
+                        false , //  pixel
+                        1.00,  //  Xincrement 
+                        1.00,  //  Yincrement
+                        true, //  SUBRasterMachineEnabled
+                        false,  //  IdleRasterMachineEnabled
+                        AnalogOutType.AnaOut_10, //  AnalogOutType  
+                        false, //  UsesLithoPotential
+                        2,     //  DefaultLithoDelayMs
+                        true,
+                        true,                                                                   //  _LithoDependent
+                        true,  //  DisplayCurrent 
+                        true,  //  DisplayPotential
+                        false, //  Has DAtoChannel
+                        true,  //  HasSMU
+                        true,  //  Has_Tip
+                        true,                     //  UsesDACHOrtipNrForSetCurrentRange 
+                        true,
+                        AppliedPotential.AP_POS_10V,              //  AppliedPotential  _MinimumPotential 
+                        AppliedPotential.AP_NEG_10V,              //  AppliedPotential _MaximumPotential
+                        true,                       //  _UsesRasterDependentPotentialRanges
+                        PotentialRangeType.PRT_DEFAULT, //  Default PotentialRangeType in dependent raster
+                        true,                     // TipNr is executed at Z_strobe (false = Xiasmos and others with TipNr 0 )
+                        true,                   // Uses Direct AtoD
+                        true,                   // use DAC2 for oszi.
+                        true,
+
+                        CurrentRangeBiStat.CRB_10nA,    // _MinimumCurrentRange 
+                        CurrentRangeBiStat.CRB_100pA,   // _MaximumCurrentRange  ( the extendet biStat)
+
+                        CurrentRangeBiStat.CRB_10mA,    // MinimumCurrentRangeNoSwitch 
+                        false,                          //  NeedsUnitForeProgramming
+                        false,                          //  NeedsDataSender
+                        true,                           //  AppliedPotential_CanBeNegativeInInverseOperation
+                        false,                          //  SupportsKillFunction
+                        true,                           //  _SupportsSurfacePotentialInXYandIdle;
+                        true,                           //  SupportsZField
+                        false,                          //  SP_Needs_Offset_AtStrip 
+                        false,                          //  SubStrip_SubC_NewMethod
+                        true,                           //  SubstitutionTriggersSubC_UnconditionedInherited
+                        true,                           //  SupportsSubstitutionStripWise
+                        false,                          //  UsesPixelSubC
+                        false,                          //  SupportsSubstitutionPixelWiseWithParameterInterface
+                        true,                           //  Substitution_SubC_UnconditionedPerStrip
+                        true,                           //  Substitution_SubC_UnconditionedPerXY_line
+                        false,                          //  SupportsBackMinus
+                        false,                          //  SupportsObjectiveRetractOnSubC
+                        true,                           //  SupportsSubCforSpecialPixel
+                        false,                          //  PIP_SupportsPileOfPointOnOff
+                        true,                           //  SupportsSubC_InSubstitution
+
+                        true,                           //  PointLiftAsPointKillType
+                        false,                          //  PointLiftAllowsTipNrTurnWithOffSettling
+                        false,                          //  PointLiftAsAcRoutine
+                        false,                          //  SubCIsPureZafterXYreached
+                        false,
+                        false,
+                        false,
+                        false,
+                        false,
+                        true,
+                        false,
+                        false,
+                        false,
+                        true,
+                        true,
+
+                        DeviceDummyResistorSet.DRS_None,//   HasDummyLoadResistance
+
+                        true,                           //  DirectCurrentMeasurementPossible
+                        true,                           //  ProvidesDirectCurrentMeasurement
+                        true,                           //  ProvidesDirectPotentialMeasurement
+                        true,                           //  SupportsPostMeasureSettling
+                        true,                           //  SupportsPreMeasureSettling
+                        true                            //  SupportsConductionTest
+                    ));
+            }
+        }
+    #pragma warning restore IDE1006
+    }

@@ -1,0 +1,110 @@
+/*
+ * Builds the capability profile of a Vertex.100mA with a MicroPC controller in its Type 1 form,
+ * all as fixed constructor arguments with no inputs or shared state. Current ranges run from
+ * CR_D_1A down to CR_D_100pA, applied current is ±0.1 A and applied potential is ±10 V, with
+ * AnaOut_10 analog output.
+ */
+using Entities.Devices.Enums;
+
+namespace Entities.Devices.HardwareProperties.Vertex.Vertex100mA_1A;
+
+/// <summary>
+/// Hardware properties for the Vertex.100mA **MicroPC Type 1** device.
+/// </summary>
+internal static class DevicePropertiesVertex100mA_MicroPC_Type_1
+{
+    /// <summary>
+    /// Each call builds a new instance.
+    /// </summary>
+    internal static DeviceHardwareProperties GetDeviceProperties()
+    {
+        // Argument 21, just after AnaOut_10, is true here, while the Type 0 and PIP profiles pass
+        // false. Compared with DevicePropertiesVertex100mA_PIP_MicroPC, this list also has false
+        // at arguments 45 and 75, where that one has true.
+        return new DeviceHardwareProperties(
+            "Vertex.100mA",
+            DeviceProperties.ControllerType.CT_MicroPC,
+            CurrentRange.CR_D_1A,
+            CurrentRange.CR_D_100pA,
+            CurrentRange.CR_D_100pA,
+            CurrentRange.CR_D_10nA,
+            DeviceProperties.AppliedCurrent.AC_POS_0_1A,
+            DeviceProperties.AppliedCurrent.AC_NEG_0_1A,
+            DeviceProperties.AppliedPotential.AP_POS_10V,
+            DeviceProperties.AppliedPotential.AP_NEG_10V,
+            DeviceProperties.DirectConnectStateType.csd_0,
+            true, 
+            true,
+            true,
+            false,
+            1.0,
+            1.0,
+            true,
+            false,
+            DeviceProperties.AnalogOutType.AnaOut_10,
+            true,
+            2,
+            true,
+            true,
+            true,
+            true,
+            false,
+            true,
+            true,
+            true,
+            true,
+            DeviceProperties.AppliedPotential.AP_NEG_4_096V,
+            DeviceProperties.AppliedPotential.AP_POS_4_096V,
+            true,
+            PotentialRangeType.PRT_DEFAULT,
+            true,
+            true,
+            true,
+            true,
+            CurrentRangeBiStat.CRB_10nA,
+            CurrentRangeBiStat.CRB_100pA,
+            CurrentRangeBiStat.CRB_10mA,
+            false,
+            false,
+            false,
+            false,  
+            true,   
+            true,  
+            false,
+            false,
+            true,   
+            true,  
+            false, 
+            false, 
+            true,  
+            true,  
+            false, 
+            false, 
+            true,  
+            false,  
+            true,  
+            true,  
+            false,  
+            false,  
+            false, 
+            false, 
+            false,  
+            false,  
+            false, 
+            false, 
+            true,   
+            false,  
+            false,  
+            false,  
+            false,  
+            false,
+            DeviceProperties.DeviceDummyResistorSet.DRS_None,
+            true,     
+            true,  
+            true,  
+            true,  
+            true,  
+            true   
+        );
+    }
+}

@@ -1,0 +1,110 @@
+/*
+ * Builds the capability profile of a Vertex.100mA with an Atmel controller, fixed in one
+ * positional constructor call with no inputs or shared state. Current ranges run from CR_D_1A down
+ * to CR_D_100pA, applied current is ±0.1 A and applied potential is ±10 V.
+ */
+using Entities.Devices.Enums;
+
+namespace Entities.Devices.HardwareProperties.Vertex.Vertex100mA_1A;
+
+/// <summary>
+/// Hardware properties for the Vertex.100mA **PIP Atmel** device.
+/// </summary>
+internal static class DevicePropertiesVertex100mA_PIP_Atmel
+{
+    /// <summary>
+    /// Returns a newly constructed object on every call.
+    /// </summary>
+    internal static DeviceHardwareProperties GetDeviceProperties()
+    {
+        // Arguments 67 and 68 are true here and false in DevicePropertiesVertex100mA_PIP_MicroPC;
+        // that is the only flag difference between the two controllers. This list also equals
+        // DevicePropertiesVertex1A_PIP_Atmel except for the name and applied current, so a change
+        // meant for both must be made in each.
+        return new DeviceHardwareProperties(
+            "Vertex.100mA",
+            DeviceProperties.ControllerType.CT_Atmel,
+            CurrentRange.CR_D_1A,
+            CurrentRange.CR_D_100pA,
+            CurrentRange.CR_D_100pA,
+            CurrentRange.CR_D_10nA,
+            DeviceProperties.AppliedCurrent.AC_POS_0_1A,
+            DeviceProperties.AppliedCurrent.AC_NEG_0_1A,
+            DeviceProperties.AppliedPotential.AP_POS_10V,
+            DeviceProperties.AppliedPotential.AP_NEG_10V,
+            DeviceProperties.DirectConnectStateType.csd_0,
+            true, 
+            true,
+            true,
+            false,
+            1.0,
+            1.0,
+            true,
+            false,
+            DeviceProperties.AnalogOutType.AnaOut_10,
+            false,
+            2,
+            true,
+            true,
+            true,
+            true,
+            false,
+            true,
+            true,
+            true,
+            true,
+            DeviceProperties.AppliedPotential.AP_NEG_4_096V,
+            DeviceProperties.AppliedPotential.AP_POS_4_096V,
+            true,
+            PotentialRangeType.PRT_DEFAULT,
+            true,
+            true,
+            true,
+            true,            
+            CurrentRangeBiStat.CRB_10nA,
+            CurrentRangeBiStat.CRB_100pA,
+            CurrentRangeBiStat.CRB_10mA,
+            false,
+            false,
+            true,
+            false,  
+            true,   
+            true,  
+            false,
+            false,
+            true,   
+            true,  
+            false, 
+            false, 
+            true,  
+            true,  
+            false, 
+            false, 
+            true,  
+            false,  
+            true,  
+            true,  
+            false,  
+            false,  
+            false, 
+            false, 
+            true,   
+            true,  
+            false,  
+            false,  
+            true,
+            false, 
+            false, 
+            false,  
+            true,
+            false,
+            DeviceProperties.DeviceDummyResistorSet.DRS_None,
+            true,     
+            true,  
+            true,  
+            true,  
+            true,  
+            true   
+        );
+    }
+}

@@ -1,0 +1,118 @@
+/*
+ * Builds the hardware description of the ZenraNix C200, an Atmel-controlled cycler, as a single
+ * positional DeviceHardwareProperties constructor call. The class keeps no state, and each call
+ * returns a new object. Current ranges run from CR_D_100mA down to CR_D_10nA, applied current is
+ * AC_POS_0_2A and AC_NEG_0_2A, potential is ±10 V by the member names, and the direct-connect
+ * state is csd_1.
+ */
+using Entities.Devices.Enums;
+using Entities.Devices.Enums.DeviceProperties;
+
+namespace Entities.Devices.HardwareProperties.ZenraNix
+{
+	/// <summary>
+	/// Reached from DevicePropertiesHelperMethodsZenraNix when the device type is
+	/// DeviceType.ZenraNix200. Against DevicePropertiesZenraNix30 it differs in display name,
+	/// maximum current range, applied current and direct-connect state.
+	/// </summary>
+	internal static class DevicePropertiesZenraNix200
+	{
+		/// <summary>
+		/// Takes no input, so the result is fixed and cannot fail on arguments.
+		/// </summary>
+		internal static DeviceHardwareProperties GetDeviceProperties()
+		{
+			// The slot labelled "200 testing blue led" sits at the position the C030 table labels
+			// MStat_2A_10A, and both hold true. Labels also repeat within this table (MStat_2A_10A
+			// appears twice with different values). Identify a slot by its position, never by its
+			// trailing comment. The Dm1 minimum is CR_D_10uA, above the CR_D_10nA general minimum.
+			return new DeviceHardwareProperties
+			 ("ZenraNix C200",
+			 ControllerType.CT_Atmel,
+			 CurrentRange.CR_D_100mA,    //currentMaximum_exp
+			 CurrentRange.CR_D_10nA, //currentMinimum_exp
+			 CurrentRange.CR_D_10nA, //current Minimum Dc202_exp
+			 CurrentRange.CR_D_10uA, //current Minimum Dm1_exp  //was D_1uA
+			 AppliedCurrent.AC_POS_0_2A,
+			 AppliedCurrent.AC_NEG_0_2A,
+			 AppliedPotential.AP_POS_10V,
+			 AppliedPotential.AP_NEG_10V,
+			 DirectConnectStateType.csd_1, // Hw livingColor was 1
+			 true, //autorangeVoltage
+			 true, //autorangeCurrent
+			 true, //usesSwitchStates
+			 false, //cellPresentRequired
+			 1.0, //currentDACFactor
+			 1.0, //potentialDACFactor
+			 true, // dual channel
+			 false, // preconditioningPulser
+			 AnalogOutType.AnaOut_10,
+			 false, //glCurrentMode //was GarteniaPRO true
+			 1, //bipotMode 0 = no, 1 = yes there is a counter electrode offset mode //was 4 for disable backward sweeping, latest DLL will switch it AutoIV.. else it filed hooking
+			 false, //double potential
+			 false, //counter electrode booster
+			 false, //counter electrode offset
+			 false, //working electrode booster
+			 false, //working electrode offset
+			 true, //safety electrode 
+			 false, //swapping wires
+			 true, //offset compensation
+			 false,
+			 AppliedPotential.AP_POS_10V, // WECE Potential Max Positive
+			 AppliedPotential.AP_NEG_10V, // WECE Potential Max Negative
+			 true, // WE Gain Applied
+				PotentialRangeType.PRT_DEFAULT,
+			 false, // BipotSwitch1Channel
+			 false, // BipotSwitch2Channel
+			 false, //DialogCurrentRange
+			 //new debug features hw versions of garteniaSoftw V55
+			 false, //reflector
+			 CurrentRangeBiStat.CRB_10nA, // bipotStat_current_min_1
+			 CurrentRangeBiStat.CRB_100pA, // bipotStat_curr_min_1
+			 CurrentRangeBiStat.CRB_10mA, //bipotStat_Current_Max
+			 false, // AD latency Offset Potential	//was false	ad-latency off
+			 false, // AD latency Offset Current		ad-latency off
+			 false, //scalingGl  was true
+			 false,
+			 true, //200 testing blue led
+			 true, //MStat_2A_10A_10AD1
+			 false, //Bistat channel
+			 false, //MStat_2A_10A  
+			 true, //MStat_2A_10A_100A
+			 true, //MStat_2A_10A_100AD1
+			 false, //DeviceDCH10_20V1A
+			 false, //DEVICE_FRA32X true for frv1
+				true, //noLaunchFRA
+			 true, //frA
+			 false, //zERA
+			 false, //DummyResCalib
+			 true, //agingTest
+			 false, //controlled offset current
+			 true, //Brightness
+			 true, //gartenia text 
+			 false, //capacitance
+			 false, //ZERA not required
+			 false, //ELVIS not required
+			 false, //startUpSettlingThreshold
+			 true, //PolScan for fmtIndicator (v55 only)
+			 true,
+			 false,
+			 false,
+			 true,
+			 false,
+			 false,
+			 false,
+			 false,
+			 false,
+			 DeviceDummyResistorSet.DRS_None, //for pre v4 version of hardware
+			 true,													//Bias Control Needs to be one the too sided potential limit so that old models are able to track this
+			 true,
+			 true,                                   // Corrrect Current Ranges are true
+
+			 false,									//RangeUseStrategy	//true to use RangeSwitchStrategy.CurrentRangeLimit
+			 true,                                   // Sameple Simulation Setup fopr old devices will be false
+			 true                                     // Use Potential Control Range setup for old devices will be false
+			 ); //for enhanced features eg mpp
+		}
+	}
+}

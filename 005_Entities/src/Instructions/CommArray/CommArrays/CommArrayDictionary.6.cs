@@ -1,0 +1,27 @@
+/*
+ * Scales the first input value by 100 and 32767.5 and rounds it into a 16-bit feedback word.
+ */
+using Entities.Instructions.Enums;
+using Entities.NewInstructions.Parameters.DynamicParameters;
+using Entities.NewInstructions.ParameterSets;
+using System;
+using Entities.NewInstructions.Utilities;
+using System.Runtime.CompilerServices;
+
+namespace Entities.Instructions.CommArray.CommArrays
+{
+    internal partial class CommArrayDictionary
+        {
+        private static ushort CalculateIRFeedbackValue(List<dynamic> input)
+        {
+            // For example, 0.01 gives 32767.5, which rounds to 32768; zero, negative values and
+            // results of 65535 or more all return 0.
+            dynamic val = Math.Round(input[0] * 100 * 32767.5);
+            if (val > 0)
+            {
+                return (val < 0xFFFF) ? (ushort)val : (ushort)0;
+            }
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+/*
+ * Mixed-mode payload named E Control whose string form is the applied potential read from its
+ * instruction set. It falls back to the base empty string when the set is missing, the parameter
+ * is absent or the value isn't a double.
+ */
+using Entities.Instructions.Enums;
+using Entities.Instructions.InstructionSets;
+using Entities.Instructions.InstructionSets.MixedModes;
+using Entities.Instructions.ParameterHandlers;
+using Entities.NewInstructions.Parameters;
+
+namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
+{
+    internal partial class EControlPayload : InstructionSetLevelPayload
+    {
+        public EControlPayload(ParameterHandler parameterHandler)
+            : base(parameterHandler)
+        {
+            Name = "E Control";
+        }
+
+        public override string ToString()
+        {
+            return (InstructionSet?.GetParameter(ParameterID.PID_MM_AppliedPotential)?.Value as double?)?.ToString() ?? base.ToString();
+        }
+    }
+}

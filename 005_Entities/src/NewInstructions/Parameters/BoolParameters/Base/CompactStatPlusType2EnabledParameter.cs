@@ -1,0 +1,45 @@
+/*
+ * Defines the CompactStat plus Type II booster flag, a basic setting that starts off and inactive.
+ * The grid shows it only when the device reports this booster enabled. Its value is copied from
+ * whether the device has it activated.
+ */
+using Entities.Instructions.Enums;
+using Entities.NewInstructions.Interface;
+
+namespace Entities.NewInstructions.Parameters.BoolParameters.Base
+{
+    internal class CompactStatPlusType2EnabledParameter : GarteniaBoolParameter
+    {
+        public CompactStatPlusType2EnabledParameter()
+        {
+            Name = "CompactStat plus Type II";
+            DisplayName = Name;
+            ParameterID = ParameterID.PID_CompactStatPlusType2;
+            IsActiveParameter = false;
+            ShowInGrid = true;
+            AccessMode = Enums.AccessMode.BASIC;
+            Value = false;
+            ParameterGroup = ParameterGroup.OptionsAndModulesBooster;
+        }
+        public override void SetActivenessVisibility(IGarteniaGeneral parameters)
+        {
+            if (parameters is Instructions.InstructionSets.Methods.Method method)
+            {
+                // A missing DeviceInfo hides the row; IsActiveParameter is left as the constructor
+                // set it.
+                bool value = method.DeviceInfo?.CompactStatPlusType2Enabled is true;
+                ShowInGrid = value;
+            }
+        }
+        public override void UpdateParameter(IGarteniaGeneral parameters)
+        {
+            if (parameters is Instructions.InstructionSets.Methods.Method method
+                && method.DeviceInfo is not null)
+            {
+                // Overwrites the stored value with the device's state and raises the change
+                // notification. With no DeviceInfo, the last value stays.
+                Value = method.DeviceInfo.CompactStatPlusType2Activated;
+            }
+        }
+    }
+}

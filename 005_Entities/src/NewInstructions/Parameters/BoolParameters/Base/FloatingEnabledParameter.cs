@@ -1,0 +1,45 @@
+/*
+ * Defines the Floating configuration flag, a basic setting that starts off and inactive. The grid
+ * shows it only when the device reports hardware support for floating mode. Its value is copied
+ * from whether floating mode is activated.
+ */
+using Entities.Instructions.Enums;
+using Entities.NewInstructions.Interface;
+
+namespace Entities.NewInstructions.Parameters.BoolParameters.Base
+{
+    internal class FloatingEnabledParameter : GarteniaBoolParameter
+    {
+        public FloatingEnabledParameter()
+        {
+            Name = "Floating";
+            DisplayName = Name;
+            ParameterID = ParameterID.PID_Floating;
+            IsActiveParameter = false;
+            ShowInGrid = true;
+            AccessMode = Enums.AccessMode.BASIC;
+            Value = false;
+            ParameterGroup = ParameterGroup.Configuration;
+        }
+        public override void SetActivenessVisibility(IGarteniaGeneral parameters)
+        {
+            if (parameters is Instructions.InstructionSets.Methods.Method method)
+            {
+                // A missing DeviceInfo hides the row; IsActiveParameter is left as the constructor
+                // set it.
+                bool value = method.DeviceInfo?.FloatingModeHwSupported is true;
+                ShowInGrid = value;
+            }
+        }
+        public override void UpdateParameter(IGarteniaGeneral parameters)
+        {
+            if (parameters is Instructions.InstructionSets.Methods.Method method
+                && method.DeviceInfo is not null)
+            {
+                // Overwrites the stored value with the device's state and raises the change
+                // notification. With no DeviceInfo, the last value stays.
+                Value = method.DeviceInfo.FloatingModeActivated;
+            }
+        }
+    }
+}

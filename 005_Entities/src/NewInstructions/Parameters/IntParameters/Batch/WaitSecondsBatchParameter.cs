@@ -1,0 +1,23 @@
+/*
+ * Batch wait duration in seconds, from 0 to 65535, default 0, with advanced access mode.
+ */
+using Entities.Enums;
+using Entities.Instructions.Enums;
+
+namespace Entities.NewInstructions.Parameters.IntParameters.Batch;
+
+internal class WaitSecondsBatchParameter : GarteniaIntParameter {
+    public WaitSecondsBatchParameter() {
+        ParameterID = ParameterID.PID_BM_WaitSeconds;
+        Name = "Wait";
+        DisplayName = "Wait in seconds";
+        AccessMode = AccessMode.ADVANCED;
+        IsActiveParameter = true;
+        ShowInGrid = true;
+        // Zero sits on the lower bound, so the later bound assignments leave it in place.
+        Value = 0;
+        UnitText = "s";
+        LowerBound = 0; //from 0 to 65535
+        UpperBound = 65535;
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Minimal list contract for creating, counting and indexing transforms.
+ */
+namespace CyvaLix.DataTransform.Interfaces
+{
+    public interface IDataTransformList
+    {
+        IDataTransform Add();
+
+        IDataTransform Item(int index);
+
+        int Count();
+    }
+}
