@@ -9,7 +9,6 @@
  */
 using System.Collections.Generic;
 using System.Data.SQLite;
-using CyvaLix.Services;
 using NLog;
 using System;
 

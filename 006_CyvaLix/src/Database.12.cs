@@ -12,7 +12,6 @@
  */
 namespace CyvaLix
 {
-    using CyvaLix.DataTransform.Context;
     using CyvaLix.DataTransform.Interfaces;
     using CyvaLix.DataTransform.Service;
     using NLog;
@@ -609,7 +608,7 @@ namespace CyvaLix
                             }
                         }
                     }
-                    result = RunQuery(dbInfo.DBConnection, "SELECT name FROM sqlite_master WHERE type='table' AND name='{measurement}'");
+                    result = RunQuery(dbInfo.DBConnection, "SELECT name FROM sqlite_master WHERE type='table' AND name='measurement'");
                     if (result != null)
                     {
                         // Completion comes from end_time: NULL means the measurement has not

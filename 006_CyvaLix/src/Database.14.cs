@@ -28,13 +28,6 @@ namespace CyvaLix
 	public static partial class Database
 	{
 		/// <summary>
-		/// Shared by all methods. Entry and exit traces use ConditionalTrace, which NLog marks as
-		/// conditional on the DEBUG symbol, while caught exceptions are logged at Fatal in every
-		/// build.
-		/// </summary>
-		private static readonly Logger logger = LogManager.GetCurrentClassLogger();
-
-		/// <summary>
 		/// Keyed by the same integer hash that the public methods take as dbHash. A
 		/// ConcurrentDictionary lets several threads add and look up entries without an explicit
 		/// lock.

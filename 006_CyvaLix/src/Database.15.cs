@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
-using Gartenia_FileReader;
 using System.Data.SQLite;
 using CyvaLix.DataTransform;
 using CyvaLix.DataTransform.Class;

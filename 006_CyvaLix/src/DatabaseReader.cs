@@ -25,9 +25,6 @@ using MathNet.Numerics.Statistics;
 using MathNet.Numerics.IntegralTransforms;
 using System.Numerics;
 
-using CyvaLix.TapiProcess;
-using CyvaLix.TapiConversion;
-using CyvaLix.Metadata;
 
 namespace CyvaLix
 {

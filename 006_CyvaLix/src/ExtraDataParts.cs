@@ -1,9 +1,9 @@
 /*
- * Bit flags for optional measurement data parts; the values are powers of two, so OCP | OSC = 6.
+ * Bit flags for optional measurement data parts; the values are powers of two, so OCP | OSC = 6,
+ * and None (0) marks a measurement with no extra part.
  */
 using System;
 using System.Data.SQLite;
-using Gartenia_FileReader;
 using NLog;
 
 namespace CyvaLix
@@ -11,6 +11,7 @@ namespace CyvaLix
     [Flags]
     internal enum ExtraDataParts
     {
+        None = 0,
         Pretreatment = 1,
         OCP = 2,
         OSC = 4,

@@ -3,7 +3,7 @@
  * CheckTransformListApplicable returns nothing.
  */
 using System;
-using CyvaLix.Database;
+using static CyvaLix.Database;
 
 namespace CyvaLix.DataTransform.Interfaces
 {
