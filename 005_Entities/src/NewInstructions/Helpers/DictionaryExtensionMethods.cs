@@ -6,7 +6,7 @@ namespace Entities.NewInstructions.Helpers
 {
     public static class DictionaryExtensionMethods
     {
-        public static void Merge<TKey,TValue>(IDictionary<TKey,TValue> primaryDictionary, IDictionary<TKey,TValue> mergingDictionary)
+        public static void Merge<TKey,TValue>(this IDictionary<TKey,TValue> primaryDictionary, IDictionary<TKey,TValue> mergingDictionary)
         {
             foreach(var item in mergingDictionary)
             {

@@ -47,18 +47,20 @@ namespace Entities.NewInstructions.ParameterSets
 
         object DeepCopy();
 
-        /// <summary>
-        /// Returns the first parameter with that ID, or null when none matches. As a default
-        /// interface member, it is reachable only through a reference typed as
-        /// IGarteniaParameterSet.
-        /// </summary>
-        public GarteniaParameter? GetParameter(ParameterID parameterID) => Parameters.Find(x => x.ParameterID == parameterID);
-
-
         event EventHandler<ValueChangedEventArgs>? ParameterChanged;
         event EventHandler<DescriptionChangedEventArgs> DescriptionChanged;
 
     }
+    public static class GarteniaParameterSetExtensions
+    {
+        /// <summary>
+        /// Returns the first parameter with that ID, or null when none matches. As an extension
+        /// method, it is reached through a reference typed as IGarteniaParameterSet; a set with
+        /// its own GetParameter (Method) keeps that one.
+        /// </summary>
+        public static GarteniaParameter? GetParameter(this IGarteniaParameterSet set, ParameterID parameterID) => set.Parameters.Find(x => x.ParameterID == parameterID);
+    }
+
     /// <summary>
     /// Carries the new description together with the Guid of the set that raised
     /// DescriptionChanged.

@@ -21,7 +21,7 @@ public class GarteniaParameter : IGarteniaParameter<object>, IGarteniaGeneral {
     /// Backing store shared with derived classes, which can expose it through their own typed Value
     /// property.
     /// </summary>
-    protected object _currentValue;
+    protected dynamic _currentValue;
 
     /// <summary>
     /// controls when this parameter is shown. IE basic parameters would be shown in all modes, while advanced parameters

@@ -17,6 +17,8 @@ namespace Entities.Instructions.Enums.ParameterEnums
         [Description("Discharging")]
         Discharging,
         [Description("Task")]
-        Task
+        Task,
+        [Description("Segment")]
+        Segment
     }
 }

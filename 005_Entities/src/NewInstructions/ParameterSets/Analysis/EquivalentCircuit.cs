@@ -11,7 +11,6 @@ using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
 using Entities.Instructions.InstructionSets.Methods;
 using Entities.NewInstructions.Parameters;
-using Entities.NewInstructions.Parameters.BoolParameters.Analysis;
 using Entities.NewInstructions.Parameters.FloatParameters.Analyse;
 using Entities.NewInstructions.Parameters.IntParameters.Analysis;
 using Entities.NewInstructions.Parameters.OrdinalParameters.Analysis;

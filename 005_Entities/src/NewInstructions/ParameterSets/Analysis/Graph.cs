@@ -8,6 +8,7 @@
 using Entities.Instructions.Enums.ParameterEnums;
 using Entities.Instructions.InstructionSets.Methods;
 using Entities.NewInstructions.Parameters;
+using Entities.NewInstructions.Parameters.IntParameters.Analysis;
 using Entities.NewInstructions.Parameters.OrdinalParameters.Analysis;
 using Entities.NewInstructions.Parameters.StringParameters.Analysis;
 using Entities.NewInstructions.Parameters.StringParameters.Base;

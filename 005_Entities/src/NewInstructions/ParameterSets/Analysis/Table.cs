@@ -13,7 +13,6 @@ using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.Parameters.MultiOrdinalParameters.Analysis;
 using Entities.NewInstructions.Parameters.OrdinalParameters.Analysis;
 using Entities.NewInstructions.Parameters.StringParameters.Base;
-using Entities.NewInstructions.ParameterSets.Base;
 using System;
 using System.Collections.Generic;
 

@@ -209,7 +209,7 @@ namespace Entities.NewInstructions.Parameters.DynamicParameters
                     _lowerBound = value;
                     if (_currentValue != null)
                     {
-                        _currentValue = Math.Clamp(_currentValue!, _lowerBound, _upperBound);
+                        _currentValue = Math.Clamp((int)_currentValue!, _lowerBound, _upperBound);
                     }
                 }
                 else
@@ -230,7 +230,7 @@ namespace Entities.NewInstructions.Parameters.DynamicParameters
                     _upperBound = value;
                     if (_currentValue != null)
                     {
-                        _currentValue = Math.Clamp(_currentValue!, _lowerBound, _upperBound);
+                        _currentValue = Math.Clamp((int)_currentValue!, _lowerBound, _upperBound);
                     }
                 }
                 else

@@ -22,6 +22,12 @@ namespace Entities.NewInstructions.Parameters.Exceptions
 
     public class InvalidEnumParameterValue : InvalidParameterValue
     {
+        public InvalidEnumParameterValue(GarteniaParameter parameter, Enum invalidValue, Enum newValue) : base(parameter)
+        {
+            InvalidValue = InvalidEnumValue = invalidValue;
+            NewValue = NewEnumValue = newValue;
+        }
+
         public override object InvalidValue { get; set; }
         public override object NewValue { get; set; }
         public Enum InvalidEnumValue { get; set; }

@@ -16,6 +16,14 @@ namespace Entities.NewInstructions.Parameters.Exceptions
 
     public class InvalidFloatParameterValue : InvalidParameterValue
     {
+        public InvalidFloatParameterValue(GarteniaParameter parameter, float? invalidValue, float newValue, float lowerBound, float upperBound) : base(parameter)
+        {
+            InvalidValue = invalidValue;
+            NewValue = newValue;
+            LowerBound = lowerBound;
+            UpperBound = upperBound;
+        }
+
         /// <summary>
         /// Nullable because the rejected float may be null.
         /// </summary>

@@ -19,6 +19,14 @@ namespace Entities.NewInstructions.Parameters.Exceptions
 
     public class InvalidIntParameterValue : InvalidParameterValue
     {
+        public InvalidIntParameterValue(GarteniaParameter parameter, int? invalidValue, int newValue, int lowerBound, int upperBound) : base(parameter)
+        {
+            InvalidValue = invalidValue;
+            NewValue = newValue;
+            LowerBound = lowerBound;
+            UpperBound = upperBound;
+        }
+
         public override object InvalidValue { get; set; }
         public override object NewValue { get; set; }
         public int LowerBound { get; set; }

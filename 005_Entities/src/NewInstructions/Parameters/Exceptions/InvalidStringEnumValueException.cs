@@ -16,6 +16,12 @@ namespace Entities.NewInstructions.Parameters.Exceptions
 
     public class InvalidStringEnumParameterValue : InvalidParameterValue
     {
+        public InvalidStringEnumParameterValue(GarteniaParameter parameter, string invalidValue, string newValue) : base(parameter)
+        {
+            InvalidValue = invalidValue;
+            NewValue = newValue;
+        }
+
         public override object InvalidValue { get; set; }
         public override object NewValue { get; set; }
         public override string ErrorMessage => GetErrorMessage();

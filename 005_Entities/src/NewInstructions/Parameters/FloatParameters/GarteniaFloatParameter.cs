@@ -6,8 +6,6 @@
  */
 using System.Globalization;
 using Entities.NewInstructions.Parameters.Exceptions;
-using Entities.NewInstructions.Parameters.IntParameters.Mixed;
-using Entities.NewInstructions.ParameterSets.AdvancedTimeBased.Batch;
 using Entities.UIBuilder.DevExpressGridControls.EditorRows;
 namespace Entities.NewInstructions.Parameters.FloatParameters;
 

@@ -19,7 +19,7 @@ namespace Entities.NewInstructions.Parameters.IntParameters {
                     // a bound pulls an existing value inside, so 80 becomes 60 when UpperBound
                     // drops to 60.
                     if (_currentValue != null) {
-                        _currentValue = Math.Clamp(_currentValue, _lowerBound, _upperBound);
+                        _currentValue = Math.Clamp((int)_currentValue, _lowerBound, _upperBound);
                     }
                 } else {
                     throw new NotSupportedException(_lowerBound > _upperBound ? "Lower bound cannot be higher than upper bound" : "Invalid value");
@@ -32,7 +32,7 @@ namespace Entities.NewInstructions.Parameters.IntParameters {
                 if (value >= _lowerBound) {
                     _upperBound = value;
                     if (_currentValue != null) {
-                        _currentValue = Math.Clamp(_currentValue, _lowerBound, _upperBound);
+                        _currentValue = Math.Clamp((int)_currentValue, _lowerBound, _upperBound);
                     }
                 } else {
                     throw new NotSupportedException(_lowerBound > _upperBound ? "Upper bound cannot be lower than lower bound" : "Invalid value");

@@ -9,7 +9,6 @@
  */
 using System.Linq;
 using System.Runtime.InteropServices;
-using DevExpress.XtraVerticalGrid.Rows;
 using Entities.Instructions.Enums;
 using Entities.NewInstructions.Parameters.Exceptions;
 using Entities.UIBuilder.DevExpressGridControls.EditorRows;

@@ -281,7 +281,7 @@ namespace Entities.NewInstructions.Parameters.DynamicParameters.Analysis
                 }
 
                 // Load extension properties
-                Levels[i].LoadProperties(properties, $"{Name}", $"{i}");
+                Levels[i].LoadProperties(properties, $"{Name}.Properties[{i}]", suffix);
             }
 
             // Always returns an empty list, so this method reports no invalid values.

@@ -3,7 +3,6 @@
  * ParameterID and grid visibility, then its DefaultDynamicParameters and a Value of 0.
  */
 using Entities.Instructions.Enums;
-using Entities.Instructions.Exceptions;
 using Entities.NewInstructions.Helpers;
 using Entities.NewInstructions.Parameters.BoolParameters;
 using Entities.NewInstructions.Parameters.Exceptions;

@@ -128,10 +128,10 @@ public class BatchParameter : GarteniaDynamicParameter
             }
         }
 
-        // Runs after the types are rebuilt so each new line reads its own settings, given the
-        // "Actionlist" prefix and its level number as suffix.
+        // Runs after the types are rebuilt so each new line reads its own settings under the
+        // same "Actionlist.Properties[level]" prefix GatherProperties wrote them with.
         foreach (var (_, value) in _levels)
-            invalidParameterValues.AddRange(value.LoadProperties(properties, prefix, value.Level.ToString()));
+            invalidParameterValues.AddRange(value.LoadProperties(properties, $"{prefix}.Properties[{value.Level}]"));
         
         return invalidParameterValues;
     }

@@ -4,7 +4,6 @@
  */
 using Entities.Enums;
 using Entities.Instructions.Enums;
-using Entities.NewInstructions.Parameters.IntParameters.Mixed.Batch;
 
 namespace Entities.NewInstructions.Parameters.FloatParameters.Batch;
 

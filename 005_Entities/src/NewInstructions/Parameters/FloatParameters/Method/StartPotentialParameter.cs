@@ -4,11 +4,6 @@
 using Entities.Enums;
 using Entities.Instructions.CommArray.CommArrayValues.Helpers;
 using Entities.Instructions.Enums;
-using Entities.NewInstructions.Parameters.FloatParameters.Method.E.Start;
-using Entities.NewInstructions.ParameterSets.AdvancedTimeBased;
-using Entities.NewInstructions.ParameterSets.AdvancedTimeBased.Batch;
-using Entities.NewInstructions.ParameterSets.AdvancedTimeBased.Tendency;
-using Entities.NewInstructions.ParameterSets.AdvancedTimeBased.Tendency.OtherMethods;
 namespace Entities.NewInstructions.Parameters.FloatParameters.Method;
 
 internal class StartPotentialParameter : GarteniaFloatParameter

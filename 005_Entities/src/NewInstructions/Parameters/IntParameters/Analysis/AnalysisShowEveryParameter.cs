@@ -29,7 +29,7 @@ internal class AnalysisShowEveryParameter : GarteniaIntParameter
         // unchanged.
         if (parameters is Graph graph)
         {
-            if (graph.GetGrouping() != GroupingFilter.NO_GROUPING)
+            if (graph.GetGrouping() != Instructions.Enums.ParameterEnums.DataOrganization.None)
                 ShowInGrid = IsActiveParameter = true;
             else
                 ShowInGrid = IsActiveParameter = false;

@@ -17,8 +17,6 @@ using Entities.NewInstructions.Parameters.OrdinalParameters;
 using Entities.NewInstructions.Parameters.OrdinalParameters.Method;
 using Entities.NewInstructions.Parameters.SubListParameters;
 using Entities.NewInstructions.ParameterSets;
-using Entities.Reading.Readers;
-using Entities.SubLists;
 namespace Entities.NewInstructions.Parameters.IntParameters.Base;
 
 public class DConfigParameter : GarteniaIntParameter
@@ -62,7 +60,7 @@ public class DConfigParameter : GarteniaIntParameter
             {
                 _lowerBound = value;
                 if (_currentValue != null)
-                    _currentValue = Math.Clamp(_currentValue, _lowerBound, _upperBound);
+                    _currentValue = Math.Clamp((int)_currentValue, _lowerBound, _upperBound);
             }
             else
                 throw new NotSupportedException(
@@ -84,7 +82,7 @@ public class DConfigParameter : GarteniaIntParameter
             {
                 _upperBound = value;
                 if (_currentValue != null)
-                    _currentValue = Math.Clamp(_currentValue, _lowerBound, _upperBound);
+                    _currentValue = Math.Clamp((int)_currentValue, _lowerBound, _upperBound);
             }
             else
                 throw new NotSupportedException(
@@ -152,7 +150,7 @@ public class DConfigParameter : GarteniaIntParameter
     /// Each flag is written only when its parameter is found on the method; a flag whose parameter
     /// is missing keeps its earlier state.
     /// </summary>
-    public void SetValueDConfig(Method method)
+    public void SetValueDConfig(Instructions.InstructionSets.Methods.Method method)
     {
         SetConfigBit(DConfig.Gstat, method.IsGalvanostaticMethod);
         //check mode
@@ -247,7 +245,7 @@ public class DConfigParameter : GarteniaIntParameter
     {
         // Flags are refreshed first when a Method is passed; for any other parameter set, the
         // stored bits are sent as they are.
-        if (method is Method m)
+        if (method is Instructions.InstructionSets.Methods.Method m)
             SetValueDConfig(m);
         // The ushort cast keeps the low 16 bits, which hold every DConfig position.
         var communicationArray = new CommArrayEntry

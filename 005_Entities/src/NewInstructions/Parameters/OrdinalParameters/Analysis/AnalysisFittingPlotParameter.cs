@@ -31,6 +31,15 @@ internal class AnalysisFittingPlotParameter : GarteniaOrdinalParameter
         EnumType = typeof(FittingPlotOption);
     }
 
+    /// <summary>
+    /// The selected choice as a FittingPlotOption.
+    /// </summary>
+    public new FittingPlotOption Value
+    {
+        get => (FittingPlotOption)base.Value;
+        set => base.Value = value;
+    }
+
     public override object DeepCopy()
     {
         // The copy is rebuilt by the parameterless constructor, so only the selected index carries

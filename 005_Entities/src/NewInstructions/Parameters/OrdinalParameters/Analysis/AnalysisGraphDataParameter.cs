@@ -26,6 +26,15 @@ internal class AnalysisGraphDataParameter : GarteniaOrdinalParameter
         EnumType = typeof(DataType);
     }
 
+    /// <summary>
+    /// The selected choice as a DataType.
+    /// </summary>
+    public new DataType Value
+    {
+        get => (DataType)base.Value;
+        set => base.Value = value;
+    }
+
     public override object DeepCopy()
     {
         return new AnalysisGraphDataParameter { SelectedIndex = SelectedIndex };

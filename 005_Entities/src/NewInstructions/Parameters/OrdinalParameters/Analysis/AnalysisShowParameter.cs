@@ -31,6 +31,15 @@ internal class AnalysisShowParameter : GarteniaOrdinalParameter
         EnumType = typeof(DataOrganization);
     }
 
+    /// <summary>
+    /// The selected choice as a DataOrganization.
+    /// </summary>
+    public new DataOrganization Value
+    {
+        get => (DataOrganization)base.Value;
+        set => base.Value = value;
+    }
+
     public override object DeepCopy()
     {
         // Copying just the index works because every instance uses the same five options in the

@@ -48,7 +48,7 @@ public class StabilityParameter : GarteniaOrdinalParameter
 
     public override void UpdateParameter(IGarteniaGeneral parameters)
     {
-        if (parameters is Method method)
+        if (parameters is Instructions.InstructionSets.Methods.Method method)
         {
             // The selection is captured before the list is replaced so it can be reapplied to the
             // narrowed list; an argument that is not a Method leaves the parameter unchanged.
@@ -75,7 +75,7 @@ public class StabilityParameter : GarteniaOrdinalParameter
 
     public override void SetActivenessVisibility(IGarteniaGeneral parameters)
     {
-        if (parameters is Method method && method.DeviceInfo != null)
+        if (parameters is Instructions.InstructionSets.Methods.Method method && method.DeviceInfo != null)
         {
             // Both flags change only when a Method with DeviceInfo is given, and then both follow
             // StabilityHwSupported.

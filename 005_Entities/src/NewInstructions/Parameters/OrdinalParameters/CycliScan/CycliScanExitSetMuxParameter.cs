@@ -3,7 +3,6 @@
  * ordinal parameter and copies instances with their selection.
  */
 using Entities.Instructions.Enums;
-using Entities.Instructions.Parameters;
 
 namespace Entities.NewInstructions.Parameters.OrdinalParameters.CycliScan;
 

@@ -3,7 +3,6 @@
  * be copied with its selected index kept.
  */
 using Entities.Instructions.Enums;
-using Entities.Instructions.Parameters;
 
 namespace Entities.NewInstructions.Parameters.OrdinalParameters.CycliScan;
 

@@ -3,7 +3,6 @@
  * instance from its list and itself, then restores the selection.
  */
 using Entities.Instructions.Enums;
-using Entities.Instructions.Parameters;
 
 namespace Entities.NewInstructions.Parameters.OrdinalParameters.CycliScan;
 

@@ -3,7 +3,6 @@
  * that keep the current selection.
  */
 using Entities.Instructions.Enums;
-using Entities.Instructions.Parameters;
 
 namespace Entities.NewInstructions.Parameters.OrdinalParameters.CycliScan;
 

@@ -3,7 +3,6 @@
  * method that carries the selection over.
  */
 using Entities.Instructions.Enums;
-using Entities.Instructions.Parameters;
 
 namespace Entities.NewInstructions.Parameters.OrdinalParameters.CycliScan;
 

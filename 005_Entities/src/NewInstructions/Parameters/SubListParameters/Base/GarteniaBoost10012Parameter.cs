@@ -11,7 +11,6 @@ using Entities.Instructions.InstructionSets.Methods;
 using Entities.NewInstructions.Interface;
 using Entities.NewInstructions.Parameters.BoolParameters;
 using Entities.NewInstructions.Parameters.FloatParameters;
-using Entities.NewInstructions.ParameterSets.Methods;
 
 namespace Entities.NewInstructions.Parameters.SubListParameters.Base;
 
@@ -75,11 +74,11 @@ internal class GarteniaBoost10012Parameter : GarteniaSubListParameter
     }
 
     /// <summary>
-    /// Acts only on a GarteniaMethod; any other set leaves visibility as it was.
+    /// Acts only on a Method; any other set leaves visibility as it was.
     /// </summary>
     public override void SetActivenessVisibility(IGarteniaGeneral parameters)
     {
-        if (parameters is GarteniaMethod method)
+        if (parameters is Instructions.InstructionSets.Methods.Method method)
         {
             // With no DeviceInfo, the null-conditional comparison yields false, so the group is
             // hidden.
@@ -98,7 +97,7 @@ internal class GarteniaBoost10012Parameter : GarteniaSubListParameter
     /// </summary>
     public override void UpdateParameter(IGarteniaGeneral parameters)
     {
-        if (parameters is Method method && method.DeviceInfo is not null)
+        if (parameters is Instructions.InstructionSets.Methods.Method method && method.DeviceInfo is not null)
         {
             Value = method.DeviceInfo.BoosterTypeExternal == Devices.Enums.DeviceProperties.BoosterType.ibo_GarteniaBoost10012;
             // Children are addressed by index, so these lines rely on the constructor order: high

@@ -28,7 +28,7 @@ internal class GarteniaBoostType1Parameter : GarteniaSubListParameter
 
     public override void SetActivenessVisibility(IGarteniaGeneral parameters)
     {
-        if (parameters is Method method)
+        if (parameters is Instructions.InstructionSets.Methods.Method method)
         {
             // Shown unless Type II settings are on; a missing DeviceInfo also hides it.
             if (method.DeviceInfo is not null && !method.DeviceInfo.GarteniaBoosterSettingsType2)
@@ -40,7 +40,7 @@ internal class GarteniaBoostType1Parameter : GarteniaSubListParameter
 
     public override void UpdateParameter(IGarteniaGeneral parameters)
     {
-        if (parameters is Method method && method.DeviceInfo is not null)
+        if (parameters is Instructions.InstructionSets.Methods.Method method && method.DeviceInfo is not null)
         {
             Value = method.DeviceInfo.GarteniaBoosterSettingsType1 && !method.DeviceInfo.GarteniaBoosterSettingsType2;
             var currentSetting = (BoosterTypeCurrentSettingParameter)Parameters[0];

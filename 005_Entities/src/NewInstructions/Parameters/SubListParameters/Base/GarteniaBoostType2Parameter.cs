@@ -32,7 +32,7 @@ internal class GarteniaBoostType2Parameter : GarteniaSubListParameter
 
     public override void SetActivenessVisibility(IGarteniaGeneral parameters)
     {
-        if (parameters is Method method)
+        if (parameters is Instructions.InstructionSets.Methods.Method method)
         {
             if (method.DeviceInfo is not null && !method.DeviceInfo.GarteniaBoosterSettingsType1)
                 ShowInGrid = true;
@@ -43,7 +43,7 @@ internal class GarteniaBoostType2Parameter : GarteniaSubListParameter
 
     public override void UpdateParameter(IGarteniaGeneral parameters)
     {
-        if (parameters is Method method && method.DeviceInfo is not null)
+        if (parameters is Instructions.InstructionSets.Methods.Method method && method.DeviceInfo is not null)
         {
             Value = method.DeviceInfo.GarteniaBoosterSettingsType2;
             var currentSetting = (BoosterTypeCurrentSettingParameter)Parameters[0];

@@ -40,13 +40,13 @@ internal class MultiWE32Parameter : GarteniaSubListParameter
     public override void SetActivenessVisibility(IGarteniaGeneral parameters)
     {
         // A null DeviceInfo compares unequal to true, which hides the group.
-        if (parameters is Method method)
+        if (parameters is Instructions.InstructionSets.Methods.Method method)
             ShowInGrid = method.DeviceInfo?.WE32Enabled == true;
     }
 
     public override void UpdateParameter(IGarteniaGeneral parameters)
     {
-        if (parameters is Method method && method.DeviceInfo is not null)
+        if (parameters is Instructions.InstructionSets.Methods.Method method && method.DeviceInfo is not null)
         {
             Value = method.DeviceInfo.WE32Activated;
             // Count is one more than We32NumberOfDevices, so 0 becomes 1 and 7 becomes 8. The
