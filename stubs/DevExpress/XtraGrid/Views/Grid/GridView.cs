@@ -277,8 +277,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             // A colour editor's cell shows the colour itself.
             if (column.ColumnEdit is RepositoryItemColorEdit && value is Color color && !color.IsEmpty) appearance.BackColor = color;
             RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
-            if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = appearance.BackColor;
-            if (!appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = appearance.ForeColor;
+            // Colours a handler gave the cell also show while its row is focused.
+            if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = e.CellStyle.SelectionBackColor = appearance.BackColor;
+            if (!appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = e.CellStyle.SelectionForeColor = appearance.ForeColor;
             if (appearance.Font != null) e.CellStyle.Font = appearance.Font;
         }
 
