@@ -120,6 +120,29 @@ namespace CycliLab.Tests
         }
 
         [Fact]
+        public void DoubleClickOnACardOpensTheDetailViewOfThatDevice()
+        {
+            DashboardViewControl dashboard = new DashboardViewControl();
+            using Form form = Show(dashboard);
+            dashboard.AddDevice("SN-B", "B");
+            dashboard.AddDevice("SN-A", "A");
+            LiveDetailViewEventArgs opened = null;
+            dashboard.OpenDetailView += (s, e) => opened = e;
+            Control panel = Field<GridControl>(dashboard, "LiveStatusGridControl").Controls[0];
+            Application.DoEvents();
+
+            // The dashboard reads the cursor position, so the pointer is put on the first card (A).
+            Point onCard = new Point(40, 60);
+            Cursor.Position = panel.PointToScreen(onCard);
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 2, onCard.X, onCard.Y, 0) });
+
+            Assert.NotNull(opened);
+            Assert.Equal("SN-A", opened.SerialNumber);
+            Assert.Equal("A", opened.ChannelID);
+        }
+
+        [Fact]
         public void DashboardSettingsHideCardFieldsAndKeepTheSortWhenTheLayoutFileIsMissing()
         {
             DashboardViewControl dashboard = new DashboardViewControl();

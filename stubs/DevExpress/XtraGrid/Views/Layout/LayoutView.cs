@@ -214,6 +214,7 @@ namespace DevExpress.XtraGrid.Views.Layout
             GridView.CopyAppearance(Appearance.Card, cardAppearance);
             CustomCardStyle?.Invoke(this, new LayoutViewCardStyleEventArgs(rowHandle, cardAppearance));
             Color back = cardAppearance.BackColor.IsEmpty ? SystemColors.Window : cardAppearance.BackColor;
+            // The card's text colour is that of its caption; labels and values keep their own.
             Color fore = cardAppearance.ForeColor.IsEmpty ? SystemColors.WindowText : cardAppearance.ForeColor;
             Color border = cardAppearance.BorderColor.IsEmpty ? SystemColors.ControlDark : cardAppearance.BorderColor;
             Font font = cardAppearance.Font ?? _panel.Font;
@@ -231,12 +232,10 @@ namespace DevExpress.XtraGrid.Views.Layout
                 if (field.TextVisible)
                 {
                     Rectangle label = Rectangle.FromLTRB(placed.X, placed.Y, value.X, placed.Bottom);
-                    TextRenderer.DrawText(graphics, FieldLabel(field), font, label, fore, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+                    TextRenderer.DrawText(graphics, FieldLabel(field), font, label, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
                 }
                 GridColumn column = field.Column;
                 AppearanceObject valueAppearance = new AppearanceObject();
-                GridView.CopyAppearance(cardAppearance, valueAppearance);
-                valueAppearance.BackColor = Color.Empty;
                 GridView.CopyAppearance(Appearance.FieldValue, valueAppearance);
                 CustomFieldValueStyle?.Invoke(this, new LayoutViewFieldValueStyleEventArgs(rowHandle, column, valueAppearance));
                 Rectangle area = Rectangle.Inflate(value, -1, -1);
@@ -249,7 +248,7 @@ namespace DevExpress.XtraGrid.Views.Layout
                     _ => TextFormatFlags.Left,
                 };
                 TextRenderer.DrawText(graphics, GetDisplayText(rowHandle, column), valueAppearance.Font ?? font, area,
-                    valueAppearance.ForeColor.IsEmpty ? fore : valueAppearance.ForeColor, align | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    valueAppearance.ForeColor.IsEmpty ? SystemColors.ControlText : valueAppearance.ForeColor, align | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             }
         }
 
