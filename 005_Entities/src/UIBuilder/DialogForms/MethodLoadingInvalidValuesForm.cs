@@ -40,14 +40,14 @@ namespace Entities.UIBuilder.DialogForms
         }
 
         /// <summary>
-        /// ContinueButton is the form's AcceptButton and returns DialogResult.Continue, so Continue
+        /// ContinueButton is the form's AcceptButton and returns DialogResult.OK, so Continue
         /// or Enter applies the edits. Closing by the title bar returns Cancel, and then no
         /// parameter is changed.
         /// </summary>
         public void ShowDialog(List<InvalidParameterValue> invalidMessages)
         {
             FillGrid(invalidMessages);
-            if (ShowDialog() == DialogResult.Continue)
+            if (ShowDialog() == DialogResult.OK)
             {
                 SetValues(invalidMessages);
             }
@@ -200,7 +200,7 @@ namespace Entities.UIBuilder.DialogForms
             // ContinueButton
             // 
             this.ContinueButton.BackColor = System.Drawing.SystemColors.Control;
-            this.ContinueButton.DialogResult = System.Windows.Forms.DialogResult.Continue;
+            this.ContinueButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ContinueButton.Location = new System.Drawing.Point(423, 409);
             this.ContinueButton.Name = "ContinueButton";
             this.ContinueButton.Size = new System.Drawing.Size(102, 30);
