@@ -11,7 +11,7 @@ namespace Entities.Enums
 {
     public static class EnumHelper
     {
-        public static string GetEnumDescription(Enum value)
+        public static string GetEnumDescription(this Enum value)
         {
             // A value that is not a single named member, such as an undefined number, finds no
             // field and falls through to ToString.

@@ -166,7 +166,7 @@ namespace Entities.Devices.Enums
         /// Booster ranges (<see cref="CurrentRange.CR_B_100A"/> and <see cref="CurrentRange.CR_B_10A"/>)
         /// and all values outside the Milli/Micro/Nano/Pico/Femto ranges return <see cref="CurrentRangePrefix.None"/>.
         /// </summary>
-        public static CurrentRangePrefix GetCurrentRangePrefix(CurrentRange input)
+        public static CurrentRangePrefix GetCurrentRangePrefix(this CurrentRange input)
         {
             switch (input)
             {
@@ -247,7 +247,7 @@ namespace Entities.Devices.Enums
         /// <summary>
         /// Return upper bound value for the given <see cref="CurrentRange"/>.
         /// </summary>
-        public static float GetUpperBoundForCurrent(CurrentRange currentRange)
+        public static float GetUpperBoundForCurrent(this CurrentRange currentRange)
         {
             // Ranges are grouped by their leading digit: every 100-unit range gets 400 and every
             // 10-unit range gets 40. Ranges named with 1, such as CR_D_1mA or CR_D_1A, fall to the
@@ -270,7 +270,7 @@ namespace Entities.Devices.Enums
         /// <summary>
         /// Return lower bound value for the given <see cref="CurrentRange"/>.
         /// </summary>
-        public static float GetLowerBoundForCurrent(CurrentRange currentRange)
+        public static float GetLowerBoundForCurrent(this CurrentRange currentRange)
         {
             // Mirrors GetUpperBoundForCurrent with the sign flipped, so the groups in both
             // switches must stay identical for each range to keep a symmetric window; for example,

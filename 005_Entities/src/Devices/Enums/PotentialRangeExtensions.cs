@@ -193,7 +193,7 @@ namespace Entities.Devices.Enums
             return ret;
         }
 
-        public static Boolean ShouldItemBeAdded(PotentialRangeTypeItem potentialRangeTypeItem, Boolean extendedRangeSupported, Boolean extendedRangeActivated)
+        public static Boolean ShouldItemBeAdded(this PotentialRangeTypeItem potentialRangeTypeItem, Boolean extendedRangeSupported, Boolean extendedRangeActivated)
         {
             // Without extended-range support every item is kept, whatever its rule, so such a
             // device sees both halves of a PRT_XRE list.

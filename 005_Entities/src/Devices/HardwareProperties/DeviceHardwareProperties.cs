@@ -10,7 +10,6 @@
 using Entities.Devices.Enums;
 using Entities.Devices.Enums.DeviceProperties;
 using System;
-using DeviceProperties = Entities.Devices.Enums.DeviceProperties;
 
 namespace Entities.Devices.HardwareProperties
 {

@@ -19,7 +19,6 @@ using Entities.Devices.HardwareProperties.TestBoards;
 using Entities.Devices.HardwareProperties.Vertex;
 using Entities.Devices.HardwareProperties.XP;
 using System;
-using DeviceProperties = Entities.Devices.Enums.DeviceProperties;
 
 namespace Entities.Devices.HardwareProperties
 {

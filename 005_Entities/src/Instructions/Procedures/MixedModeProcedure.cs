@@ -8,17 +8,9 @@
 using Entities.Instructions.Enums;
 using Entities.Instructions.InstructionSets;
 using Entities.Instructions.LevelObjects.LevelPayloads;
-using Entities.Instructions.LevelObjects.LevelPayloads.MethodPayloads;
 using Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads;
 using Entities.Instructions.LevelObjects.LevelWrappers;
 using Entities.NewInstructions.Parameters;
-using Entities.NewInstructions.Parameters.BooleanParameters.MixedMode;
-using Entities.NewInstructions.Parameters.ByteParameters.MixedMode;
-using Entities.NewInstructions.Parameters.DoubleParameters.MixedMode;
-using Entities.NewInstructions.Parameters.EnumParameters.MethodSet;
-using Entities.NewInstructions.Parameters.IntegerParameters.MixedMode;
-using Entities.NewInstructions.Parameters.ParameterBases.MixedMode;
-using Entities.NewInstructions.ParameterSets.Base;
 using System.Collections.Generic;
 
 namespace Entities.Instructions.Procedures

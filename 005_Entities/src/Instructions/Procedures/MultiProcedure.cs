@@ -8,7 +8,6 @@
 using Entities.Instructions.InstructionSets;
 using Entities.Instructions.LevelObjects.LevelWrappers;
 using Entities.Instructions.ParameterHandlers;
-using Entities.NewInstructions.Parameters.OrdinalParameters.Cyclic;
 using System.Collections.Generic;
 
 namespace Entities.Instructions.Procedures

@@ -13,7 +13,6 @@ using Entities.Instructions.Enums;
 using Entities.Instructions.InstructionSets;
 using Entities.Instructions.InstructionSets.Methods;
 using Entities.Instructions.LevelObjects.LevelPayloads;
-using Entities.Instructions.LevelObjects.LevelPayloads.MethodPayloads;
 using Entities.Instructions.LevelObjects.LevelWrappers;
 using Entities.Instructions.ParameterHandlers;
 

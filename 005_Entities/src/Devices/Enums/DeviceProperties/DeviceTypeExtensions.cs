@@ -54,7 +54,7 @@ public static class DeviceTypeExtensions
     /// return, so the block a model sits in decides its family. For example, OctoStat200DC returns
     /// OctoStat and PocketStatLC returns PocketStat.
     /// </summary>
-    public static DeviceSuperType GetDeviceSuperType(DeviceType deviceType)
+    public static DeviceSuperType GetDeviceSuperType(this DeviceType deviceType)
     {
         switch (deviceType)
         {

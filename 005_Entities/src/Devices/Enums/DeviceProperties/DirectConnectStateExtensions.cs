@@ -38,7 +38,7 @@ public static class DirectConnectStateExtensions
     /// </summary>
     public static string GetDirectModeDescription(DirectConnectState directConnectState, AccessMode accessMode)
     {
-        if (accessMode == AccessMode.Standard)
+        if (accessMode == AccessMode.BASIC)
         {
             return directConnectState switch
             {
@@ -55,12 +55,12 @@ public static class DirectConnectStateExtensions
     /// only controls DCS_Istat2, and biStat only matters for csd_0. A type with no case returns an
     /// empty list.
     /// </summary>
-    public static List<Enum> GetDirectConnectStates(DirectConnectStateType directConnectStateType, bool Istat2
+    public static List<Enum> GetDirectConnectStates(this DirectConnectStateType directConnectStateType, bool Istat2
         , bool biStat, AccessMode accessMode)
     {
         List<Enum> list = [];
         //on some devices a less elaborated set of direct connect states is specified
-        bool? hasBasicConnectState = accessMode != AccessMode.Standard;
+        bool? hasBasicConnectState = accessMode != AccessMode.BASIC;
         switch (directConnectStateType)
         {
             // GarteniaStat, NeuroIME, CompactStat, EmStat & HeNe

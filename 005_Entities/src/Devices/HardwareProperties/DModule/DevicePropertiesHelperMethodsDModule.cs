@@ -6,7 +6,7 @@
  */
 using Entities.Devices.Enums;
 using Entities.Devices.HardwareProperties.DModule;
-using static Entities.Devices.Enums.DeviceProperties;
+using Entities.Devices.Enums.DeviceProperties;
 
 
 namespace Entities.Devices.HardwareProperties.DModule

@@ -22,16 +22,11 @@ namespace Entities.Devices.HardwareProperties.OctoStat
         {
             // The discard arm catches every value not listed, including device types of other
             // product lines. Passing another line's type therefore yields the generic OctoStat
-            // profile instead of an exception.
+            // profile instead of an exception. The 30, 200 and 5000 PIP models have no table of
+            // their own, so they get the generic OctoStat profile as well.
             return deviceType switch
             {
-                DeviceType.OctoStat30_PIP_Atmel => DevicePropertiesOctoStat30_PIP_Atmel.GetDeviceProperties(),
-                DeviceType.OctoStat30_PIP_MicroPC => DevicePropertiesOctoStat30_PIP_MicroPC.GetDeviceProperties(),
-                DeviceType.OctoStat200_PIP_Atmel => DevicePropertiesOctoStat200_PIP_Atmel.GetDeviceProperties(),
-                DeviceType.OctoStat200_PIP_MicroPC => DevicePropertiesOctoStat200_PIP_MicroPC.GetDeviceProperties(),
                 DeviceType.OctoStat200DC => DevicePropertiesOctoStat200DC.GetDeviceProperties(),
-                DeviceType.OctoStat5000_PIP_MicroPC => DevicePropertiesOctoStat5000_PIP_MicroPC.GetDeviceProperties(),
-                DeviceType.OctoStat5000_PIP_Atmel => DevicePropertiesOctoStat5000_PIP_Atmel.GetDeviceProperties(),
 
                 _ => DeviceHardwarePropertiesGeneric.GetDeviceProperties(DeviceSuperType.OctoStat.ToString())
             };

@@ -8,7 +8,7 @@
  */
 using Entities.Devices.Enums;
 
-using static Entities.Devices.Enums.DeviceProperties;
+using Entities.Devices.Enums.DeviceProperties;
 
 namespace Entities.Devices.HardwareProperties.TestBoards
 {

@@ -9,7 +9,6 @@
  */
 using Entities.Devices.Enums;
 using Entities.Devices.Enums.DeviceProperties;
-using DeviceProperties = Entities.Devices.Enums.DeviceProperties;
 
 namespace Entities.Devices.HardwareProperties.XP
 {

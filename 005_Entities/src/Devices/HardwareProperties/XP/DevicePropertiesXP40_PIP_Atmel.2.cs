@@ -61,8 +61,8 @@ namespace Entities.Devices.HardwareProperties.XP
                 true, // suportsInstantAcquisition
                 DeviceProperties.AppliedPotential.AP_POS_10V, // leave it here, for version changes (eg 570002)  AP_POS_4096V if enough space Appl.PotentialLimitPos_REF          
                 DeviceProperties.AppliedPotential.AP_NEG_10V, // leave it here, for version changes (eg 570002)  AP_NEG_4096V if enough space Appl.PotentialLimitNeg_REF   
-                supportsPotValuesAcquisition: true, // leave it here, for version changes (eg 570002)
-                PotentialRangeTypeDefinition: PotentialRangeType.PRT_DEFAULT, // leave it here, for version changes (eg 570002)
+                true, // leave it here, for version changes (eg 570002)
+                PotentialRangeType.PRT_DEFAULT, // leave it here, for version changes (eg 570002)
                 true,  //NegWEDirection
                 true, // DoHomingSupport_X_or_Greater
                 true, // DoZResetSupport
@@ -70,26 +70,6 @@ namespace Entities.Devices.HardwareProperties.XP
                 CurrentRangeBiStat.CRB_10nA, // CurRange10NA
                 CurrentRangeBiStat.CRB_100pA, // CurRange100PA
                 CurrentRangeBiStat.CRB_10mA, // CurRangeSENS_10mA
-                supportsOCCA_BoostCells: false,
-                doNotShowI0_RHE: false,
-                doNotShowI_Star: false,
-                doNotShowI_prim: false,
-                supportsWE_ElectrodeType: true,
-                supportsWE_ElectrodePointArea: true,
-                supportsWE_ElectrodeLineLength: false,
-                supportsWE_ElectrodeDiameter: false,
-                supportsWE_ActivePointArea: true,
-                supportsRE_ActivePointArea: true,
-                supportsCE_ActivePointArea: false,
-                supportsCE_ActiveSurfaceArea: false,
-                supportsUsePointArea: true,
-                supportsUseSurfaceArea: true,
-                supportsIRC_RE_Recommended: false,
-                supportsIRC_CE_Recommended: false,
-                true,
-                false,
-                true,
-                true,
                 false,
                 false,
                 false,
@@ -99,12 +79,32 @@ namespace Entities.Devices.HardwareProperties.XP
                 false,
                 false,
                 true,
+                true,
+                false,
+                false,
+                true,
+                true,
+                false,
+                false,
+                true,
+                false,
+                true,
+                true,
+                false,
+                false,
+                false,
+                false,
+                true,
+                true,
+                false,
+                false,
+                true,
                 false,
                 false,
                 false,
                 false,
                 false,
-                dummyResistorSet: DeviceProperties.DeviceDummyResistorSet.DRS_None,
+                DeviceProperties.DeviceDummyResistorSet.DRS_None,
                 true,
                 true,
                 true,

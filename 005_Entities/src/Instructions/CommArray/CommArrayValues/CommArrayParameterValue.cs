@@ -64,7 +64,7 @@ namespace Entities.Instructions.CommArray.CommArrayValues
                 {
                     // Doctor mode takes the last entry of the ordinal list regardless of the
                     // current selection; other modes use the selected value.
-                    if (procedure.AccessMode == AccessMode.Doctor)
+                    if (procedure.AccessMode == AccessMode.SERVICE)
                     {
                         return iop?.GetCommArrayValue(iop.OrdinalList.LastOrDefault());
                     }
@@ -87,7 +87,7 @@ namespace Entities.Instructions.CommArray.CommArrayValues
                 {
                     // Mirrors AutoCrMin, except that Doctor mode takes the first entry of the
                     // list.
-                    if (procedure.AccessMode == AccessMode.Doctor)
+                    if (procedure.AccessMode == AccessMode.SERVICE)
                     {
                         return iop?.GetCommArrayValue(iop.OrdinalList.FirstOrDefault());
                     }

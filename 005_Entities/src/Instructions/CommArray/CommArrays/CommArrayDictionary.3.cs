@@ -13,8 +13,6 @@ using Entities.Enums;
 using Entities.Instructions.CommArray.CommArrayExpressions;
 using Entities.Instructions.CommArray.CommArrayItems;
 using Entities.Instructions.CommArray.CommArrayValues;
-using Entities.Instructions.Data;
-using Entities.Instructions.DataProcessing;
 using Entities.Instructions.Enums;
 using Entities.UtilityClasses;
 

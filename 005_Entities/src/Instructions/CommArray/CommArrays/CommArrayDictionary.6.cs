@@ -5,7 +5,6 @@ using Entities.Instructions.Enums;
 using Entities.NewInstructions.Parameters.DynamicParameters;
 using Entities.NewInstructions.ParameterSets;
 using System;
-using Entities.NewInstructions.Utilities;
 using System.Runtime.CompilerServices;
 
 namespace Entities.Instructions.CommArray.CommArrays

@@ -3,15 +3,11 @@
  * words. Resolve picks a per-parameter builder from the parameter ID. The two static helpers split
  * one value across one or two entries, each pairing a CommArrayID in lo1 with a byte in hi1.
  */
-using Entities.Instructions.Calculators;
 using Entities.Instructions.CommArray.CommArrayValues.Helpers;
 using Entities.Instructions.CommArray.CommArrays.DynamicList;
-using Entities.Instructions.CommArray.CommArrays.DynamicList.Formulas;
-using Entities.Instructions.CommArray.CommArrays.Helpers;
 using Entities.Instructions.Enums;
 using Entities.NewInstructions.Parameters.DynamicParameters;
 using Entities.NewInstructions.ParameterSets;
-using Entities.NewInstructions.Utilities;
 
 namespace Entities.Instructions.CommArray.CommArrays
 {

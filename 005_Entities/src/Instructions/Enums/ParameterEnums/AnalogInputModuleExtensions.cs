@@ -6,7 +6,7 @@ namespace Entities.Instructions.Enums.ParameterEnums;
 
 public static class AnalogInputModuleExtensions
 {
-    public static int GetTemperatureChannelForAnalogInputModule(AnalogInputModule analog)
+    public static int GetTemperatureChannelForAnalogInputModule(this AnalogInputModule analog)
     {
         switch (analog)
         {

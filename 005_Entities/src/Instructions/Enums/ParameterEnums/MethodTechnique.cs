@@ -238,7 +238,7 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// </summary>
         /// <param name="methodTechnique"></param>
         /// <returns></returns>
-        public static byte EnumToByte(MethodTechnique methodTechnique)
+        public static byte EnumToByte(this MethodTechnique methodTechnique)
         {
             // Each family is numbered from 0 in declaration order, so codes repeat across
             // families. For example, MT_LS_TRUELIN, MT_TR_MIXEDMODE, MT_EA_SQUAREWAVE,
@@ -539,7 +539,7 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <param name="methodName">SSelected Technique (string)</param>
         /// <param name="methodType">The Methodtype Linear Sweep/Cyclic Voltammetry determines the return value</param>
         /// <returns></returns>
-        public static MethodTechnique NameToEnumType(string methodName, MethodType methodType)
+        public static MethodTechnique NameToEnumType(this string methodName, MethodType methodType)
         {
             // The switch compares the whole string with ordinal, case-sensitive equality, so only
             // the exact names produced by EnumToStringStorage match. A null, differently cased or

@@ -12,7 +12,6 @@ using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 using Entities.Instructions.Enums;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Instructions.ParameterHandlers.Corrosion;
 using Entities.NewInstructions.Parameters;
 
 namespace Entities.Instructions.InstructionSets.Methods
@@ -33,7 +32,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             /// </summary>
             protected static MethodCanRunResult IsSupportedMethod(AccessMode accessMode)
             {
-                if (accessMode == AccessMode.OpenMode)
+                if (accessMode == AccessMode.BASIC)
                 {
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 }

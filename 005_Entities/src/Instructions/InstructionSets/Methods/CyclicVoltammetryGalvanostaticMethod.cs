@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using Entities.Enums;
 using Entities.Instructions.Enums;
 using DeviceInfo = Entities.Devices.Info.DeviceInfo;
-using static Entities.Devices.Enums.DeviceProperties;
+using Entities.Devices.Enums.DeviceProperties;
 using MethodTechnique = Entities.Instructions.Enums.ParameterEnums.MethodTechnique;
 
 namespace Entities.Instructions.InstructionSets.Methods;
@@ -48,7 +48,7 @@ public partial class Method
         /// </summary>
         protected new static MethodCanRunResult IsSupportedTech(AccessMode accessMode)
         {
-            if (accessMode == AccessMode.NOTHING)
+            if (accessMode == AccessMode.PRIMARY)
                 return MethodCanRunResult.MCR_NotRunAccessMode;
             return CyclicVoltammetryMethod.GetCanRunAccessMode_MethodType(accessMode);
         }

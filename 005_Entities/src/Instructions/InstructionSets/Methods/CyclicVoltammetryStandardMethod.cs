@@ -11,10 +11,9 @@ using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 using Entities.Instructions.Enums;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Instructions.ParameterHandlers.CV;
 using Entities.NewInstructions.Parameters;
  
-using static Entities.Instructions.Enums.ParameterEnums;
+using Entities.Instructions.Enums.ParameterEnums;
 
 namespace Entities.Instructions.InstructionSets.Methods
 {
@@ -50,7 +49,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             /// </summary>
             protected override HelpID GetMethodHelpId()
             {
-                if (AccessMode == AccessMode.OpenMode)
+                if (AccessMode == AccessMode.BASIC)
                 {
                     return HelpID.HLPID_3011;
                 }

@@ -11,10 +11,9 @@ using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 using Entities.Instructions.Enums;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Instructions.ParameterHandlers.CV;
 using Entities.NewInstructions.Parameters;
 
-using static Entities.Instructions.Enums.ParameterEnums;
+using Entities.Instructions.Enums.ParameterEnums;
 
 namespace Entities.Instructions.InstructionSets.Methods
 {
@@ -77,7 +76,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             /// </summary>
             protected static MethodCanRunResult IsSupportedTech(AccessMode accessMode)
             {
-                if (accessMode == AccessMode.OpenMode)
+                if (accessMode == AccessMode.BASIC)
                 {
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 }

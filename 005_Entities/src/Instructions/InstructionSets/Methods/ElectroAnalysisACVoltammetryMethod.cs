@@ -3,17 +3,13 @@
  * the transforms on offer and, for a chosen display and transform, the graph object, which also
  * depends on whether the bipotentiostat is enabled.
  */
-using DevExpress.Utils.Filtering;
 using Entities.Devices.Info;
 using Entities.Enums;
-using Entities.Enums.DtoEnums;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Instructions.Parameters;
-using Entities.Instructions.Parameters.Validation;
 
 namespace Entities.Instructions.InstructionSets.Methods
 {

@@ -54,12 +54,12 @@ public partial class Method
             return canRunReturn == MethodCanRunResult.MCR_Oke;
         }
         /// <summary>
-        /// Hides the base access check. AccessMode.NOTHING is rejected with MCR_NotRunAccessMode
+        /// Hides the base access check. AccessMode.PRIMARY is rejected with MCR_NotRunAccessMode
         /// before any other rule, and every other mode goes to GetIsSupportedAccessMode_MethodBase.
         /// </summary>
         protected new static MethodCanRunResult IsSupportedTech(AccessMode accessMode)
         {
-            if (accessMode == AccessMode.NOTHING)
+            if (accessMode == AccessMode.PRIMARY)
                 return MethodCanRunResult.MCR_NotRunAccessMode;
             return GetIsSupportedAccessMode_MethodBase(accessMode);
         }

@@ -12,12 +12,6 @@ using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Instructions.Parameters;
-using Entities.Enums.DtoEnums;
-using Entities.Instructions.Parameters.Validation;
-using Entities.Instructions.FactoryMethod;
-using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.Data;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 
 

@@ -6,16 +6,11 @@
  * and frequency, then the current-range, pretreatment and working-electrode options.
  */
 using System.Collections.Generic;
-using Entities.EntityClasses;
 using Entities.Enums;
 using Entities.Instructions.Enums;
 using Entities.NewInstructions.Parameters;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Instructions.InstructionSets.Methods.MeasurementStatusData;
-using Entities.Interfaces;
-using DataObject;
-using Entities.Classes.ParameterSets.Standard;
 using Entities.Devices.Info;
 
 #nullable enable

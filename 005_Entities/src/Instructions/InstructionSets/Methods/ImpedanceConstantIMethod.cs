@@ -8,15 +8,11 @@
 using System.Collections.Generic;
 using Entities.Devices.Enums;
 using Entities.Devices.Info;
-using Entities.EntityClasses;
 using Entities.Enums;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
-using Entities.Instructions.InstructionSets.Methods.MeasurementStatusData;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Interfaces;
-using Entities.NewInstructions.CompositeParameters.Helpers;
 using Entities.NewInstructions.Parameters;
 
 #nullable enable
@@ -61,7 +57,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // Local access mode yields MCR_NotRunAccessMode at once, so the shared impedance
                 // check is consulted only for the other modes.
-                if (accessMode == AccessMode.AccessMode_Local)
+                if (accessMode == AccessMode.BASIC)
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 else
                     return ImpedanceMethod.IsSupportedTech(accessMode);

@@ -8,15 +8,11 @@
 using System.Collections.Generic;
 using Entities.Devices.Enums;
 using Entities.Devices.Info;
-using Entities.EntityClasses;
 using Entities.Enums;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
-using Entities.Instructions.InstructionSets.Methods.MeasurementStatusData;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Interfaces;
-using Entities.NewInstructions.CompositeParameters.Helpers;
 using Entities.NewInstructions.Parameters;
 
 #nullable enable
@@ -56,7 +52,7 @@ namespace Entities.Instructions.InstructionSets.Methods
 
             protected static MethodCanRunResult IsSupportedMethod(AccessMode accessMode)
             {
-                if (accessMode == AccessMode.AccessMode_Local)
+                if (accessMode == AccessMode.BASIC)
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 else
                     return ImpedanceMethod.IsSupportedTech(accessMode);

@@ -7,17 +7,12 @@
  * IsGalvanostaticMethod there.
  */
 using System.Collections.Generic;
-using Entities.EntityClasses;
 using Entities.Enums;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
 using Entities.NewInstructions.Parameters;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Instructions.InstructionSets.Methods.MeasurementStatusData;
-using Entities.Interfaces;
-using DataObject;
-using Entities.Classes.ParameterSets.Standard;
 using Entities.Devices.Info;
 
 #nullable enable
@@ -54,7 +49,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // Local mode is refused before the shared check, as in the constant-current and
                 // current-scan methods but not the constant-potential one.
-                if (accessMode == AccessMode.AccessMode_Local)
+                if (accessMode == AccessMode.BASIC)
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 else
                     return ImpedanceMethod.IsSupportedTech(accessMode);

@@ -6,18 +6,13 @@
  * inherited unchanged from LinearSweepMethod.
  */
 using System.Collections.Generic;
-using Devices.Gartenia.Device.IO.OutputFilters;
 using Entities.Devices.Enums;
 using Entities.Devices.Info;
-using Entities.EntityClasses;
 using Entities.Enums;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
-using Entities.Instructions.InstructionSets.Methods.MeasurementStatusData;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Interfaces;
-using Entities.NewInstructions.CompositeParameters.Helpers;
 using Entities.NewInstructions.Parameters;
 
 #nullable enable
@@ -56,7 +51,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // Checked before the shared linear-sweep check, so local mode is refused even
                 // where that check would allow it.
-                if (accessMode == AccessMode.AccessMode_Local)
+                if (accessMode == AccessMode.BASIC)
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 return IsSupportedTech(accessMode);
             }

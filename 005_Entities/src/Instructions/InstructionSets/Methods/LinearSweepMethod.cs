@@ -8,19 +8,12 @@
  */
 using System.Collections.Generic;
 using Entities.Devices.Info;
-using Entities.EntityClasses;
 using Entities.Enums;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
 using Entities.NewInstructions.Parameters;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Instructions.InstructionSets.Methods.MeasurementStatusData;
-using Entities.Interfaces;
-using DataObject;
-using Entities.Classes.ParameterSets.Standard;
-using Entities.NewInstructions.CompositeParameters.Helpers;
-using Entities.NewInstructions.MeasurementRanges;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 
 #nullable enable

@@ -7,19 +7,14 @@
  * multi-electrode options.
  */
 using System.Collections.Generic;
-using Devices.Gartenia.Device.IO.OutputFilters;
 using Entities.Devices;
 using Entities.Devices.Enums;
 using Entities.Devices.Info;
-using Entities.EntityClasses;
 using Entities.Enums;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
-using Entities.Instructions.InstructionSets.Methods.MeasurementStatusData;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Interfaces;
-using Entities.NewInstructions.CompositeParameters.Helpers;
 using Entities.NewInstructions.Parameters;
 
 #nullable enable
@@ -40,7 +35,7 @@ namespace Entities.Instructions.InstructionSets.Methods
                 // Reads the instance's AccessMode property, not an argument, so the page follows
                 // whatever that property holds at call time. Local mode gets HLPID_3010, and every
                 // other mode gets HLPID_0403.
-                if (AccessMode == AccessMode.AccessMode_Local)
+                if (AccessMode == AccessMode.BASIC)
                     return HelpID.HLPID_3010;
                 return HelpID.HLPID_0403;
             }

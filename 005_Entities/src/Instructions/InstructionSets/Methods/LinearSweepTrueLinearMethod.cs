@@ -5,19 +5,14 @@
  * device.
  */
 using System.Collections.Generic;
-using Devices.Gartenia.Device.IO.OutputFilters;
 using Entities.Devices;
 using Entities.Devices.Enums;
 using Entities.Devices.Info;
-using Entities.EntityClasses;
 using Entities.Enums;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
-using Entities.Instructions.InstructionSets.Methods.MeasurementStatusData;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Interfaces;
-using Entities.NewInstructions.CompositeParameters.Helpers;
 using Entities.NewInstructions.Parameters;
 
 #nullable enable
@@ -54,7 +49,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             protected static MethodCanRunResult IsSupportedMethod(AccessMode accessMode)
             {
                 // Local mode is turned away here, so the shared check only sees the other modes.
-                if (accessMode == AccessMode.AccessMode_Local)
+                if (accessMode == AccessMode.BASIC)
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 return IsSupportedTech(accessMode);
             }

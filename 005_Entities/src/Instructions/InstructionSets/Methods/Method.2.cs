@@ -16,7 +16,6 @@ using Entities.Enums;
 using Entities.Instructions.CommArray;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
-using Entities.Instructions.Helpers;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 using Entities.Instructions.ParameterHandlers;
@@ -372,7 +371,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // Normal access mode gets its own help page, and every other mode gets the second
                 // one.
-                if (AccessMode == AccessMode.Normal)
+                if (AccessMode == AccessMode.BASIC)
                 {
                     return HelpID.HLPID_3015;
                 }
@@ -502,7 +501,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             /// </summary>
             protected new static MethodCanRunResult IsSupportedMethod(AccessMode accessMode)
             {
-                if (accessMode == AccessMode.Normal)
+                if (accessMode == AccessMode.BASIC)
                 {
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 }
@@ -612,7 +611,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // Same Normal-mode refusal as the polarization resistance technique, applied
                 // before the shared corrosion check.
-                if (accessMode == AccessMode.Normal)
+                if (accessMode == AccessMode.BASIC)
                 {
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 }
@@ -714,7 +713,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // Normal access mode is refused here too, before CorrosionMethod.IsSupportedTech
                 // is consulted.
-                if (accessMode == AccessMode.Normal)
+                if (accessMode == AccessMode.BASIC)
                 {
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 }

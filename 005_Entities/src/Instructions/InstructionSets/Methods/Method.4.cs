@@ -230,7 +230,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // AM_NONE is rejected here before the technique is consulted, so the technique's
                 // own access check never sees it.
-                if (accessMode == AccessMode.AM_NONE)
+                if (accessMode == AccessMode.PRIMARY)
                 {
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 }

@@ -6,43 +6,17 @@
  * device check refuses QuadChannelDemoStat before deferring.
  */
 using System.Collections.Generic;
-using Entities.Exceptions;
 using Entities.Instructions.Enums;
-using Entities.Instructions.Interface;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Instructions.ParameterSets;
 using Entities.Devices.Info;
-using Entities.Instructions.Parameters.ValueParameters;
 using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.ParameterSets;
-using Entities.CustomAttributes;
-using Entities.CustomAttributes.Info;
-using Entities.CustomAttributes.Info.New;
-using Entities.Instructions.InstructionSets.Profiles;
 using Entities.Instructions.Procedures;
-using Entities.Donlges.DongleProperties.SupportedStatusRequests;
-using Entities.Instructions.Values;
-using Entities.Instructions.Interface.Graphing;
-using Entities.Interface;
 using Entities.NewInstructions.Interface;
-using Data.Entity1;
-using Entities.Instructions.Controllers.New;
-using Entities.Instructions.Parameters.CalibrationModeParameterOptionsSets;
-using Entities.Instructions.SharingData.AccessModeSharing;
-using Entities.Instructions.SharingData.Info;
-using Entities.Channel;
-using Entities.Files;
-using EntitiesCustom.DoseResponse;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 using Entities.Devices.Enums.DeviceProperties;
 using Entities.Enums;
-using Data.UserSerialization;
-using Data.UserSerialization.MethodParameterUserSerializations;
-using Data.UserSerialization.MethodUserSerializations;
-using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions.InstructionSetParameters;
-using Entities.NewInstructions.Interface.Parameters;
-using EntitiesCustom.DevicesInfo;
 
 namespace Entities.Instructions.InstructionSets.Methods
 {

@@ -258,7 +258,7 @@ namespace Entities.Instructions.InstructionSets.Methods
 						// Under PROTECTED access the parameter is hidden, but its activeness is
 						// still computed from device and speed mode, so it can stay active while
 						// unseen.
-						if (method.AccessMode == Entities.Enums.AccessMode.PROTECTED)
+						if (method.AccessMode == Entities.Enums.AccessMode.SERVICE)
 						{
 							parameter.ShowInGrid = false;
 						}
@@ -281,7 +281,7 @@ namespace Entities.Instructions.InstructionSets.Methods
 					case ParameterID.PID_CurrentRange:
 						// Only visibility depends on the access mode here; activeness is not
 						// touched.
-						if (method.AccessMode == Entities.Enums.AccessMode.PROTECTED)
+						if (method.AccessMode == Entities.Enums.AccessMode.SERVICE)
 						{
 							parameter.ShowInGrid = false;
 						}

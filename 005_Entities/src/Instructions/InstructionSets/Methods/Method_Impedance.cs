@@ -6,30 +6,19 @@
  * The run check tests access mode first and the device second, and a device must have impedance
  * activated before the general device check is consulted.
  */
-using DevExpress.Utils.Filtering;
 using Entities.Devices.Info;
-using Entities.Devices.Info.TrueDataTypes;
 using Entities.Enums;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
-using Entities.Instructions.InstructionSets.ActForm;
-using Entities.Instructions.InstructionSets.ComponentValidation;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
-using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphDisplaySelections.Output;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 using Entities.Instructions.ParameterHandlers;
-using Entities.Instructions.Parameters;
-using Entities.Instructions.Parameters.Validation;
 using Entities.NewInstructions;
 using Entities.NewInstructions.Interface;
 using Entities.NewInstructions.Parameters;
-using Entities.NewInstructions.Parameters.Electrode;
-using Utils.Definitions.StandardDefinition;
 
 namespace Entities.Instructions.InstructionSets.Methods
 {
-    using static MethodList;
-    using static MethodValidation;
     public abstract partial class  Method
     {
         public abstract class ImpedanceMethod : Method
@@ -127,7 +116,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             /// </summary>
             protected override HelpID GetMethodHelpId()
             {
-                return AccessMode == AccessMode.Simple ? HelpID.HLPID_3014 : HelpID.HLPID_0462;
+                return AccessMode == AccessMode.BASIC ? HelpID.HLPID_3014 : HelpID.HLPID_0462;
             }
         }
     }

@@ -7,7 +7,6 @@
 using Entities.Instructions.Enums;
 using Entities.Instructions.InstructionSets;
 using Entities.Instructions.InstructionSets.Methods;
-using Entities.Instructions.NewInstructionSets;
 using Entities.Instructions.Procedures;
 using Entities.NewInstructions.ParameterSets;
 using System;

@@ -3,7 +3,6 @@
  * set's parameter changes are raised as this payload's InstructionSetChanged.
  */
 using Entities.Instructions.InstructionSets;
-using Entities.Instructions.NewInstructionSets;
 using InstructionSet = Entities.Instructions.InstructionSets.InstructionSet;
 
 namespace Entities.Instructions.LevelObjects.LevelPayloads

@@ -7,7 +7,7 @@
  */
 using Entities.Devices.Enums;
 
-using static Entities.Devices.Enums.DeviceProperties;
+using Entities.Devices.Enums.DeviceProperties;
 
 namespace Entities.Devices.HardwareProperties.SModule.sModule20V
     {
@@ -33,10 +33,10 @@ namespace Entities.Devices.HardwareProperties.SModule.sModule20V
             // SupportsSubCforSpecialPixel is false.
             return (new DeviceHardwareProperties( "sModule 2A/20V" ,                      //  string _DeviceInstanceType
                         ControllerType.CT_MicroPC,                                //  ControllerType _ControllerType,
-                        _AllowedHighCurrentRange: CurrentRange.CR_D_1A,                                   //  CurrentRange _AllowedHighCurrentRange
-                        _AllowedLowCurrentRange:  CurrentRange.CR_D_100pA,                                   //  CurrentRange _AllowedLowCurrentRange    
-                        _AllowedLowestCurrentRange: CurrentRange.CR_D_100pA,                                   //  CurrentRange _AllowedLowestCurrentRange  
-                        _CurrentRangeMeasuringCircuit: CurrentRange.CR_D_10nA,                                   //  CurrentRange _CurrentRangeMeasuringCircuit 
+                        CurrentRange.CR_D_1A,                                   //  CurrentRange _AllowedHighCurrentRange
+                        CurrentRange.CR_D_100pA,                                   //  CurrentRange _AllowedLowCurrentRange    
+                        CurrentRange.CR_D_100pA,                                   //  CurrentRange _AllowedLowestCurrentRange  
+                        CurrentRange.CR_D_10nA,                                   //  CurrentRange _CurrentRangeMeasuringCircuit 
                         AppliedCurrent.AC_POS_2_5A,                               //  AppliedCurrent _MinimumCurrent 
                         AppliedCurrent.AC_NEG_2_5A,                               //  AppliedCurrent _MaximumCurrent
                         AppliedPotential.AP_POS_10V,                                 //  AppliedPotential PotentialUpLimit      

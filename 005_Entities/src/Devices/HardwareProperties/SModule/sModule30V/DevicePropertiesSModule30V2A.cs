@@ -7,7 +7,7 @@
  */
 using Entities.Devices.Enums;
 
-using static Entities.Devices.Enums.DeviceProperties;
+using Entities.Devices.Enums.DeviceProperties;
 
 namespace Entities.Devices.HardwareProperties.SModule.sModule30V
     {

@@ -6,7 +6,7 @@ using Entities.Devices.Enums;
 
 namespace Entities.Devices.HardwareProperties.Vertex.Vertex20V;
 
-using static Entities.Devices.Enums.DeviceProperties;
+using Entities.Devices.Enums.DeviceProperties;
 
 internal static class DevicePropertiesVertex20V1A_PIP_MicroPC
 {

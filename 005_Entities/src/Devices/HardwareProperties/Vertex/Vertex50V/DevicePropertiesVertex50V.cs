@@ -6,7 +6,7 @@ using Entities.Devices.Enums;
 
 namespace Entities.Devices.HardwareProperties.Vertex.Vertex50V;
 
-using static Entities.Devices.Enums.DeviceProperties;
+using Entities.Devices.Enums.DeviceProperties;
 
 internal static class DevicePropertiesVertex50V
 {

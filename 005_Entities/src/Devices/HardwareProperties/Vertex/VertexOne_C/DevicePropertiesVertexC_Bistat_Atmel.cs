@@ -58,8 +58,8 @@ namespace Entities.Devices.HardwareProperties.Vertex.VertexOne_C
                 true, // suportsInstantAcquisition
                 DeviceProperties.AppliedPotential.AP_NEG_4_096V, // leave it here, for version changes (eg 530002)  AP_NEG_4096V if enough space Appl.PotentialLimitNeg_REF   
                 DeviceProperties.AppliedPotential.AP_POS_4_096V, // leave it here, for version changes (eg 530002)  AP_POS_4096V if enough space Appl.PotentialLimitPos_REF          
-                supportsPotValuesAcquisition: true, // leave it here, for version changes (eg 530002)
-                PotentialRangeTypeDefinition: PotentialRangeType.PRT_DEFAULT, // leave it here, for version changes (eg 530002)
+                true, // leave it here, for version changes (eg 530002)
+                PotentialRangeType.PRT_DEFAULT, // leave it here, for version changes (eg 530002)
                 true,  //NegWEDirection
                 true, // DoHomingSupport_X_or_Greater
                 true, // DoZResetSupport
@@ -67,22 +67,16 @@ namespace Entities.Devices.HardwareProperties.Vertex.VertexOne_C
                 CurrentRangeBiStat.CRB_10nA, // CurRange10NA
                 CurrentRangeBiStat.CRB_100pA, // CurRange100PA
                 CurrentRangeBiStat.CRB_10mA, // CurRangeSENS_10mA
-                supportsOCCA_BoostCells: false,
-                doNotShowI0_RHE: false,
-                doNotShowI_Star: true,
-                doNotShowI_prim: false,
-                supportsWE_ElectrodeType: true,
-                supportsWE_ElectrodePointArea: true,
-                supportsWE_ElectrodeLineLength: false,
-                supportsWE_ElectrodeDiameter: false,
-                supportsWE_ActivePointArea: true,
-                supportsRE_ActivePointArea: true,
-                supportsCE_ActivePointArea: false,
-                supportsCE_ActiveSurfaceArea: false,
-                supportsUsePointArea: true,
-                supportsUseSurfaceArea: true,
-                supportsIRC_RE_Recommended: false,
-                supportsIRC_CE_Recommended: false,
+                false,
+                false,
+                true,
+                false,
+                true,
+                true,
+                false,
+                false,
+                true,
+                true,
                 false,
                 false,
                 true,
@@ -95,13 +89,19 @@ namespace Entities.Devices.HardwareProperties.Vertex.VertexOne_C
                 true,
                 false,
                 false,
+                false,
+                false,
+                true,
+                true,
+                false,
+                false,
                 true,
                 false,
                 false,
                 false,
                 false,
                 false,
-                dummyResistorSet: DeviceProperties.DeviceDummyResistorSet.DRS_None,
+                DeviceProperties.DeviceDummyResistorSet.DRS_None,
                 true,
                 true,
                 true,

@@ -7,7 +7,7 @@ using Entities.Devices.Enums;
 
 namespace Entities.Devices.HardwareProperties.Vertex.VertexOne_C;
 
-using static Entities.Devices.Enums.DeviceProperties;
+using Entities.Devices.Enums.DeviceProperties;
 
 internal static class DevicePropertiesVertexOne_Atmel
 {

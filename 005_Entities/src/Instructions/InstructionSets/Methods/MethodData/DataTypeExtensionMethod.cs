@@ -128,7 +128,7 @@ public static class DataTypeExtensionMethod
 
     /// <summary>
     /// Returns a string displaying the description of the <seealso cref="DataType"/></summary>
-    public static string DescriptionMapper(DataType dataType)
+    public static string DescriptionMapper(this DataType dataType)
     {
         // Fitted types get a leading asterisk, KK types a KK prefix, and PotentialCorrection a
         // trailing asterisk. Several types share one text, for example ChargeCapacity and
@@ -224,7 +224,7 @@ public static class DataTypeExtensionMethod
     /// <summary>
     /// Returns a formatted the name of the <seealso cref="DataType"/> including description and unit, used in table headers e.g: "Current (A)"
     /// </summary>
-    public static string CreateLabelTable(DataType dataType)
+    public static string CreateLabelTable(this DataType dataType)
     {
         if (dataType == DataType.Undefined)
         {
@@ -241,7 +241,7 @@ public static class DataTypeExtensionMethod
 
     /// <summary>
     /// Converts a fitted <seealso cref="DataType"/> to its standard <seealso cref="DataType"/>, e.g. FitZ1 -> Z1</summary>
-    public static DataType ConvertFittingDataTypeToStandard(DataType dataType)
+    public static DataType ConvertFittingDataTypeToStandard(this DataType dataType)
     {
         // Only the eight fitted types and Undefined are accepted; for example, FitLogFrequency
         // gives LogFrequency. Standard types such as Z1, and the KK types, throw instead of
@@ -350,7 +350,7 @@ public static class DataTypeExtensionMethod
 
     /// <summary>
     /// Returns false if the given dataTypes list contains invalid combinations</summary>
-    public static bool CheckGraphCompatibility(HashSet<DataType> dataTypes)
+    public static bool CheckGraphCompatibility(this HashSet<DataType> dataTypes)
     {
         // Each flag is true when the selection shares at least one type with that group. Types in
         // no group, such as Undefined or Rs, never set a flag, and an empty set returns true.

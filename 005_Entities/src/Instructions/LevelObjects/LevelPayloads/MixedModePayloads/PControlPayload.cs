@@ -5,7 +5,6 @@
  */
 using Entities.Instructions.Enums;
 using Entities.Instructions.InstructionSets;
-using Entities.Instructions.InstructionSets.MixedModes;
 using Entities.Instructions.ParameterHandlers;
 using Entities.NewInstructions.Parameters;
 
