@@ -649,6 +649,14 @@ namespace Entities.Instructions.Enums
         PID_A_Identifier,
         PID_A_EquivalentCircuit,
         PID_A_EquivalentCircuitFittingPlot,
-        PID_A_THD
+        PID_A_THD,
+        /// <summary>
+        /// Potentials whose limits MethodParameterEvaluation sets; no parameter template uses them
+        /// yet.
+        /// </summary>
+        PID_DryPretreatment,
+        PID_ConditioningPotential,
+        PID_DepositionPotential,
+        PID_QuietPotential
     }
 }

@@ -94,6 +94,11 @@ namespace Entities.Instructions.InstructionSets
             return Name;
         }
 
+        /// <summary>
+        /// A copy with its own parameters, so changing one set leaves the other as it was.
+        /// </summary>
+        public abstract object DeepCopy();
+
         public virtual List<GarteniaParameter> TopLevelParameters => GetTopLevelParameters();
 
         public int Level {get; set;}

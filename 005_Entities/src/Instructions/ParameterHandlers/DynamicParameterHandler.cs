@@ -44,7 +44,7 @@ namespace Entities.Instructions.ParameterHandlers
             // Undefined is rejected even if it had an entry, and any type not yet added also fails
             // the lookup. So asking for DLT_StagesMixLevels before CreateData throws the same
             // ArgumentException.
-            if (type == DynamicListTypes.DLT_Undefined ||
+            if (type == DynamicListTypes.DLT_UNDEFINED ||
                 !_dynamicParameterDictionary.TryGetValue(type, out Dictionary<int, GarteniaParameter> dynamicList))
             {
                 throw new ArgumentException($"Invalid type: {type}");

@@ -10,12 +10,6 @@ namespace Entities.Instructions.ParameterHandlers
 {
     public partial class ParameterHandler
     {
-        /// <summary>
-        /// Each instance owns its own pair of inner handlers, created with it and never replaced.
-        /// </summary>
-        private readonly SubListParameterHandler _subListParameterHandler = new();
-        private readonly DynamicParameterHandler _dynamicParameterHandler = new();
-
         public Dictionary<int, GarteniaParameter> GetSubList(SubListType type)
         {
             return _subListParameterHandler.GetSubList(type);

@@ -65,11 +65,11 @@ namespace Entities.Instructions.ParameterHandlers
         /// </summary>
         public Dictionary<int, GarteniaParameter> GetSubList(SubListType type)
         {
-            // SubListType.None is rejected before the lookup, so it fails even if an entry were
+            // SubListType.SLT_UNDEFINED is rejected before the lookup, so it fails even if an entry were
             // ever added under it. Any other type fails only when TryGetValue finds no entry.
             // During construction, that means the caller asked for a type whose Add call comes
             // later in Initalise.
-            if (type == SubListType.None || 
+            if (type == SubListType.SLT_UNDEFINED || 
                 !_subListParameterDictionary.TryGetValue(type, out var presetDictionary))
             {
                 // Both failure cases throw with the same message. The interpolated enum shows its

@@ -219,6 +219,8 @@ namespace Entities.Devices.Enums.DeviceProperties
         CT_Atmel = 0,
         [Description("MicroPC")]
         CT_MicroPC = 1,
+        [Description("Gartenia Vanguard")]
+        Gartenia_Vanguard = 2,
     }
     /// <summary>
     /// Unknown (0) is the default for a driver that has not been set.

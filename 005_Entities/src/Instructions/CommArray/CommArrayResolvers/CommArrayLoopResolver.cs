@@ -43,7 +43,7 @@ public class CommArrayLoopResolver : ICommArrayResolver
         List<object> commArrayEntries = new();
 
         // The count is read once per call, and a count of zero or less yields an empty list.
-        int iterationCount = _iterationsObject.ResolveValue(procedure);
+        int iterationCount = (int)_iterationsObject.ResolveValue(procedure);
 
         for (int i = 1; i <= iterationCount; i++)
         {

@@ -26,7 +26,7 @@ namespace Entities.Instructions.CommArray.CommArrayValues
                 return false;
             }
 
-            if (_deviceResolveType == DeviceResolveType.IsAtmelController)
+            if (_deviceResolveType == DeviceResolveType.AtmelDevice)
             {
                 return procedure.DeviceInfo.ControllerType == ControllerType.CT_Atmel;
             }

@@ -8,6 +8,7 @@ using Entities.Instructions.Enums;
 using Entities.Instructions.Procedures;
 using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.Parameters.FloatParameters;
+using Entities.NewInstructions.ParameterSets;
 
 namespace Entities.Instructions.CommArray.CommArrayValues
 {

@@ -7,6 +7,7 @@ using Entities.Instructions.Procedures;
 using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.Parameters.OrdinalParameters;
 using Entities.NewInstructions.Parameters.OrdinalStringParameters;
+using Entities.NewInstructions.ParameterSets;
 
 namespace Entities.Instructions.CommArray.CommArrayValues
 {

@@ -10,6 +10,7 @@ using Entities.Instructions.Enums;
 using Entities.Instructions.Procedures;
 using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.Parameters.OrdinalParameters;
+using Entities.NewInstructions.ParameterSets;
 
 namespace Entities.Instructions.CommArray.CommArrayValues
 {
@@ -35,7 +36,7 @@ namespace Entities.Instructions.CommArray.CommArrayValues
         public override object? ResolveValue(Procedure procedure, int level)
         {
             // An Undefined ID returns null without looking up any set.
-            if (_parameterID != ParameterID.Undefined)
+            if (_parameterID != ParameterID.PID_Undefined)
             {
                 GarteniaParameter? parameter = RetrieveInstructionSet(procedure, level)?.GetParameter(_parameterID);
 

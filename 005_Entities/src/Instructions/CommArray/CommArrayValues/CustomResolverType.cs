@@ -1,6 +1,6 @@
 /*
- * Values are implicit from 0 to 5, and three share the ProcessInterval_ prefix, so inserting a
- * member renumbers the rest.
+ * Values are implicit from 0 to 6, and four share the ProcessInterval_ prefix, so inserting a
+ * member renumbers the rest; new members go at the end.
  */
 namespace Entities.Instructions.CommArray.CommArrayValues
 {
@@ -14,5 +14,6 @@ namespace Entities.Instructions.CommArray.CommArrayValues
 
         PulseTime,
         MethodConfig,
+        ProcessInterval_intertime,
     }
 }

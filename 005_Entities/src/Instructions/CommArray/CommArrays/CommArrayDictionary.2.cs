@@ -20,7 +20,7 @@ namespace Entities.Instructions.CommArray.CommArrays
     {
         /// <summary>
         /// Adds a single entry to the partial class's _commArrays collection, keyed by
-        /// PID_DialogType. The items are only declarations: the arithmetic delegates passed to
+        /// PID_PulseDefinition. The items are only declarations: the arithmetic delegates passed to
         /// Lambda_Func are stored, not run, and work only when the item is evaluated against real
         /// parameter values. Items for the same array are listed in index order: 031 at 0 and 1,
         /// 045 at 0 and 1, then alternating 152 and 047 pairs for indices 1 to 4. No item here
@@ -35,27 +35,27 @@ namespace Entities.Instructions.CommArray.CommArrays
             // index k) is guarded by NLevels > k−1, which means NLevels ≥ k. So with NLevels = 2,
             // indices 1 and 2 are written and 3 and 4 are skipped. With NLevels = 0, no level
             // entries are written. Levels above 4 have no items.
-            _commArrays.Add(ParameterID.PID_DialogType, new List<CommArrayItem>() {
+            _commArrays.Add(ParameterID.PID_PulseDefinition, new List<CommArrayItem>() {
                 new CommArrayItem(
-                    CommArrayID.CommArray031,
+                    CommArrayID.CID_31,
                     0,
                     new CommArrayValueExpression(
                         Lambda_Val(ParameterID.PID_PulseDefinition, ProcessTimingResolverType.IntervalWord_pulsedef)
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray031,
+                    CommArrayID.CID_31,
                     1,
                     new CommArrayValueExpression(
                         Lambda_Val(ParameterID.PID_PulseDefinition, ProcessTimingResolverType.IntervalMode_pulsedef)
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray045,
+                    CommArrayID.CID_45,
                     0,
                     new CommArrayValueExpression(
                         Lambda_Val(ParameterID.PID_PulseDefinition_NLevels)
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray045,
+                    CommArrayID.CID_45,
                     1,
                     new CommArrayValueExpression(
                         Lambda_Func(
@@ -67,7 +67,7 @@ namespace Entities.Instructions.CommArray.CommArrays
                             )
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray152,
+                    CommArrayID.CID_152,
                     1,
                     new CommArrayCondition(
                         new List<(CommArrayValue Left, CommArrayValue Right, ComparisonType Operator)>()
@@ -79,7 +79,7 @@ namespace Entities.Instructions.CommArray.CommArrays
                         Lambda_Val(ParameterID.PID_PulseDefinition_E1, ParameterFloatValueResolverType.Float2Words)
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray047,
+                    CommArrayID.CID_47,
                     1,
                     new CommArrayCondition(
                         new List<(CommArrayValue Left, CommArrayValue Right, ComparisonType Operator)>()
@@ -96,7 +96,7 @@ namespace Entities.Instructions.CommArray.CommArrays
                             (input) => Math.Round((dynamic)input[0] * 50))
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray152,
+                    CommArrayID.CID_152,
                     2,
                     new CommArrayCondition(
                         new List<(CommArrayValue Left, CommArrayValue Right, ComparisonType Operator)>()
@@ -108,7 +108,7 @@ namespace Entities.Instructions.CommArray.CommArrays
                         Lambda_Val(ParameterID.PID_PulseDefinition_E2, ParameterFloatValueResolverType.Float2Words)
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray047,
+                    CommArrayID.CID_47,
                     2,
                     new CommArrayCondition(
                         new List<(CommArrayValue Left, CommArrayValue Right, ComparisonType Operator)>()
@@ -125,7 +125,7 @@ namespace Entities.Instructions.CommArray.CommArrays
                             (input) => Math.Round((dynamic)input[0] * 50))
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray152,
+                    CommArrayID.CID_152,
                     3,
                     new CommArrayCondition(
                         new List<(CommArrayValue Left, CommArrayValue Right, ComparisonType Operator)>()
@@ -137,7 +137,7 @@ namespace Entities.Instructions.CommArray.CommArrays
                             Lambda_Val(ParameterID.PID_PulseDefinition_E3, ParameterFloatValueResolverType.Float2Words)
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray047,
+                    CommArrayID.CID_47,
                     3,
                     new CommArrayCondition(
                         new List<(CommArrayValue Left, CommArrayValue Right, ComparisonType Operator)>()
@@ -154,7 +154,7 @@ namespace Entities.Instructions.CommArray.CommArrays
                             (input) => Math.Round((dynamic)input[0] * 50))
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray152,
+                    CommArrayID.CID_152,
                     4,
                     new CommArrayCondition(
                         new List<(CommArrayValue Left, CommArrayValue Right, ComparisonType Operator)>()
@@ -166,7 +166,7 @@ namespace Entities.Instructions.CommArray.CommArrays
                          Lambda_Val(ParameterID.PID_PulseDefinition_E4, ParameterFloatValueResolverType.Float2Words)
                         )),
                 new CommArrayItem(
-                    CommArrayID.CommArray047,
+                    CommArrayID.CID_47,
                     4,
                     new CommArrayCondition(
                         new List<(CommArrayValue Left, CommArrayValue Right, ComparisonType Operator)>()

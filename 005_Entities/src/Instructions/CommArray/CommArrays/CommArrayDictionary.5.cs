@@ -22,50 +22,50 @@ namespace Entities.Instructions.CommArray.CommArrays
         public void BuildOrdinalTypes()
         {
             _commArrays.Add(ParameterID.PID_MethodType, new List<CommArrayItem> {
-               new CommArrayItem(CommArrayID.MedAperiodicWithValues, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_MethodType)))
+               new CommArrayItem(CommArrayID.CID_MethodMainID, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_MethodType)))
             });
 
             _commArrays.Add(ParameterID.PID_MethodTechnique, new List<CommArrayItem> {
-               new CommArrayItem(CommArrayID.MethodTechniqueWithLongValuesAlso, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_MethodTechnique)))
+               new CommArrayItem(CommArrayID.CID_MethodTechniqueID, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_MethodTechnique)))
             });
 
             // The selected current range option's ordinal, not a physical current value, is what
             // the CurrentRangeNoPropertiesAndValuesWithEnabled array receives.
             _commArrays.Add(ParameterID.PID_CurrentRange, new List<CommArrayItem> {
-               new CommArrayItem(CommArrayID.CurrentRangeNoPropertiesAndValuesWithEnabled, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_CurrentRange)))
+               new CommArrayItem(CommArrayID.CID_CurrentRange, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_CurrentRange)))
             });
 
             _commArrays.Add(ParameterID.PID_PotentialRange, new List<CommArrayItem> {
-               new CommArrayItem(CommArrayID.MedModeMethodSelectionsAndValuesWithEnabled, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_PotentialRange)))
+               new CommArrayItem(CommArrayID.CID_PotentialRange, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_PotentialRange)))
             });
 
             _commArrays.Add(ParameterID.PID_Filter, new List<CommArrayItem> {
-               new CommArrayItem(CommArrayID.FilterDropDown, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_Filter)))
+               new CommArrayItem(CommArrayID.CID_Filter, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_Filter)))
             });
 
             _commArrays.Add(ParameterID.PID_Stability, new List<CommArrayItem> {
-               new CommArrayItem(CommArrayID.StabilityWithValuesAndEnabled, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_Stability)))
+               new CommArrayItem(CommArrayID.CID_Stability, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_Stability)))
             });
 
             // Potential range and connection use two different
             // MedModeMethodSelectionsAndValuesWithEnabled IDs, so their ordinals go to separate
             // comm arrays.
             _commArrays.Add(ParameterID.PID_ConnectTo, new List<CommArrayItem> {
-               new CommArrayItem(CommArrayID.MedModeMethodSelectionsAndValuesWithEnabled2, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_ConnectTo)))
+               new CommArrayItem(CommArrayID.CID_ConnectTo, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_ConnectTo)))
             });
 
             _commArrays.Add(ParameterID.PID_AnalogInputs, new List<CommArrayItem> {
-               new CommArrayItem(CommArrayID.AnalogInputsWithSelections, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_AnalogInputs)))
+               new CommArrayItem(CommArrayID.CID_AnalogIn, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_AnalogInputs)))
             });
 
             _commArrays.Add(ParameterID.PID_MeasConfig, new List<CommArrayItem> {
-               new CommArrayItem(CommArrayID.IterationWithValuesAndEnabled, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_MeasConfig)))
+               new CommArrayItem(CommArrayID.CID_MeasConfig, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_MeasConfig)))
            });
 
-            // The impedance add-on uses the same AnalogInputsWithSelections ID as the analog
+            // The impedance add-on uses the same CID_AnalogIn ID as the analog
             // inputs entry, and each supplies its own parameter's ordinal.
             _commArrays.Add(ParameterID.PID_EisPeripheral, new List<CommArrayItem> {
-               new CommArrayItem(CommArrayID.AnalogInputsWithSelections, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_EisPeripheral)))
+               new CommArrayItem(CommArrayID.CID_AnalogIn, 0, new CommArrayValueExpression(new CommArrayParameterOrdinalValue(ParameterID.PID_EisPeripheral)))
            });
         }
     }

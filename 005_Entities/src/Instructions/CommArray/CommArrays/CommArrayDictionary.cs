@@ -37,13 +37,13 @@ internal partial class CommArrayDictionary
 	public void BuildBoolTypes()
 	{
 		// Each entry holds one item whose value is read from another parameter. For example,
-		// PID_Self is sent as PID_ID_Self, filled from PID_ContinuousAC's value.
-		_commArrays.Add(ParameterID.PID_Self, [new CommArrayItem(CommArrayID.PID_ID_Self, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_ContinuousAC, ParameterValueResolverType.Value)))]);
-		_commArrays.Add(ParameterID.PID_AcRisingEdge, [new CommArrayItem(CommArrayID.PID_ID_AcRisingEdge, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_AcMeanCurrent, ParameterValueResolverType.Value)))]);
-		_commArrays.Add(ParameterID.PID_BridgeAcOperation, [new CommArrayItem(CommArrayID.PID_ID_BridgeAcOperation, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_RemoveDcInitial, ParameterValueResolverType.Value)))]);
-		_commArrays.Add(ParameterID.PID_ChargeFinished, [new CommArrayItem(CommArrayID.PID_ID_ChargeFinished, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_AccumulateCharge, ParameterValueResolverType.Value)))]);
-		_commArrays.Add(ParameterID.PID_CiLevelOn2, [new CommArrayItem(CommArrayID.PID_ID_CiLevelOn2, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_CIAtLevel2, ParameterValueResolverType.Value)))]);
-		_commArrays.Add(ParameterID.PID_CsvClose, [new CommArrayItem(CommArrayID.PID_ID_CsvClose, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_PotentialAtWe2, ParameterValueResolverType.Value)))]);
-		_commArrays.Add(ParameterID.PID_DischargeProcess, [new CommArrayItem(CommArrayID.PID_ID_DischargeProcess, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_PretreatmentEachFrequency, ParameterValueResolverType.Value)))]);
+		// PID_ContinuousAC is sent as CID_ContinuousAC, filled from its own value.
+		_commArrays.Add(ParameterID.PID_ContinuousAC, [new CommArrayItem(CommArrayID.CID_ContinuousAC, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_ContinuousAC, ParameterValueResolverType.Value)))]);
+		_commArrays.Add(ParameterID.PID_AcMeanCurrent, [new CommArrayItem(CommArrayID.CID_ACMeanCurrent, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_AcMeanCurrent, ParameterValueResolverType.Value)))]);
+		_commArrays.Add(ParameterID.PID_RemoveDcInitial, [new CommArrayItem(CommArrayID.CID_RemoveDCInitial, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_RemoveDcInitial, ParameterValueResolverType.Value)))]);
+		_commArrays.Add(ParameterID.PID_AccumulateCharge, [new CommArrayItem(CommArrayID.CID_AccumulateCharge, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_AccumulateCharge, ParameterValueResolverType.Value)))]);
+		_commArrays.Add(ParameterID.PID_CIAtLevel2, [new CommArrayItem(CommArrayID.CID_CIAtLevel2, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_CIAtLevel2, ParameterValueResolverType.Value)))]);
+		_commArrays.Add(ParameterID.PID_PotentialAtWe2, [new CommArrayItem(CommArrayID.CID_EAtWE2, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_PotentialAtWe2, ParameterValueResolverType.Value)))]);
+		_commArrays.Add(ParameterID.PID_PretreatmentEachFrequency, [new CommArrayItem(CommArrayID.CID_PretreatEachFrequency, 0, new CommArrayValueExpression(new CommArrayParameterValue(ParameterID.PID_PretreatmentEachFrequency, ParameterValueResolverType.Value)))]);
 	}
 }

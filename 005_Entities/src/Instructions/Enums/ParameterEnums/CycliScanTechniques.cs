@@ -16,7 +16,7 @@ namespace Entities.Instructions.Enums.ParameterEnums
         CST_DC,
         [Description("Sweep")]
         CST_Sweep,
-        [Description("DCAC")]
+        [Description("DC+AC")]
         CST_DCAC,
         [Description("EIS")]
         CST_EIS,

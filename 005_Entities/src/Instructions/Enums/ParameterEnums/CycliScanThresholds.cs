@@ -22,41 +22,41 @@ namespace Entities.Instructions.Enums.ParameterEnums
         CSTH_Select,
         [Description("Duration")]
         CSTH_Duration,
-        [Description("Timer B")]
+        [Description("Timer>")]
         CSTH_TimerB,
-        [Description("IB")]
+        [Description("I>")]
         CSTH_IB,
-        [Description("IS")]
+        [Description("I<")]
         CSTH_IS,
-        [Description("EB")]
+        [Description("E>")]
         CSTH_EB,
-        [Description("ES")]
+        [Description("E<")]
         CSTH_ES,
-        [Description("ZabsB")]
+        [Description("Zabs>")]
         CSTH_ZabsB,
-        [Description("ZabsS")]
+        [Description("Zabs<")]
         CSTH_ZabsS,
-        [Description("An1B")]
+        [Description("An1>")]
         CSTH_An1B,
-        [Description("An1S")]
+        [Description("An1<")]
         CSTH_An1S,
-        [Description("dEdtB")]
+        [Description("|dE/dt|>")]
         CSTH_dEdtB,
-        [Description("dEdtS")]
+        [Description("|dE/dt|<")]
         CSTH_dEdtS,
-        [Description("dIdtB")]
+        [Description("|dI/dt|>")]
         CSTH_dIdtB,
-        [Description("dIdtS")]
+        [Description("|dI/dt|<")]
         CSTH_dIdtS,
-        [Description("An2B")]
+        [Description("An2>")]
         CSTH_An2B,
-        [Description("An2S")]
+        [Description("An2<")]
         CSTH_An2S,
-        [Description("TemperatureB")]
+        [Description("Temp>")]
         CSTH_TempB,
-        [Description("QB")]
+        [Description("Q>")]
         CSTH_QB,
-        [Description("QS")]
+        [Description("Q<")]
         CSTH_QS
     }
 

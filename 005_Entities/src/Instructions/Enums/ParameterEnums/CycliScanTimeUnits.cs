@@ -17,10 +17,10 @@ namespace Entities.Instructions.Enums.ParameterEnums
         [Description("min")]
         CSTU_Minutes,
 
-        [Description("h")]
+        [Description("hr")]
         CSTU_Hours,
 
-        [Description("d")]
+        [Description("days")]
         CSTU_Days
     }
 

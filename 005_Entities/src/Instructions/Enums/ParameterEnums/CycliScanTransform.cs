@@ -1,8 +1,8 @@
 /*
  * Lists the numbered data transforms a CycliScan step can apply and converts them to device bytes.
- * Each Description pairs a number with a short label. CSTF_Select encodes as 0 and every CSTF_nn
- * member as the number nn, so the code, the number in the member name and the leading number of
- * the Description text all agree. EnumToByte is the only logic; the labels are display text.
+ * Each Description states how the value changes with the count Cnt. CSTF_Select encodes as 0 and
+ * every CSTF_nn member as the number nn, so the code and the number in the member name agree.
+ * EnumToByte is the only logic; the labels are display text.
  */
 using System.ComponentModel;
 
@@ -17,118 +17,145 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// CSTF_Select is the only member without a number and is the enum's default value, so an
         /// unset field encodes as 0.
         /// </summary>
-        [Description("Select")]
+        [Description("select")]
         CSTF_Select,
 
         /// <summary>
         /// Numbering starts at 01 directly after CSTF_Select, so each member's position in the list
         /// equals its code.
         /// </summary>
-        [Description("01 Gamry Z.append")]
+        [Description("Ap=Ap(a*Cnt+b)")]
         CSTF_01,
 
-        [Description("02 Junction Wsign")]
+        [Description("Ao =Ao(a*Cnt+b)")]
         CSTF_02,
 
-        [Description("03 Junction Wopposite")]
+        [Description("Cn = Qx")]
         CSTF_03,
 
-        [Description("04 Bipotent W1,W2")]
+        [Description("ti ti_0(a*Cnt+b)")]
         CSTF_04,
 
-        [Description("05 Bipotent W2,W1")]
+        [Description("I > I_0(a*Cnt+b)")]
         CSTF_05,
 
-        [Description("06 Bipotent R1,R2")]
+        [Description("I < I_0(a*Cnt+b)")]
         CSTF_06,
 
-        [Description("07 Bipotent R2,R1")]
+        [Description("E > E_0(a*Cnt+b)")]
         CSTF_07,
 
-        [Description("08  Linear Ascend")]
+        [Description("E < E_0(a*Cnt+b)")]
         CSTF_08,
 
-        [Description("09 Pulse Packet")]
+        [Description("Zabs < AZabs_0(a*Cnt+b)")]
         CSTF_09,
 
-        [Description("10 Pulse Packet RC")]
+        [Description("An1 > An1_0(a*Cnt+b)")]
         CSTF_10,
 
         /// <summary>
         /// CSTF_11 through CSTF_30 are labelled Pulse P01 to P20, so the pulse index in the label
         /// is the code minus 10. For example, CSTF_15 shows P05 and encodes as 15.
         /// </summary>
-        [Description("11  Pulse P01")]
+        [Description("An1 < An1+0(a*Cnt+b)")]
         CSTF_11,
 
-        [Description("12  Pulse P02")]
+        [Description("| dE/dt|> |dE/dt|_0(a*Cnt+b)")]
         CSTF_12,
 
-        [Description("13  Pulse P03")]
+        [Description("| dE/dt|< |dE/dt|_0(a*Cnt+b)")]
         CSTF_13,
 
-        [Description("14  Pulse P04")]
+        [Description("| dI/dt|> |dI/dt|_0(a*Cnt+b)")]
         CSTF_14,
 
-        [Description("15  Pulse P05")]
+        [Description("| dI/dt|< |dI/dt|_0(a*Cnt+b)")]
         CSTF_15,
 
-        [Description("16  Pulse P06")]
+        [Description("An2 > An2_0(a*Cnt+b)")]
         CSTF_16,
 
-        [Description("17  Pulse P07")]
+        [Description("An2 < An2_0(a*Cnt+b)")]
         CSTF_17,
 
-        [Description("18  Pulse P08")]
+        [Description("Temp > Temp_0(a*Cnt+b)")]
         CSTF_18,
 
-        [Description("19  Pulse P09")]
+        [Description("Q > Q_0(a*Cnt+b)")]
         CSTF_19,
 
-        [Description("20  Pulse P10")]
+        [Description("Q < Q_0(a*Cnt+b)")]
         CSTF_20,
 
-        [Description("21  Pulse P11")]
+        [Description("du < du_0(a*Cnt+b)")]
         CSTF_21,
 
-        [Description("22  Pulse P12")]
+        [Description("Zabs > AZabs_0(a*Cnt+b)")]
         CSTF_22,
 
-        [Description("23  Pulse P13")]
+        [Description("Ap =Ap+(a*Cnt)")]
         CSTF_23,
 
-        [Description("24  Pulse P14")]
+        [Description("Ao =Ao+(a*Cnt)")]
         CSTF_24,
 
-        [Description("25  Pulse P15")]
+        [Description("ti ti_0+(a*Cnt)")]
         CSTF_25,
 
-        [Description("26  Pulse P16")]
+        [Description("I > I_0+(a*Cnt)")]
         CSTF_26,
 
-        [Description("27  Pulse P17")]
+        [Description("I < I_0+(a*Cnt)")]
         CSTF_27,
 
-        [Description("28  Pulse P18")]
+        [Description("E > E_0+(a*Cnt)")]
         CSTF_28,
 
-        [Description("29  Pulse P19")]
+        [Description("E < E_0+(a*Cnt)")]
         CSTF_29,
 
-        [Description("30  Pulse P20")]
+        [Description("Zabs < AZabs_0+(a*Cnt)")]
         CSTF_30,
 
-        [Description("31  Pulse differences")]
+        [Description("An1 > An1_0+(a*Cnt)")]
         CSTF_31,
 
-        [Description("32  Pulse Normalization")]
+        [Description("An1 < An1+0+(a*Cnt)")]
         CSTF_32,
 
-        [Description("33  MMA Calculation")]
+        [Description("| dE/dt|> |dE/dt|_0+(a*Cnt)")]
         CSTF_33,
 
-        [Description("34  TCZ - RC")]
-        CSTF_34
+        [Description("| dE/dt|< |dE/dt|_0+(a*Cnt)")]
+        CSTF_34,
+
+        [Description("| dI/dt|> |dI/dt|_0+(a*Cnt)")]
+        CSTF_35,
+
+        [Description("| dI/dt|< |dI/dt|_0+(a*Cnt)")]
+        CSTF_36,
+
+        [Description("An2 > An2_0+(a*Cnt)")]
+        CSTF_37,
+
+        [Description("An2 < An2_0+(a*Cnt)")]
+        CSTF_38,
+
+        [Description("Temp > Temp_0+(a*Cnt)")]
+        CSTF_39,
+
+        [Description("Q > Q_0+(a*Cnt)")]
+        CSTF_40,
+
+        [Description("Q < Q_0+(a*Cnt)")]
+        CSTF_41,
+
+        [Description("du < du_0+(a*Cnt)")]
+        CSTF_42,
+
+        [Description("Zabs > AZabs_0+(a*Cnt)")]
+        CSTF_43
     }
 
     /// <summary>
@@ -183,6 +210,15 @@ namespace Entities.Instructions.Enums.ParameterEnums
                 case CycliScanTransform.CSTF_32: return 32;
                 case CycliScanTransform.CSTF_33: return 33;
                 case CycliScanTransform.CSTF_34: return 34;
+                case CycliScanTransform.CSTF_35: return 35;
+                case CycliScanTransform.CSTF_36: return 36;
+                case CycliScanTransform.CSTF_37: return 37;
+                case CycliScanTransform.CSTF_38: return 38;
+                case CycliScanTransform.CSTF_39: return 39;
+                case CycliScanTransform.CSTF_40: return 40;
+                case CycliScanTransform.CSTF_41: return 41;
+                case CycliScanTransform.CSTF_42: return 42;
+                case CycliScanTransform.CSTF_43: return 43;
                 // Values outside the enum, such as an integer cast to CycliScanTransform, are sent
                 // as 0.
                 default:

@@ -11,10 +11,10 @@ namespace Entities.Instructions.Enums.ParameterEnums
     /// </summary>
     public enum MethodFilter
     {
-        [Description("Automatic")]
+        [Description("automatic")]
         MF_AUTOMATIC,
 
-        [Description("1MHz (Let-Go Card only)")]
+        [Description("1MHz")]
         MF_1M,
 
         [Description("100kHz")]

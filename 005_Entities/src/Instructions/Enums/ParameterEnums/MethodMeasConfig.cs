@@ -1,7 +1,7 @@
 /*
  * Lists the measurement configurations a method can request and converts each one to the device
- * byte. MMC_STANDARD encodes as 0 and every MMC_nn member as nn. That number also starts each
- * member's Description text, which gives a short label for most configurations.
+ * byte. MMC_STANDARD encodes as 0 and every MMC_nn member as nn. Each member's Description gives
+ * a short label of the configuration.
  */
 using System.ComponentModel;
 
@@ -18,46 +18,43 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// MMC_STANDARD is the first member, so an unset MethodMeasConfig field holds it and
         /// encodes as 0.
         /// </summary>
-        [Description("Standard")]
+        [Description("standard")]
         MMC_STANDARD,
 
-        [Description("01 => High speed")]
+        [Description("INT_ac")]
         MMC_01,
 
-        [Description("02 => Force Auto-Range")]
+        [Description("INT_ac E")]
         MMC_02,
 
-        /// <summary>
-        /// MMC_03 has no label beyond its number; its Description is only "03".
-        /// </summary>
-        [Description("03")]
+        [Description("EXT_ac EI")]
         MMC_03,
 
-        [Description("04 => RDE Current Measurement")]
+        [Description("EXT_ac I")]
         MMC_04,
 
-        [Description("05 => APB Extern")]
+        [Description("EXT_ac E")]
         MMC_05,
 
-        [Description("06 => APB Extern + I-Average")]
+        [Description("EXT_I INT_E")]
         MMC_06,
 
-        [Description("07 => APB Extern + I-Average (3-Quadrant)")]
+        [Description("EXT_E INT_I")]
         MMC_07,
 
-        [Description("08 => 3-Quadrant (>=32bit)")]
+        [Description("DirectE")]
         MMC_08,
 
-        [Description("09 => Galvanostatic WE-CE")]
+        [Description("DirectE_INT_I")]
         MMC_09,
 
-        [Description("10 => Vmix with the filter")]
+        [Description("Rfb_INT_I")]
         MMC_10,
 
-        [Description("11 => Mixed mode selection of the current measurement range")]
+        [Description("Bistat")]
         MMC_11,
 
-        [Description("12 => EA IImax, Vmax Calculation with a variable Start")]
+        [Description("EXT_I BiStat")]
         MMC_12
     }
 

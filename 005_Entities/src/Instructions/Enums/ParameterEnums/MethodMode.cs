@@ -20,13 +20,13 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <summary>
         /// High Speed
         /// </summary>
-        [Description("High Speed")]
+        [Description("HiSpeed")]
         MM_HISPEED,
 
         /// <summary>
         /// Fast Scan, technique specific
         /// </summary>
-        [Description("Fast-scan")]
+        [Description("FastScan")]
         MM_FASTSCAN,
     }
 

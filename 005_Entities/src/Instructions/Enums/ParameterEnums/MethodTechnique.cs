@@ -24,20 +24,20 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <summary>
         /// Standard Measurring Technique
         /// </summary>
-        [Description("Linear Sweep, Standard")]
+        [Description("Standard")]
         MT_LS_STANDARD,
 
         /// <summary>
         /// Current averaging technique,
         /// may only be used with the high stability stability setting
         /// </summary>
-        [Description("Linear Sweep, Current Averaging")]
+        [Description("CurrentAveraging")]
         MT_LS_CURRAVG,
 
         /// <summary>
         /// True Linear technique
         /// </summary>
-        [Description("Linear Sweep, True Linear")]
+        [Description("TrueLinear")]
         MT_LS_TRUELIN,
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <see cref="MethodMeasConfig.MMC_07"/> for potential from -20V to 20V<br />
         /// <see cref="MethodMeasConfig.MMC_09"/> for potentials from -5V to 5V
         /// </remarks>
-        [Description("Linear Sweep, Galvanostatic")]
+        [Description("Galvanostatic")]
         MT_LS_GALV,
 
         /// <summary>
@@ -56,130 +56,134 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// MT_LS_STANDARD, and outside BASIC access it also shares the display text. Only the enum
         /// value and the MethodType tell them apart.
         /// </summary>
+        [Description("Standard")]
         MT_CV_STANDARD,
 
         /// <summary>
         /// Mirrors MT_LS_CURRAVG: code 1, stored as "CurrentAveraging" and abbreviated "Iav".
         /// </summary>
+        [Description("CurrentAveraging")]
         MT_CV_CURRAVG,
 
         /// <summary>
         /// Mirrors MT_LS_TRUELIN: code 2, stored as "TrueLinear" and abbreviated "True".
         /// </summary>
+        [Description("TrueLinear")]
         MT_CV_TRUELIN,
 
         /// <summary>
         /// Mirrors MT_LS_GALV: code 3, stored as "Galvanostatic" and abbreviated "Galv", which is
         /// also the abbreviation of MT_CO_GALVANICCORROSION.
         /// </summary>
+        [Description("Galvanostatic")]
         MT_CV_GALV,
 
         /// <summary>
         /// Chrono Amperometry measurement technique
         /// </summary>
-        [Description("Transients, ChronoAmpoerometry")]
+        [Description("ChronoAmperometry")]
         MT_TR_CHRONOAMP,
 
         /// <summary>
         /// Chrono Potentiometry measurement technique
         /// </summary>
-        [Description("Transients, ChronoPotentiometry")]
+        [Description("ChronoPotentiometry")]
         MT_TR_CHRONOPOT,
 
         /// <summary>
         /// Chrono Mixed Mode measurement technique
         /// </summary>
-        [Description("Transients, Chrono Mixed Mode")]
+        [Description("Mixed Mode")]
         MT_TR_MIXEDMODE,
 
         /// <summary>
         /// Electrochemical Noise measurement technique
         /// </summary>
-        [Description("Transients, Electrochemical Noise")]
+        [Description("Electrochemical Noise")]
         MT_TR_ELECNOISE,
         
         /// <summary>
         /// CycliScan Technique
         /// </summary>
-        [Description("Transients, CycliScan")]
+        [Description("CycliScan")]
         MT_TR_CYCLISCAN,
         
         /// <summary>
         /// Amperometric Detection Technique
         /// </summary>
-        [Description("Electroanalysis, Amperometric Detection")]
+        [Description("Amperometric Detection")]
         MT_EA_AMPDETECTION,
 
         /// <summary>
         /// Differential Pulse Technique
         /// </summary>
-        [Description("Electroanalysis, Differential Pulse")]
+        [Description("Differential Pulse")]
         MT_EA_DIFFERENTIALPULSE,
 
         /// <summary>
         /// Square Wave Technique
         /// </summary>
-        [Description("Electroanalysis, Square Wave")]
+        [Description("Square Wave")]
         MT_EA_SQUAREWAVE,
 
         /// <summary>
         /// Alternating Current-Voltammetry Measurement Technique
         /// </summary>
-        [Description("Electroanalysis, AC-Voltammetry")]
+        [Description("AC Voltammetry")]
         MT_EA_ACVOLTAMMETRY,
 
         /// <summary>
         /// Potentiometric Stripping Analysis
         /// </summary>
-        [Description("Electroanalysis, Potentiometric Stripping")]
+        [Description("Potentiometric Stripping")]
         MT_EA_POTSTRIPPING,
 
         /// <summary>
         /// Alternating Current Detection Technique
         /// </summary>
-        [Description("Electroanalysis, AC Detection")]
+        [Description("AC Detection")]
         MT_EA_ACDETECTION,
 
         /// <summary>
         /// Normal Pulse Technique
         /// </summary>
-        [Description("Electroanalysis, Normal Pulse")]
+        [Description("Normal Pulse Voltammetry")]
         MT_EA_NORMALPULSEVOLTAMMETRY,
 
         /// <summary>
         /// Voltammetric Pulse Builder
         /// </summary>
-        [Description("Electroanalysis, Voltammetric Pulse Builder")]
+        [Description("Voltammetric Pulse Builder")]
         MT_EA_VOLTAMMETRICPULSEBUILDER,
 
         /// <summary>
         /// AC Voltammetry with Chrono
         /// </summary>
-        [Description("Electroanalysis, AC-Voltammetry with Chrono")]
+        [Description("AC Voltammetry Chrono")]
         MT_EA_ACVOLTAMMETRY2,
 
         /// <summary>
         /// Standard Carbon Zimmer Potential stat EIS Technique
         /// </summary>
-        [Description("Impedance CarbonZim, Constant E")]
+        [Description("Constant E")]
         MT_IM_CONSTANTE,
 
         /// <summary>
         /// Standard Carbon Zimmer Current stat EIS Technique
         /// </summary>
-        [Description("Impedance CarbonZim, Constant E")]
+        [Description("Constant I")]
         MT_IM_CONSTANTI,
 
         /// <summary>
         /// Standard Carbon Zimmer Potential Scan stat EIS Technique
         /// </summary>
-        [Description("Impedance CarbonZim, Potential Scan")]
+        [Description("Potential Scan")]
         MT_IM_POTENTIALSCAN,
 
         /// <summary>
         /// Standard Carbon Zimmer Current Scan stat EIS Technique
         /// </summary>
-        [Description("Impedance CarbonZim, Constant I")]
+        [Description("Current Scan")]
         MT_IM_CURRENTSCAN,
 
         /// <summary>
@@ -188,43 +192,43 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <remarks>
         /// No Good Information found neither in documentation nor on the potentiostat
         /// </remarks>
-        [Description("Corrosion, EOC-Monitor")]
+        [Description("Eoc monitor")]
         MT_CO_EOCMONITOR,
 
         /// <summary>
         /// Polarization Resistance Technique
         /// </summary>
-        [Description("Corrosion, Polarization Resistance")]
+        [Description("Polarization Resistance")]
         MT_CO_POLARIZATIONRESISTANCE,
 
         /// <summary>
         /// Tafel Plot Technique
         /// </summary>
-        [Description("Corrosion, Tafel Plot")]
+        [Description("Tafel Plot")]
         MT_CO_TAFELPLOT,
 
         /// <summary>
         /// Potentiodynamic Impedance Technique
         /// </summary>
-        [Description("Corrosion, Potentiodynamic")]
+        [Description("Potentiodynamic")]
         MT_CO_POTENTIODYNAMIC,
 
         /// <summary>
         /// Cyclic Polarization Technique
         /// </summary>
-        [Description("Corrosion, Cyclic Polarization")]
+        [Description("Cyclic Polarization")]
         MT_CO_CYCLICPOLARIZATION,
 
         /// <summary>
         /// Galvanic Corrosion Technique
         /// </summary>
-        [Description("Corrosion, Galvanic Corrosion")]
+        [Description("Galvanic Corrosion")]
         MT_CO_GALVANICCORROSION,
 
         /// <summary>
         /// Corrosion Monitor Rate Technique
         /// </summary>
-        [Description("Corrosion, Corrosion Rate Monitor")]
+        [Description("Corrosion Rate Monitor")]
         MT_CO_CORROSIONRATEMONITOR
     }
 

@@ -19,22 +19,22 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <summary>
         /// Linear Sweep 
         /// </summary>
-        [Description("Linear Sweep")] MTP_LS,
+        [Description("LinearSweep")] MTP_LS,
 
         /// <summary>
         /// Cyclic Voltammetry
         /// </summary>
-        [Description("Cyclic Voltammetry")] MTP_CV,
+        [Description("CyclicVoltammetry")] MTP_CV,
 
         /// <summary>
         /// TRansient
         /// </summary>
-        [Description("Transient")] MTP_TR,
+        [Description("Transients")] MTP_TR,
 
         /// <summary>
         /// Electroanalysis
         /// </summary>
-        [Description("Electroanalysis")] MTP_EA,
+        [Description("ElectroAnalysis")] MTP_EA,
 
         /// <summary>
         /// Impedance
@@ -87,10 +87,9 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <returns></returns>
         public static string EnumToStringDisplay(this MethodType methodType)
         {
-            // Display labels differ from both the Description attributes and the storage names:
-            // "Transients" here against the Description "Transient", and "Electro Analysis"
-            // against the stored "ElectroAnalysis". Use EnumToStringStorage for anything that
-            // NameToEnumType will read back.
+            // Display labels differ from the Description attributes, which are the storage names:
+            // "Electro Analysis" here against the stored "ElectroAnalysis". Use
+            // EnumToStringStorage for anything that NameToEnumType will read back.
             switch (methodType)
             {
                 case MethodType.MTP_LS: return "Linear Sweep";

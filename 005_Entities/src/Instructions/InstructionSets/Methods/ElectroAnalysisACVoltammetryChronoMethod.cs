@@ -14,6 +14,7 @@ using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 using Entities.Devices.Enums.DeviceProperties;
+using Entities.NewInstructions.Parameters;
 
 
 namespace Entities.Instructions.InstructionSets.Methods

@@ -13,6 +13,7 @@ using Entities.Instructions.Enums.ParameterEnums;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
+using Entities.NewInstructions.Parameters;
 
 
 namespace Entities.Instructions.InstructionSets.Methods

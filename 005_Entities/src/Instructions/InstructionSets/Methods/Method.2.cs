@@ -63,7 +63,7 @@ namespace Entities.Instructions.InstructionSets.Methods
         /// </summary>
         private void ChangeAccessModeParameter(ParameterID parameterID, AccessMode accessMode)
         {
-	        var parameter = GetParameter(parameterID, canReturnNull : false);
+	        var parameter = GetParameter(parameterID);
 	        if (parameter != null)
 	        {
 		        parameter.AccessMode = accessMode;
@@ -291,6 +291,18 @@ namespace Entities.Instructions.InstructionSets.Methods
 		public object Clone()
 		{
 			return this.MemberwiseClone();
+		}
+
+		/// <summary>
+		/// Builds a fresh method of the same type and technique and loads this method's saved
+		/// values into it, so the copy has its own parameters.
+		/// </summary>
+		public object DeepCopy()
+		{
+			Method copy = new MethodHandler(_parameterHandler).CreateMethod(MethodType, MethodTechnique, AccessMode);
+			copy.LoadProperties(GatherProperties());
+			copy.DeviceInfo = DeviceInfo;
+			return copy;
 		}
         #endregion
 

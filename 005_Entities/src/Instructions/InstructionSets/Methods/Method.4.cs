@@ -200,6 +200,33 @@ namespace Entities.Instructions.InstructionSets.Methods
             /// <value>The method technique value.</value>
             public static MethodTechnique MethodTechniqueValue => MethodTechnique.MT_TR_CYCLISCAN;
 
+            /// <summary>
+            /// The whole CycliScan program is one dialog parameter (BCcontrol) holding the
+            /// CycliScan sub-list.
+            /// </summary>
+            protected override List<ParameterID> GetMethodParametersIds()
+            {
+                return [ParameterID.PID_CS_CycliScan];
+            }
+
+            /// <summary>
+            /// Current and potential against time, as for the other transients that record both.
+            /// </summary>
+            protected override List<DataGraphDisplay> GetSupportedDataGraphDisplays()
+            {
+                return DataGraphOptionsSet_I_T_E.GetDataGraphDisplays(AnalogInputSelected());
+            }
+
+            protected override List<DataGraphTransform> GetSupportedDataGraphTransforms()
+            {
+                return DataGraphOptionsSet_I_T_E.GetDataGraphTransforms();
+            }
+
+            public override DataGraphOptionsSet.DataGraphObject? GetDataGraphObject(DataGraphDisplay dataGraphDisplay, DataGraphTransform dataGraphTransform)
+            {
+                return DataGraphOptionsSet_I_T_E.GetDataGraphObject(dataGraphDisplay, dataGraphTransform);
+            }
+
             #region Suported
 
             /// <summary>

@@ -80,7 +80,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             // parameter is missing or has another type.
             if (baseParameters.Find(x => x.ParameterID == ParameterID.PID_MethodType) is MethodTypeParameter methodTypeParameter)
             {
-                MethodType = methodTypeParameter.Value;
+                MethodType = (MethodType)methodTypeParameter.Value;
             }
             else
             {
@@ -89,7 +89,7 @@ namespace Entities.Instructions.InstructionSets.Methods
 
             if (baseParameters.Find(x => x.ParameterID == ParameterID.PID_MethodTechnique) is MethodTechniqueParameter methodTechniqueParameter)
             {
-                MethodTechnique = methodTechniqueParameter.Value;
+                MethodTechnique = (MethodTechnique)methodTechniqueParameter.Value;
             }
             else
             {
@@ -239,7 +239,7 @@ namespace Entities.Instructions.InstructionSets.Methods
         {
             if (Parameters.Find(x => x.ParameterID == ParameterID.PID_AnalogInputs) is AnalogInputParameter analogInputParameter)
             {
-                return analogInputParameter.ShowInGrid && analogInputParameter.IsActiveParameter && AccessMode >= analogInputParameter.AccessMode && analogInputParameter.Value != MethodAnalogInput.AIN_NONE;
+                return analogInputParameter.ShowInGrid && analogInputParameter.IsActiveParameter && AccessMode >= analogInputParameter.AccessMode && (MethodAnalogInput)analogInputParameter.Value != MethodAnalogInput.MAI_NONE;
             }
 
             return false;
@@ -279,6 +279,14 @@ namespace Entities.Instructions.InstructionSets.Methods
         public List<DataGraphTransform> SupportedDataGraphTransforms => GetSupportedDataGraphTransforms();
         #endregion
         #endregion
+
+        /// <summary>
+        /// Each technique names the displays and transforms its data can be shown with, and the
+        /// axes object for a chosen pair.
+        /// </summary>
+        protected abstract List<DataGraphDisplay> GetSupportedDataGraphDisplays();
+        protected abstract List<DataGraphTransform> GetSupportedDataGraphTransforms();
+        public abstract DataGraphObject GetDataGraphObject(DataGraphDisplay dataGraphDisplay, DataGraphTransform dataGraphTransform);
         #endregion
 
         #region Transform data graph
@@ -357,7 +365,7 @@ namespace Entities.Instructions.InstructionSets.Methods
         {
             if (GetParameter(ParameterID.PID_DataOptions_A1Transform, false) is AnalogInputTransformParameter analogInputTransform1Parameter)
             {
-                return analogInputTransform1Parameter.Value;
+                return (AnalogInputTransform)analogInputTransform1Parameter.Value;
             }
 
             return AnalogInputTransform.AIT_NONE;
@@ -399,7 +407,7 @@ namespace Entities.Instructions.InstructionSets.Methods
         {
             if (GetParameter(ParameterID.PID_DataOptions_A2Transform, false) is AnalogInputTransformParameter analogInputTransform2Parameter)
             {
-                return analogInputTransform2Parameter.Value;
+                return (AnalogInputTransform)analogInputTransform2Parameter.Value;
             }
 
             return AnalogInputTransform.AIT_NONE;
@@ -536,25 +544,25 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 case ParameterID.PID_WE04:
                 case ParameterID.PID_ACInput:
-                case ParameterID.PID_ExtendedRange:
-                case ParameterID.PID_E_DOUBLER:
-                case ParameterID.PID_E_AT_WE2:
-                case ParameterID.PID_GEN2_Enabled:
-                case ParameterID.PID_CS_ENABLED:
-                case ParameterID.PID_CS_ENABLED_2:
-                case ParameterID.PID_MEA:
+                case ParameterID.PID_EExtendedRange:
+                case ParameterID.PID_EDoubler:
+                case ParameterID.PID_EAtWE2:
+                case ParameterID.PID_ExternalBipotentiostat:
+                case ParameterID.PID_CompactStatPlusType1:
+                case ParameterID.PID_CompactStatPlusType2:
+                case ParameterID.PID_MEAMUX32:
                 case ParameterID.PID_StackAnalyser:
-                case ParameterID.PID_WE2:
-                case ParameterID.PID_E_Extender_50V_Enabled:
+                case ParameterID.PID_WE2AsOutput:
+                case ParameterID.PID_EExtender50V:
                 case ParameterID.PID_MultiWE32:
-                case ParameterID.PID_MultiWE32_HiSens:
+                case ParameterID.PID_MultiWE32_Hisens32:
                 case ParameterID.PID_MultiWE32_Count:
                 case ParameterID.PID_GarteniaBoost10012_Max100ABoosterCurrent:
                 case ParameterID.PID_GarteniaBoost10012_HighSpeedGstatMode:
                 case ParameterID.PID_GarteniaBoost10012_StackedConfiguration:
                 case ParameterID.PID_GarteniaBoostType1:
                 case ParameterID.PID_GarteniaBoostType2:
-                case ParameterID.PID_GarteniaBoost10012_BoosterType:
+                case ParameterID.PID_GarteniaBoostType1_CurrentSetting:
 
                     // The comparison uses ToString, so two values with the same text count as
                     // unchanged, and null on both sides compares equal.
@@ -645,7 +653,7 @@ namespace Entities.Instructions.InstructionSets.Methods
                 // GarteniaBoosterKind is true only for the 20A setting; any other setting stores
                 // false.
                 case BoosterTypeCurrentSettingParameter eBoosterTypeCurrentSetting:
-                    DeviceInfo.GarteniaBoosterKind = eBoosterTypeCurrentSetting.Value ==
+                    DeviceInfo.GarteniaBoosterKind = (BoosterTypeCurrentSetting)eBoosterTypeCurrentSetting.Value ==
                                                   BoosterTypeCurrentSetting.BoosterTypeCurrentSetting_20A;
                     return;
                 case MultiWE32Parameter multiWE32Enabled:

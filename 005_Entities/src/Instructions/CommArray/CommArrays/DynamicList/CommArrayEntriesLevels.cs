@@ -49,7 +49,7 @@ internal static class CommArrayEntriesLevels
                 levels.AddRange(CommArrayDictionaryDynamicList.CreateCommArrayEntryFloatValue
                 (
                     commArrayID: CommArrayID.CID_152,
-                    index: index,
+                    id2: index,
                     value: currentParameter.Value
                 ));
             }
@@ -63,9 +63,9 @@ internal static class CommArrayEntriesLevels
             {
                 levels.AddRange(CommArrayDictionaryDynamicList.CreateCommArrayEntryTime
                 (
-                    commArrayIDIndex: CommArrayID.CID_47,
-                    commArrayIDValue: CommArrayID.CID_48,
-                    index: index,
+                    commArrayID1: CommArrayID.CID_47,
+                    commArrayID2: CommArrayID.CID_48,
+                    id2: index,
                     value: CalculateTimeValue(timeParameter.Value, method, dynamicListParameter.ParameterID)
                 ));
             }
@@ -108,7 +108,7 @@ internal static class CommArrayEntriesLevels
                 levels.AddRange(CommArrayDictionaryDynamicList.CreateCommArrayEntryFloatValue
                 (
                     commArrayID: CommArrayID.CID_152,
-                    index: index,
+                    id2: index,
                     value: potentialParameter.Value
                 ));
             }
@@ -122,9 +122,9 @@ internal static class CommArrayEntriesLevels
             {
                 levels.AddRange(CommArrayDictionaryDynamicList.CreateCommArrayEntryTime
                 (
-                    commArrayIDIndex: CommArrayID.CID_47,
-                    commArrayIDValue: CommArrayID.CID_48,
-                    index: index,
+                    commArrayID1: CommArrayID.CID_47,
+                    commArrayID2: CommArrayID.CID_48,
+                    id2: index,
                     value: CalculateTimeValue(timeParameter.Value, method, dynamicListParameter.ParameterID)
                 ));
             }

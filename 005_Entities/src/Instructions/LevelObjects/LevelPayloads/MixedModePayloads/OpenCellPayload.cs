@@ -8,6 +8,7 @@ using Entities.Instructions.InstructionSets;
 using Entities.Instructions.ParameterHandlers;
 using Entities.NewInstructions.Parameters;
 using InstructionSet = Entities.Instructions.InstructionSets.InstructionSet;
+using Entities.NewInstructions.ParameterSets;
 
 namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
 {
@@ -17,6 +18,8 @@ namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
             : base(parameterHandler)
         {
             Name = "Open Cell";
+            InstructionSetIDs.AddRange(ControlParameterIDs);
+            InitializeInstructionSet();
         }
 
         public override string ToString()

@@ -7,6 +7,7 @@ using Entities.Instructions.Enums;
 using Entities.Instructions.InstructionSets;
 using Entities.Instructions.ParameterHandlers;
 using Entities.NewInstructions.Parameters;
+using Entities.NewInstructions.ParameterSets;
 
 namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
 {
@@ -16,6 +17,8 @@ namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
             : base(parameterHandler)
         {
             Name = "Z Control";
+            InstructionSetIDs.AddRange(ControlParameterIDs);
+            InitializeInstructionSet();
         }
 
         public override string ToString()
