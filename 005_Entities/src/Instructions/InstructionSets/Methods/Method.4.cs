@@ -209,23 +209,11 @@ namespace Entities.Instructions.InstructionSets.Methods
                 return [ParameterID.PID_CS_CycliScan];
             }
 
-            /// <summary>
-            /// Current and potential against time, as for the other transients that record both.
-            /// </summary>
-            protected override List<DataGraphDisplay> GetSupportedDataGraphDisplays()
-            {
-                return DataGraphOptionsSet_I_T_E.GetDataGraphDisplays(AnalogInputSelected());
-            }
-
-            protected override List<DataGraphTransform> GetSupportedDataGraphTransforms()
-            {
-                return DataGraphOptionsSet_I_T_E.GetDataGraphTransforms();
-            }
-
-            public override DataGraphOptionsSet.DataGraphObject? GetDataGraphObject(DataGraphDisplay dataGraphDisplay, DataGraphTransform dataGraphTransform)
-            {
-                return DataGraphOptionsSet_I_T_E.GetDataGraphObject(dataGraphDisplay, dataGraphTransform);
-            }
+            // Current and potential against time, as for the other transients that record both.
+            protected override List<DataGraphDisplay> GetSupportedDataGraphDisplays() => DataGraphOptionsSet_I_T_E.GetDataGraphDisplays(AnalogInputSelected());
+            protected override List<DataGraphTransform> GetSupportedDataGraphTransforms() => DataGraphOptionsSet_I_T_E.GetDataGraphTransforms();
+            public override DataGraphOptionsSet.DataGraphObject? GetDataGraphObject(DataGraphDisplay dataGraphDisplay, DataGraphTransform dataGraphTransform) =>
+                DataGraphOptionsSet_I_T_E.GetDataGraphObject(dataGraphDisplay, dataGraphTransform);
 
             #region Suported
 
