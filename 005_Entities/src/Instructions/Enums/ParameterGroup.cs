@@ -106,4 +106,25 @@ public enum ParameterGroup {
     /// </summary>
     [Description("Service")]
     Service,
+
+    [Description("Colors")]
+    Colors,
+
+    [Description("X axis")]
+    Xaxis,
+
+    [Description("Y axis")]
+    Yaxis,
+
+    [Description("Magnitude")]
+    Magnitude,
+
+    [Description("Phase")]
+    Phase,
+
+    [Description("Ep")]
+    Ep,
+
+    [Description("Ip")]
+    Ip,
 }

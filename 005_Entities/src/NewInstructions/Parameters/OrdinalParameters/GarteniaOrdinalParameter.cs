@@ -154,14 +154,7 @@ public class GarteniaOrdinalParameter : GarteniaParameter
             hi1 = 0,
             Value = GetCommArrayValue()
         };
-        int num = 1;
-        List<CommArrayEntry> list = new List<CommArrayEntry>(num);
-        // SetCount makes the list hold one default entry, so the span write that follows fills
-        // index 0.
-        CollectionsMarshal.SetCount(list, num);
-        Span<CommArrayEntry> span = CollectionsMarshal.AsSpan(list);
-        span[0] = entry;
-        return list;
+        return new List<CommArrayEntry> { entry };
     }
 
     public byte GetCommArrayValue()
