@@ -210,7 +210,7 @@ namespace Entities.Devices.Enums
         /// Converts the value in the given prefix to its standard (unscaled) value.
         /// Returns the original value unchanged when prefix is <see cref="CurrentRangePrefix.None"/>.
         /// </summary>
-        public static float ConvertToStandardValue(float value, CurrentRangePrefix prefix)
+        public static float ConvertToStandardValue(this float value, CurrentRangePrefix prefix)
         {
             // Multiplies by the prefix factor, so 0.002 with Milli gives 2 and 5e-9 with Nano
             // gives 5. For the same prefix it undoes ConvertValue, up to float rounding.
@@ -229,7 +229,7 @@ namespace Entities.Devices.Enums
         /// Converts the given value to the specified prefix.
         /// Returns the original value unchanged when prefix is <see cref="CurrentRangePrefix.None"/>.
         /// </summary>
-        public static float ConvertValue(float value, CurrentRangePrefix prefix)
+        public static float ConvertValue(this float value, CurrentRangePrefix prefix)
         {
             // Divides by the prefix factor, so 2 with Milli gives 0.002 and 100 with Femto gives
             // 1e-13.

@@ -10,6 +10,7 @@ using Entities.NewInstructions.Parameters.FloatParameters;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
+using System.Windows.Forms;
 
 namespace Entities.UIBuilder.PulseDefinitionWindow
 {

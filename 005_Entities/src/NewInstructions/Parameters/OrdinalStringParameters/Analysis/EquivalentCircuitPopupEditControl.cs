@@ -9,6 +9,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using System.Windows.Forms;
 using Entities.NewInstructions.Parameters.StringParameters;
 
 namespace Entities.NewInstructions.Parameters.OrdinalStringParameters.Analysis;
