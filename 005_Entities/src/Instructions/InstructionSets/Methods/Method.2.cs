@@ -16,7 +16,6 @@ using Entities.Enums;
 using Entities.Instructions.CommArray;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
-using Entities.Instructions.Helpers;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 using Entities.Instructions.ParameterHandlers;
@@ -64,7 +63,7 @@ namespace Entities.Instructions.InstructionSets.Methods
         /// </summary>
         private void ChangeAccessModeParameter(ParameterID parameterID, AccessMode accessMode)
         {
-	        var parameter = GetParameter(parameterID, canReturnNull : false);
+	        var parameter = GetParameter(parameterID);
 	        if (parameter != null)
 	        {
 		        parameter.AccessMode = accessMode;
@@ -293,6 +292,18 @@ namespace Entities.Instructions.InstructionSets.Methods
 		{
 			return this.MemberwiseClone();
 		}
+
+		/// <summary>
+		/// Builds a fresh method of the same type and technique and loads this method's saved
+		/// values into it, so the copy has its own parameters.
+		/// </summary>
+		public object DeepCopy()
+		{
+			Method copy = new MethodHandler(_parameterHandler).CreateMethod(MethodType, MethodTechnique, AccessMode);
+			copy.LoadProperties(GatherProperties());
+			copy.DeviceInfo = DeviceInfo;
+			return copy;
+		}
         #endregion
 
         /// <summary>
@@ -372,7 +383,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // Normal access mode gets its own help page, and every other mode gets the second
                 // one.
-                if (AccessMode == AccessMode.Normal)
+                if (AccessMode == AccessMode.BASIC)
                 {
                     return HelpID.HLPID_3015;
                 }
@@ -502,7 +513,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             /// </summary>
             protected new static MethodCanRunResult IsSupportedMethod(AccessMode accessMode)
             {
-                if (accessMode == AccessMode.Normal)
+                if (accessMode == AccessMode.BASIC)
                 {
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 }
@@ -612,7 +623,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // Same Normal-mode refusal as the polarization resistance technique, applied
                 // before the shared corrosion check.
-                if (accessMode == AccessMode.Normal)
+                if (accessMode == AccessMode.BASIC)
                 {
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 }
@@ -714,7 +725,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // Normal access mode is refused here too, before CorrosionMethod.IsSupportedTech
                 // is consulted.
-                if (accessMode == AccessMode.Normal)
+                if (accessMode == AccessMode.BASIC)
                 {
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 }
