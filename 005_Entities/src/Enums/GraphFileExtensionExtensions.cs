@@ -9,7 +9,7 @@ namespace Entities.Enums
 {
     public static class GraphFileExtensionExtensions
     {
-        public static ImageFormat MapToImageFormat(GraphFileExtension input)
+        public static ImageFormat MapToImageFormat(this GraphFileExtension input)
         {
             switch (input)
             {
@@ -31,7 +31,7 @@ namespace Entities.Enums
                     return ImageFormat.Png;
             }
         }
-        public static string MapToFileExtension(GraphFileExtension input)
+        public static string MapToFileExtension(this GraphFileExtension input)
         {
             switch (input)
             {

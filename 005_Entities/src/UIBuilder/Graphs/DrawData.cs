@@ -8,7 +8,7 @@
 using System.Linq;
 using System.Text;
 using Entities.Enums;
-using Entities.Instructions.InstructionSets.Methods;
+using MethodData = Entities.Instructions.InstructionSets.Methods.MethodData;
 
 namespace Entities.UIBuilder.Graphs;
 

@@ -18,6 +18,7 @@ using Entities.UIBuilder.Graphs.ManualScaling;
 using Entities.UIBuilder.PopUp;
 using Entities.UtilityClasses;
 using ScottPlot.Interactivity.UserActionResponses;
+using ScottPlot.WinForms;
 using NLog;
 
 namespace Entities.UIBuilder.Graphs
@@ -32,7 +33,7 @@ namespace Entities.UIBuilder.Graphs
         /// <summary>
         /// The data types of the bottom, left and right axes as last passed to SetAxes; until then
         /// each holds the enum's default value. They are read by RecheckTickGenerators, by the
-        /// crosshair handler (an axis typed Null is left out of the search) and by ParseText.
+        /// crosshair handler (an axis typed Undefined is left out of the search) and by ParseText.
         /// </summary>
         private Instructions.InstructionSets.Methods.MethodData.DataType _dataTypeX;
         private Instructions.InstructionSets.Methods.MethodData.DataType _dataTypeY;
@@ -140,7 +141,7 @@ namespace Entities.UIBuilder.Graphs
         /// repeated calls do not stack panels. An explicit orientation wins; otherwise the
         /// orientation follows the edge, so Top gives Horizontal and Right gives Vertical.
         /// </summary>
-        public void ShowLegend(ScottPlot.Edge? edge, ScottPlot.Orientation? orientation)
+        public void ShowLegend(ScottPlot.Edge? edge = null, ScottPlot.Orientation? orientation = null)
         {
             LegendIsVisible = true;
             RemoveLegendPanel(Plot);
@@ -238,7 +239,7 @@ namespace Entities.UIBuilder.Graphs
         /// <summary>
         /// Time and relative-time axes keep automatic spacing but print each tick as formatted
         /// seconds after a float cast. Cycle axes start with a fixed interval of 1, which Refresh
-        /// later replaces. Null axes get no ticks at all. Every other type uses plain automatic
+        /// later replaces. Undefined axes get no ticks at all. Every other type uses plain automatic
         /// numeric ticks.
         /// </summary>
         private static ScottPlot.ITickGenerator GetTickGenerator(Instructions.InstructionSets.Methods.MethodData.DataType dataType)
@@ -257,7 +258,7 @@ namespace Entities.UIBuilder.Graphs
             {
                 return new ScottPlot.TickGenerators.NumericFixedInterval(1);
             }
-            if (dataType == Instructions.InstructionSets.Methods.MethodData.DataType.Null)
+            if (dataType == Instructions.InstructionSets.Methods.MethodData.DataType.Undefined)
             {
                 return new ScottPlot.TickGenerators.EmptyTickGenerator();
             }
@@ -352,20 +353,20 @@ namespace Entities.UIBuilder.Graphs
         }
 
         /// <summary>
-        /// Adds an empty scatter for each axis whose type is not Null, so that axis takes part in
+        /// Adds an empty scatter for each axis whose type is not Undefined, so that axis takes part in
         /// limits and tick generation without showing points. When both axes are used, the grid
         /// ends up following the right axis because that one is assigned last.
         /// </summary>
         public void PlotEmpty(Instructions.InstructionSets.Methods.MethodData.DataType y1, Instructions.InstructionSets.Methods.MethodData.DataType y2)
         {
             // to set the tick generator always plot something, but not NaN because then the data range is limited to (0,1) instead of (NaN,NaN)
-            if (y1 != Instructions.InstructionSets.Methods.MethodData.DataType.Null)
+            if (y1 != Instructions.InstructionSets.Methods.MethodData.DataType.Undefined)
             {
                 var e = Plot.Add.Scatter([], [], null);
                 e.Axes.YAxis = Plot.Axes.Left;
                 Plot.Grid.YAxis = Plot.Axes.Left;
             }
-            if (y2 != Instructions.InstructionSets.Methods.MethodData.DataType.Null)
+            if (y2 != Instructions.InstructionSets.Methods.MethodData.DataType.Undefined)
             {
                 var scatter = Plot.Add.Scatter([], [], null);
                 scatter.Axes.YAxis = Plot.Axes.Right;
@@ -554,7 +555,7 @@ namespace Entities.UIBuilder.Graphs
 
                 // Left axis
                 Tuple<int, ScottPlot.DataPoint, double>? nearestPointLeft = null;
-                if (_dataTypeY != Instructions.InstructionSets.Methods.MethodData.DataType.Null)
+                if (_dataTypeY != Instructions.InstructionSets.Methods.MethodData.DataType.Undefined)
                 {
                     ScottPlot.Coordinates mouseLocationLeft = Plot.GetCoordinates(mouseLocation, Plot.Axes.Bottom, Plot.Axes.Left);
                     // The candidate search covers every series in the plot, and
@@ -565,7 +566,7 @@ namespace Entities.UIBuilder.Graphs
 
                 // Right axis
                 Tuple<int, ScottPlot.DataPoint, double>? nearestPointRight = null;
-                if (_dataTypeY2 != Instructions.InstructionSets.Methods.MethodData.DataType.Null)
+                if (_dataTypeY2 != Instructions.InstructionSets.Methods.MethodData.DataType.Undefined)
                 {
                     ScottPlot.Coordinates mouseLocationRight = Plot.GetCoordinates(mouseLocation, Plot.Axes.Bottom, Plot.Axes.Right);
                     nearestPointRight = DetermineClosestPointInList(GetNearestPoints(mouseLocationRight), mouseLocationRight);
@@ -933,7 +934,7 @@ namespace Entities.UIBuilder.Graphs
             SkiaSharp.SKCanvas canvas = e.Surface.Canvas;
             using (ScottPlot.Paint paint = ScottPlot.Paint.NewDisposablePaint())
             {
-                Plot.Legend.Render(canvas, paint, rect);
+                Plot.Legend.Render(canvas, paint, rect, ScottPlot.Alignment.UpperLeft);
             }
         }
 
@@ -1191,7 +1192,7 @@ namespace Entities.UIBuilder.Graphs
         {
             // Draws through Multiplot onto the surface Skia provides, so every plot held by the
             // Multiplot is rendered here.
-            Multiplot.Render(e.Surface);
+            ScottPlot.IMultiplotExtensions.Render(Multiplot, e.Surface);
         }
 
         /// <summary>

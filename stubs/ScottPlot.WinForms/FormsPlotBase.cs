@@ -1,0 +1,134 @@
+/*
+ * Stands in for ScottPlot.WinForms.FormsPlotBase: a WinForms user control that implements
+ * ScottPlot's IPlotControl. It owns the Plot (inside a Multiplot), the right-click menu and the
+ * UserInputProcessor that turns mouse and key actions into pan, zoom and menu responses. A
+ * derived control supplies the drawing surface: it renders Multiplot onto it and feeds it the
+ * input events (see FormsPlotExtensions).
+ */
+using System.ComponentModel;
+using ScottPlot.Interactivity;
+
+namespace ScottPlot.WinForms
+{
+    public abstract class FormsPlotBase : UserControl, IPlotControl
+    {
+        private Plot _plot;
+
+        protected FormsPlotBase()
+        {
+            DisplayScale = DetectDisplayScale();
+            UserInputProcessor = new UserInputProcessor(this);
+            Menu = new FormsPlotMenu(this);
+            Reset();
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Plot Plot => _plot;
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public IMultiplot Multiplot { get; set; }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public IPlotMenu Menu { get; set; }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public UserInputProcessor UserInputProcessor { get; }
+
+        /// <summary>
+        /// Ratio of the screen's DPI to 96. The plot is drawn and hit-tested in client pixels.
+        /// </summary>
+        public float DisplayScale { get; set; }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public abstract SkiaSharp.GRContext GRContext { get; }
+
+        /// <summary>
+        /// True while the control is hosted by a forms designer, where no surface is created.
+        /// </summary>
+        protected bool IsDesignerAlternative => LicenseManager.UsageMode == LicenseUsageMode.Designtime;
+
+        /// <summary>
+        /// The figure background follows the control's back colour.
+        /// </summary>
+        public override System.Drawing.Color BackColor
+        {
+            get => base.BackColor;
+            set
+            {
+                base.BackColor = value;
+                if (_plot != null)
+                {
+                    _plot.FigureBackground.Color = ScottPlot.Color.FromColor(value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Starts over with a new empty plot.
+        /// </summary>
+        public void Reset()
+        {
+            Reset(new Plot());
+        }
+
+        /// <summary>
+        /// Shows the given plot, as the only plot of a new Multiplot, and puts the user input
+        /// responses back to their defaults.
+        /// </summary>
+        public void Reset(Plot plot)
+        {
+            Plot oldPlot = _plot;
+            _plot = plot;
+            _plot.PlotControl = this;
+            Multiplot = new Multiplot(_plot);
+            UserInputProcessor.Reset();
+            if (oldPlot != null && !ReferenceEquals(oldPlot, plot))
+            {
+                oldPlot.Dispose();
+            }
+        }
+
+        public void ShowContextMenu(Pixel position)
+        {
+            Menu?.ShowContextMenu(position);
+        }
+
+        public void SetCursor(Cursor cursor)
+        {
+            Cursor = cursor switch
+            {
+                ScottPlot.Cursor.No => Cursors.No,
+                ScottPlot.Cursor.Wait => Cursors.WaitCursor,
+                ScottPlot.Cursor.Hand => Cursors.Hand,
+                ScottPlot.Cursor.Cross => Cursors.Cross,
+                ScottPlot.Cursor.SizeAll => Cursors.SizeAll,
+                ScottPlot.Cursor.SizeNorthSouth => Cursors.SizeNS,
+                ScottPlot.Cursor.SizeWestEast => Cursors.SizeWE,
+                _ => Cursors.Default
+            };
+        }
+
+        public float DetectDisplayScale()
+        {
+            try
+            {
+                using Graphics graphics = CreateGraphics();
+                return graphics.DpiX / 96f;
+            }
+            catch (Exception)
+            {
+                // No display to ask (for example while rendering off screen): draw 1:1.
+                return 1f;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _plot?.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
