@@ -1,9 +1,9 @@
 /*
  * Stands in for ScottPlot.WinForms.FormsPlotBase: a WinForms user control that implements
- * ScottPlot's IPlotControl. It owns the Plot (inside a Multiplot), the right-click menu and the
- * UserInputProcessor that turns mouse and key actions into pan, zoom and menu responses. A
- * derived control supplies the drawing surface: it renders Multiplot onto it and feeds it the
- * input events (see FormsPlotExtensions).
+ * ScottPlot's IPlotControl. It owns the Plot (inside a Multiplot) and the UserInputProcessor that
+ * turns mouse and key actions into pan, zoom and menu responses. A derived control supplies the
+ * drawing surface (it renders Multiplot onto it and feeds it the input events, see
+ * FormsPlotExtensions) and the right-click menu, which ShowContextMenu opens.
  */
 using System.ComponentModel;
 using ScottPlot.Interactivity;
@@ -16,9 +16,8 @@ namespace ScottPlot.WinForms
 
         protected FormsPlotBase()
         {
-            DisplayScale = DetectDisplayScale();
+            DisplayScale = 1f;
             UserInputProcessor = new UserInputProcessor(this);
-            Menu = new FormsPlotMenu(this);
             Reset();
         }
 
@@ -48,22 +47,6 @@ namespace ScottPlot.WinForms
         protected bool IsDesignerAlternative => LicenseManager.UsageMode == LicenseUsageMode.Designtime;
 
         /// <summary>
-        /// The figure background follows the control's back colour.
-        /// </summary>
-        public override System.Drawing.Color BackColor
-        {
-            get => base.BackColor;
-            set
-            {
-                base.BackColor = value;
-                if (_plot != null)
-                {
-                    _plot.FigureBackground.Color = ScottPlot.Color.FromColor(value);
-                }
-            }
-        }
-
-        /// <summary>
         /// Starts over with a new empty plot.
         /// </summary>
         public void Reset()
@@ -77,15 +60,10 @@ namespace ScottPlot.WinForms
         /// </summary>
         public void Reset(Plot plot)
         {
-            Plot oldPlot = _plot;
             _plot = plot;
             _plot.PlotControl = this;
             Multiplot = new Multiplot(_plot);
             UserInputProcessor.Reset();
-            if (oldPlot != null && !ReferenceEquals(oldPlot, plot))
-            {
-                oldPlot.Dispose();
-            }
         }
 
         public void ShowContextMenu(Pixel position)
@@ -108,18 +86,17 @@ namespace ScottPlot.WinForms
             };
         }
 
+        /// <summary>
+        /// Before the control has a window there is no screen to ask, and 1 is returned.
+        /// </summary>
         public float DetectDisplayScale()
         {
-            try
+            if (!IsHandleCreated)
             {
-                using Graphics graphics = CreateGraphics();
-                return graphics.DpiX / 96f;
-            }
-            catch (Exception)
-            {
-                // No display to ask (for example while rendering off screen): draw 1:1.
                 return 1f;
             }
+            using Graphics graphics = CreateGraphics();
+            return graphics.DpiX / 96f;
         }
 
         protected override void Dispose(bool disposing)
