@@ -8,7 +8,7 @@
 using System.Linq;
 using System.Text;
 using Entities.Enums;
-using MethodData = Entities.Instructions.InstructionSets.Methods.MethodData;
+using Entities.Instructions.InstructionSets.Methods;
 
 namespace Entities.UIBuilder.Graphs;
 
