@@ -166,7 +166,7 @@ namespace Entities.Devices.Enums
         /// Booster ranges (<see cref="CurrentRange.CR_B_100A"/> and <see cref="CurrentRange.CR_B_10A"/>)
         /// and all values outside the Milli/Micro/Nano/Pico/Femto ranges return <see cref="CurrentRangePrefix.None"/>.
         /// </summary>
-        public static CurrentRangePrefix GetCurrentRangePrefix(CurrentRange input)
+        public static CurrentRangePrefix GetCurrentRangePrefix(this CurrentRange input)
         {
             switch (input)
             {
@@ -210,7 +210,7 @@ namespace Entities.Devices.Enums
         /// Converts the value in the given prefix to its standard (unscaled) value.
         /// Returns the original value unchanged when prefix is <see cref="CurrentRangePrefix.None"/>.
         /// </summary>
-        public static float ConvertToStandardValue(float value, CurrentRangePrefix prefix)
+        public static float ConvertToStandardValue(this float value, CurrentRangePrefix prefix)
         {
             // Multiplies by the prefix factor, so 0.002 with Milli gives 2 and 5e-9 with Nano
             // gives 5. For the same prefix it undoes ConvertValue, up to float rounding.
@@ -229,7 +229,7 @@ namespace Entities.Devices.Enums
         /// Converts the given value to the specified prefix.
         /// Returns the original value unchanged when prefix is <see cref="CurrentRangePrefix.None"/>.
         /// </summary>
-        public static float ConvertValue(float value, CurrentRangePrefix prefix)
+        public static float ConvertValue(this float value, CurrentRangePrefix prefix)
         {
             // Divides by the prefix factor, so 2 with Milli gives 0.002 and 100 with Femto gives
             // 1e-13.
@@ -247,7 +247,7 @@ namespace Entities.Devices.Enums
         /// <summary>
         /// Return upper bound value for the given <see cref="CurrentRange"/>.
         /// </summary>
-        public static float GetUpperBoundForCurrent(CurrentRange currentRange)
+        public static float GetUpperBoundForCurrent(this CurrentRange currentRange)
         {
             // Ranges are grouped by their leading digit: every 100-unit range gets 400 and every
             // 10-unit range gets 40. Ranges named with 1, such as CR_D_1mA or CR_D_1A, fall to the
@@ -270,7 +270,7 @@ namespace Entities.Devices.Enums
         /// <summary>
         /// Return lower bound value for the given <see cref="CurrentRange"/>.
         /// </summary>
-        public static float GetLowerBoundForCurrent(CurrentRange currentRange)
+        public static float GetLowerBoundForCurrent(this CurrentRange currentRange)
         {
             // Mirrors GetUpperBoundForCurrent with the sign flipped, so the groups in both
             // switches must stay identical for each range to keep a symmetric window; for example,
