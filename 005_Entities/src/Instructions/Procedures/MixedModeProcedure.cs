@@ -78,6 +78,24 @@ namespace Entities.Instructions.Procedures
             Fill(0, 5);
         }
 
+        /// <summary>
+        /// The parameters a mixed-mode level holds, in the order of the mixed-mode level sub-list:
+        /// the control's own set value (with its sweep, EIS scan and AC definition where it has
+        /// them) between the sequence start and the step parameters every kind of level shares
+        /// (duration, AC recording, the "until" thresholds and the outputs).
+        /// </summary>
+        internal static List<ParameterID> LevelParameterIDs(params ParameterID[] controlParameterIDs)
+        {
+            return [ParameterID.PID_MM_SequenceStart, .. controlParameterIDs,
+                ParameterID.PID_MM_Duration, ParameterID.PID_MM_RecordAc,
+                ParameterID.PID_MM_UntilZ, ParameterID.PID_MM_UntilPotentialBigger, ParameterID.PID_MM_UntilPotentialSmaller,
+                ParameterID.PID_MM_UntilCurrentBigger, ParameterID.PID_MM_UntilCurrentSmaller,
+                ParameterID.PID_MM_UntilDEdtBigger, ParameterID.PID_MM_UntilDEdtSmaller, ParameterID.PID_MM_UNTDIDTB, ParameterID.PID_MM_UNTDIDTS,
+                ParameterID.PID_MM_UNTAN1B, ParameterID.PID_MM_UNTAN1S, ParameterID.PID_MM_UDAN1DTB, ParameterID.PID_MM_UDAN1DTS,
+                ParameterID.PID_MM_UntilCurrentFractionSmaller, ParameterID.PID_MM_UntilChargeBigger, ParameterID.PID_MM_ExitScanOnThres,
+                ParameterID.PID_MM_AnalogOutput1, ParameterID.PID_MM_DigitalOutputs, ParameterID.PID_MM_SequenceEnd];
+        }
+
         protected override LevelWrapper? CreateLevelWrapper(int level, LevelPayload levelPayload)
         {
             // CreatePayload returns null for an unknown name, and this turns that into a null

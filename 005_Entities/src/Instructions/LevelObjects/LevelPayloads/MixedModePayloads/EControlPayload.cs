@@ -8,6 +8,8 @@ using Entities.Instructions.InstructionSets;
 using Entities.Instructions.ParameterHandlers;
 using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.ParameterSets;
+using Entities.Instructions.Procedures;
+using System.Collections.Generic;
 
 namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
 {
@@ -17,9 +19,12 @@ namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
             : base(parameterHandler)
         {
             Name = "E Control";
-            InstructionSetIDs.AddRange(ControlParameterIDs);
+            InstructionSetIDs.AddRange(MixedModeProcedure.LevelParameterIDs(ParameterID.PID_MM_AppliedPotential, ParameterID.PID_MM_EvsEprev, ParameterID.PID_MM_EISscanE,
+                ParameterID.PID_MM_SweepPotential, ParameterID.PID_MM_DefinePotentialAc));
             InitializeInstructionSet();
         }
+
+        protected override InstructionSet GetInstructionSet(List<GarteniaParameter> parameters) => new SimpleInstructionSet(Name, parameters);
 
         public override string ToString()
         {

@@ -9,6 +9,8 @@ using Entities.Instructions.ParameterHandlers;
 using Entities.NewInstructions.Parameters;
 using InstructionSet = Entities.Instructions.InstructionSets.InstructionSet;
 using Entities.NewInstructions.ParameterSets;
+using Entities.Instructions.Procedures;
+using System.Collections.Generic;
 
 namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
 {
@@ -18,9 +20,11 @@ namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
             : base(parameterHandler)
         {
             Name = "Open Cell";
-            InstructionSetIDs.AddRange(ControlParameterIDs);
+            InstructionSetIDs.AddRange(MixedModeProcedure.LevelParameterIDs());
             InitializeInstructionSet();
         }
+
+        protected override InstructionSet GetInstructionSet(List<GarteniaParameter> parameters) => new SimpleInstructionSet(Name, parameters);
 
         public override string ToString()
         {
