@@ -1,0 +1,63 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraVerticalGrid;
+using Entities.Instructions.Enums;
+using Entities.NewInstructions.Parameters.DynamicParameters.Analysis;
+using Entities.NewInstructions.Parameters.Exceptions;
+using Entities.NewInstructions.Parameters.IntParameters;
+using Entities.NewInstructions.Parameters.OrdinalParameters;
+using Entities.NewInstructions.ParameterSets;
+using Entities.NewInstructions.ParameterSets.Analysis;
+using Xunit;
+
+namespace CycliLab.Tests
+{
+    public class ParameterTests
+    {
+        [Fact]
+        public void AnalysisLinesLoadBackWhatTheyGathered()
+        {
+            var analysis = new AnalysisParameter();
+            analysis.AddTable();
+            analysis.AddGraph();
+            analysis.AddEquivalentCircuit("");
+            analysis.Levels[0].Parameters[0].Value = "Peaks";
+            var graph = (Graph)analysis.Levels[1];
+            graph.Parameters[0].Value = "Scan";
+            ((GarteniaOrdinalParameter)graph.Parameters[2]).SelectedIndex = 2;
+            ((GarteniaIntParameter)graph.GetParameter(ParameterID.PID_A_ShowEveryFilter)).Value = 3;
+            analysis.Levels[2].Parameters[0].Value = "Fit";
+            var saved = analysis.GatherProperties();
+
+            var loaded = new AnalysisParameter { ConfigDatabaseDirectory = "" };
+            loaded.LoadProperties(saved);
+
+            Assert.Equal(saved, loaded.GatherProperties());
+            Assert.Equal(3, ((Graph)loaded.Levels[1]).GetFilter());
+        }
+
+        [Fact]
+        public void OutOfRangeValueIsClampedAndRejected()
+        {
+            var showEvery = (GarteniaIntParameter)new Graph().GetParameter(ParameterID.PID_A_ShowEveryFilter);
+
+            var e = Assert.Throws<InvalidIntValueException>(() => showEvery.Value = 0);
+
+            Assert.Equal(1, showEvery.Value);
+            Assert.Equal(0, e.InvalidParameterValue.InvalidValue);
+            Assert.Equal(1, e.InvalidParameterValue.NewValue);
+        }
+
+        [Fact]
+        public void EditorRowWritesTheEditedValue()
+        {
+            var showEvery = (GarteniaIntParameter)new Graph().GetParameter(ParameterID.PID_A_ShowEveryFilter);
+            using var grid = new VGridControl { Width = 300, Height = 200 };
+            var row = showEvery.GetComponent();
+            grid.Rows.Add(row);
+
+            ((SpinEdit)grid.GetCellEditor(row.ValueRow)).Value = 4;
+
+            Assert.Equal(4, showEvery.Value);
+        }
+    }
+}
