@@ -22,6 +22,8 @@ namespace DevExpress.XtraEditors
     {
         private readonly SplitContainer _split;
         private SplitPanelVisibility _panelVisibility = SplitPanelVisibility.Both;
+        private int _splitterPosition = -1;
+        private bool _applying;
 
         public SplitContainerControl()
         {
@@ -31,6 +33,7 @@ namespace DevExpress.XtraEditors
             _split.Panel1.Controls.Add(Panel1);
             _split.Panel2.Controls.Add(Panel2);
             Controls.Add(_split);
+            _split.SplitterMoved += (s, e) => { if (!_applying) _splitterPosition = _split.SplitterDistance; };
         }
 
         public SplitGroupPanel Panel1 { get; }
@@ -40,18 +43,39 @@ namespace DevExpress.XtraEditors
         public bool Horizontal
         {
             get => _split.Orientation == Orientation.Vertical;
-            set => _split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal;
-        }
-
-        /// <summary>The size of Panel1 in pixels.</summary>
-        public int SplitterPosition
-        {
-            get => _split.SplitterDistance;
             set
             {
-                int max = (Horizontal ? _split.Width : _split.Height) - _split.SplitterWidth - 1;
-                if (max > 0) _split.SplitterDistance = Math.Max(0, Math.Min(value, max));
+                _split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal;
+                ApplySplitterPosition();
             }
+        }
+
+        /// <summary>The size of Panel1 in pixels; kept while the control is resized.</summary>
+        public int SplitterPosition
+        {
+            get => _splitterPosition >= 0 ? _splitterPosition : _split.SplitterDistance;
+            set
+            {
+                _splitterPosition = value;
+                ApplySplitterPosition();
+            }
+        }
+
+        /// <summary>Moves the splitter to SplitterPosition as far as the current size allows.</summary>
+        private void ApplySplitterPosition()
+        {
+            if (_splitterPosition < 0) return;
+            int max = (Horizontal ? _split.Width : _split.Height) - _split.SplitterWidth - _split.Panel2MinSize;
+            if (max <= _split.Panel1MinSize) return;
+            _applying = true;
+            try { _split.SplitterDistance = Math.Max(_split.Panel1MinSize, Math.Min(_splitterPosition, max)); }
+            finally { _applying = false; }
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            ApplySplitterPosition();
         }
 
         public SplitPanelVisibility PanelVisibility
