@@ -5,9 +5,9 @@
  */
 using Entities.Instructions.Enums;
 using Entities.Instructions.InstructionSets;
-using Entities.Instructions.InstructionSets.MixedModes;
 using Entities.Instructions.ParameterHandlers;
 using Entities.NewInstructions.Parameters;
+using Entities.NewInstructions.ParameterSets;
 
 namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
 {
@@ -17,6 +17,8 @@ namespace Entities.Instructions.LevelObjects.LevelPayloads.MixedModePayloads
             : base(parameterHandler)
         {
             Name = "E Control";
+            InstructionSetIDs.AddRange(ControlParameterIDs);
+            InitializeInstructionSet();
         }
 
         public override string ToString()
