@@ -151,48 +151,49 @@ public class DataContainer
         switch (dataType)
         {
             // time
-            case DataType.TimeInS:
-            case DataType.TimeInMin:
-            case DataType.TimeInH:
-            case DataType.TimeInDay:
+            case DataType.Time:
+            case DataType.RelativeTime:
             // potential+current
-            case DataType.EIn1:
-            case DataType.EIn2:
-            case DataType.EIn3:
-            case DataType.EInRaw:
-            case DataType.EOut1:
-            case DataType.EOut2:
-            case DataType.EOut3:
-            case DataType.E1:
-            case DataType.E2:
-            case DataType.Eref:
-            case DataType.I1:
-            case DataType.I2:
-            case DataType.IRaw:
-            case DataType.EWE:
-            case DataType.I:
-            case DataType.P:
-            case DataType.Ai1:
-            case DataType.Ai2:
-            case DataType.Ai3:
-            case DataType.TimeBaseStep:
-            case DataType.TimeBaseAccumulated:
-            case DataType.JunctionPotential:
-            case DataType.Q1:
-            case DataType.Q2:
-            case DataType.Q3:
+            case DataType.Potential:
+            case DataType.Current:
+            case DataType.LogCurrent:
+            case DataType.Current2:
+            case DataType.Power:
+            case DataType.Energy:
+            case DataType.AnalogInputPotential:
+            case DataType.AnalogInputCurrent:
+            case DataType.AnalogInputTime:
+            case DataType.Charge:
+            // impedance, fit and cycle columns as stored
+            case DataType.Z1:
+            case DataType.Rs:
+            case DataType.NegativeZ2:
+            case DataType.Frequency:
+            case DataType.LogFrequency:
+            case DataType.THD:
+            case DataType.TLE:
+            case DataType.FitZ1:
+            case DataType.FitNegativeZ2:
+            case DataType.FitFrequency:
+            case DataType.FitLogFrequency:
+            case DataType.KKZ1:
+            case DataType.KKNegativeZ2:
+            case DataType.KKLogFrequency:
+            case DataType.EnergyCharge:
+            case DataType.EnergyDischarge:
+            case DataType.CsCycle:
                 // These are stored values returned as they are, always from channel 0 whatever
                 // channel was passed.
                 data = GetData(new ColumnInfo(columnID, 0), mpids);
                 break;
-            case DataType.AnalogChannel1:
-            case DataType.AnalogChannel2:
+            case DataType.AnalogInputVoltage:
+            case DataType.AnalogInputTemperature:
                 // The one case that reads the caller's channel, so two analog inputs under the
                 // same column ID stay apart.
                 data = GetData(new ColumnInfo(columnID, channel), mpids);
                 break;
-            case DataType.AreaCurrent:
-            case DataType.AreaCurrentInMicro:
+            case DataType.CurrentDensity:
+            case DataType.LogCurrentDensity:
                 // Both current density types share this calculation, so any difference between
                 // them can come only from the final transformation step.
                 data = PotentialCurrentTransformations.CalculateCurrentDensity(GetData(new ColumnInfo(columnID, 0), mpids), _dataTransformValues.ElectrodeAreaValid);
@@ -203,8 +204,8 @@ public class DataContainer
             case DataType.Capacity:
                 data = GetCapacity(columnID, mpids);
                 break;
-            case DataType.AbsoluteImpedance:
-            case DataType.AbsoluteImpedanceLog:
+            case DataType.ZAbsolute:
+            case DataType.LogZAbsolute:
                 // Reads the Z1 and Z2 columns whatever columnID was passed; the Log variant shares
                 // this case, so its difference comes only from the mapper step below.
                 data = ImpedanceDataTransformations.CalculateAbsoluteImpedance(GetData(new ColumnInfo(ColumnID.Z1, 0), mpids), GetData(new ColumnInfo(ColumnID.Z2, 0), mpids));
@@ -212,22 +213,22 @@ public class DataContainer
             case DataType.Phase:
                 data = ImpedanceDataTransformations.CalculatePhase(GetData(new ColumnInfo(ColumnID.Z1, 0), mpids), GetData(new ColumnInfo(ColumnID.Z2, 0), mpids));
                 break;
-            case DataType.CapcacitancePrime:
+            case DataType.Cs:
                 data = ImpedanceDataTransformations.CalculateCapacitance(GetData(new ColumnInfo(ColumnID.Z2, 0), mpids), GetData(new ColumnInfo(ColumnID.F, 0), mpids));
                 break;
-            case DataType.AdmittancePrime:
+            case DataType.Y1:
                 data = ImpedanceDataTransformations.CalculateAdmittancePrime(GetData(new ColumnInfo(ColumnID.Z1, 0), mpids), GetData(new ColumnInfo(ColumnID.Z2, 0), mpids));
                 break;
-            case DataType.AdmittanceDoublePrime:
+            case DataType.Y2:
                 data = ImpedanceDataTransformations.CalculateAdmittanceDoublePrime(GetData(new ColumnInfo(ColumnID.Z1, 0), mpids), GetData(new ColumnInfo(ColumnID.Z2, 0), mpids));
                 break;
-            case DataType.PermittivityPrime:
-            case DataType.PermittivityPrimeLog:
+            case DataType.Epsilon1:
+            case DataType.LogEpsilon1:
                 data = ImpedanceDataTransformations.CalculatePermittivityPrime(GetData(new ColumnInfo(ColumnID.Z1, 0), mpids), GetData(new ColumnInfo(ColumnID.Z2, 0), mpids), GetData(new ColumnInfo(ColumnID.F, 0), mpids),
                     _dataTransformValues.ReferenceCapacityValid);
                 break;
-            case DataType.PermittivityDoublePrime:
-            case DataType.PermittivityDoublePrimeLog:
+            case DataType.Epsilon2:
+            case DataType.LogEpsilon2:
                 data = ImpedanceDataTransformations.CalculatePermittivityDoublePrime(GetData(new ColumnInfo(ColumnID.Z1, 0), mpids), GetData(new ColumnInfo(ColumnID.Z2, 0), mpids), GetData(new ColumnInfo(ColumnID.F, 0), mpids),
                     _dataTransformValues.ReferenceCapacityValid);
                 break;
@@ -235,17 +236,17 @@ public class DataContainer
                 data = ImpedanceDataTransformations.CalculateTanDelta(GetData(new ColumnInfo(ColumnID.Z1, 0), mpids), GetData(new ColumnInfo(ColumnID.Z2, 0), mpids), GetData(new ColumnInfo(ColumnID.F, 0), mpids),
                     _dataTransformValues.ReferenceCapacityValid);
                 break;
-            case DataType.CapcacitancePrimeOverReferenceCapacity:
+            case DataType.CsC0:
                 data = ImpedanceDataTransformations.CalculateCapacitanceOverReferenceCapacity(GetData(new ColumnInfo(ColumnID.Z2, 0), mpids), GetData(new ColumnInfo(ColumnID.F, 0), mpids), _dataTransformValues.ReferenceCapacityValid);
                 break;
-            case DataType.ColeColePrime:
+            case DataType.Cole1:
                 data = ImpedanceDataTransformations.CalculateColePrime(GetData(new ColumnInfo(ColumnID.Z1, 0), mpids), GetData(new ColumnInfo(ColumnID.Z2, 0), mpids), GetData(new ColumnInfo(ColumnID.F, 0), mpids));
                 break;
-            case DataType.ColeColeDoublePrime:
+            case DataType.Cole2:
                 data = ImpedanceDataTransformations.CalculateColeDoublePrime(GetData(new ColumnInfo(ColumnID.Z1, 0), mpids), GetData(new ColumnInfo(ColumnID.Z2, 0), mpids), GetData(new ColumnInfo(ColumnID.F, 0), mpids));
                 break;
             // data transformations
-            case DataType.CyclicScan:
+            case DataType.Cycle:
                 // Yields a running index 1, 2, …, n with one entry per Qc value; for example, 3 Qc
                 // entries give [1, 2, 3].
                 var count = GetData(new ColumnInfo(ColumnID.Qc, 0), mpids).Count;
@@ -255,25 +256,25 @@ public class DataContainer
                 }
 
                 break;
-            case DataType.Batch:
-                // Batch reuses the charge capacity of the Qc column.
+            case DataType.ChargeCapacity:
+                // ChargeCapacity reuses the charge capacity of the Qc column.
                 data = EnergyDataTransformations.CalculateChargeCapacity(GetData(new ColumnInfo(ColumnID.Qc, 0), mpids));
                 break;
             case DataType.DischargeCapacity:
                 data = EnergyDataTransformations.CalculateDischargeCapacity(GetData(new ColumnInfo(ColumnID.Qd, 0), mpids));
                 break;
-            case DataType.AreaCurrentCapacity:
+            case DataType.ChargeCapacityWeight:
                 // Uses the current Mass value, so Mass must be set before these per-weight and
                 // per-volume series are read.
                 data = EnergyDataTransformations.CalculateChargeCapacityPerWeight(GetData(new ColumnInfo(ColumnID.Qc, 0), mpids), Mass);
                 break;
-            case DataType.AreaCurrentDischargeCapacity:
+            case DataType.DischargeCapacityWeight:
                 data = EnergyDataTransformations.CalculateDischargeCapacityPerWeight(GetData(new ColumnInfo(ColumnID.Qd, 0), mpids), Mass);
                 break;
-            case DataType.VolumeCurrentCapacity:
+            case DataType.ChargeCapacityVolume:
                 data = EnergyDataTransformations.CalculateChargeCapacityPerVolume(GetData(new ColumnInfo(ColumnID.Qc, 0), mpids), Mass, Density);
                 break;
-            case DataType.VolumeCurrentDischargeCapacity:
+            case DataType.DischargeCapacityVolume:
                 data = EnergyDataTransformations.CalculateDischargeCapacityPerVolume(GetData(new ColumnInfo(ColumnID.Qd, 0), mpids), Mass, Density);
                 break;
             case DataType.EnergyEfficiency:
@@ -288,7 +289,7 @@ public class DataContainer
                 data = EnergyDataTransformations.CalculateDeltaQDeltaE(GetData(new ColumnInfo(columnID, 0), mpids), GetData(new ColumnInfo(ColumnID.Q, 0), mpids));
                 break;
             // fitting Daten
-            case DataType.FitAbsoluteImpedance:
+            case DataType.FitLogZAbsolute:
                 // Same calculations as the measured impedance cases, but fed from the fit columns;
                 // after RemoveFittingDataFromContainer these column reads return empty lists.
                 data = ImpedanceDataTransformations.CalculateAbsoluteImpedance(GetData(new ColumnInfo(ColumnID.FitZ1, 0), mpids), GetData(new ColumnInfo(ColumnID.FitZ2, 0), mpids));
@@ -296,14 +297,14 @@ public class DataContainer
             case DataType.FitPhase:
                 data = ImpedanceDataTransformations.CalculatePhase(GetData(new ColumnInfo(ColumnID.FitZ1, 0), mpids), GetData(new ColumnInfo(ColumnID.FitZ2, 0), mpids));
                 break;
-            case DataType.FitAdmitancePrime:
+            case DataType.FitY1:
                 data = ImpedanceDataTransformations.CalculateAdmittancePrime(GetData(new ColumnInfo(ColumnID.FitZ1, 0), mpids), GetData(new ColumnInfo(ColumnID.FitZ2, 0), mpids));
                 break;
-            case DataType.FitAdmittanceDoublePrime:
+            case DataType.FitY2:
                 data = ImpedanceDataTransformations.CalculateAdmittanceDoublePrime(GetData(new ColumnInfo(ColumnID.FitZ1, 0), mpids), GetData(new ColumnInfo(ColumnID.FitZ2, 0), mpids));
                 break;
-            // None leaves data as the empty list created at the top.
-            case DataType.None:
+            // Undefined leaves data as the empty list created at the top.
+            case DataType.Undefined:
                 break;
             default:
                 // Any type without a case fails loudly instead of returning an empty series.
@@ -312,7 +313,7 @@ public class DataContainer
 
         // final data transformations = from the things above!
         var hasDataTransformation = dataType.ColumnTransformationMapper();
-        if (hasDataTransformation != ColumnTransformation.None)
+        if (hasDataTransformation != ColumnTransformation.CTF_None)
         {
             return TransformColumnData(hasDataTransformation, data);
         }
@@ -339,9 +340,9 @@ public class DataContainer
     {
         return columnTransformation switch
         {
-            ColumnTransformation.LogValue => GenericTransformations.CalculateLogValue(input),
-            ColumnTransformation.NegativeValue => GenericTransformations.CalculateNegativeValue(input),
-            ColumnTransformation.RelativeValues => GenericTransformations.CalculateRelativeValues(input),
+            ColumnTransformation.CTF_Log => GenericTransformations.CalculateLogValue(input),
+            ColumnTransformation.CTF_Negative => GenericTransformations.CalculateNegativeValue(input),
+            ColumnTransformation.CTF_Relative => GenericTransformations.CalculateRelativeValues(input),
             _ => input,
         };
     }

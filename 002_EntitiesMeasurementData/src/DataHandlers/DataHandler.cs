@@ -31,7 +31,7 @@ namespace Entities.MeasurementData.DataHandlers
         /// <summary>
         /// Axes that need analog input values; a match on any axis adds the analog query.
         /// </summary>
-        private static readonly List<DataType> _columnsAnalogQuery = [DataType.ANALOG_INPUT, DataType.ANALOG_INPUT_TEMPERATURE];
+        private static readonly List<DataType> _columnsAnalogQuery = [DataType.AnalogInputVoltage, DataType.AnalogInputTemperature];
 
         /// <summary>
         /// Derived cycle values; a match here runs both the energy and the cycle-data processors,
@@ -39,66 +39,67 @@ namespace Entities.MeasurementData.DataHandlers
         /// </summary>
         private static readonly List<DataType> _columnsCalcQuery =
         [
-            DataType.AH_CAPACITY,
-            DataType.WH_CAPACITY,
-            DataType.CE,
-            DataType.VE,
-            DataType.V,
-            DataType.AH,
-            DataType.CV_CAPACITY,
-            DataType.DQDV,
-            DataType.DVDQ,
-            DataType.DQ,
-            DataType.X1
+            DataType.Cycle,
+            DataType.EnergyCharge,
+            DataType.EnergyDischarge,
+            DataType.CsCycle,
+            DataType.ChargeCapacity,
+            DataType.DischargeCapacity,
+            DataType.EnergyEfficiency,
+            DataType.ChargeEfficiency,
+            DataType.ChargeCapacityWeight,
+            DataType.DischargeCapacityWeight,
+            DataType.ChargeCapacityVolume,
+            DataType.DischargeCapacityVolume
         ];
 
-        private static readonly List<DataType> _columnsEnergyQuery = [DataType.WH, DataType.WH2];
+        private static readonly List<DataType> _columnsEnergyQuery = [DataType.Energy, DataType.Power];
         private static readonly List<DataType> _columnsFitQuery =
         [
-            DataType.F_OFFSET,
-            DataType.FIT_FORMULA,
-            DataType.F_SLOPE,
-            DataType.DR,
-            DataType.DQM,
-            DataType.DCM,
-            DataType.NI,
-            DataType.TIMEFIT,
+            DataType.FitZ1,
+            DataType.FitNegativeZ2,
+            DataType.FitFrequency,
+            DataType.FitLogZAbsolute,
+            DataType.FitY1,
+            DataType.FitY2,
+            DataType.FitLogFrequency,
+            DataType.FitPhase,
         ];
 
-        private static readonly List<DataType> _columnsKramersKronig = [DataType.EPS, DataType.EPS_DIFF, DataType.RESEXP];
+        private static readonly List<DataType> _columnsKramersKronig = [DataType.KKZ1, DataType.KKNegativeZ2, DataType.KKLogFrequency];
 
         private static readonly List<DataType> _columnsOscQuery = [];
         private static readonly List<DataType> _columnsImpedanceQuery =
         [
-            DataType.RES,
-            DataType.RES_STEP,
-            DataType.RESNEG,
-            DataType.RESABS,
-            DataType.C,
-            DataType.C_STEP,
-            DataType.CNEG,
-            DataType.CABS,
-            DataType.L,
-            DataType.L_STEP,
-            DataType.LNEG,
-            DataType.LABS,
-            DataType.RESCPAR,
-            DataType.RESCSER,
-            DataType.RESLPAR,
-            DataType.RESLSER,
-            DataType.RESKPAR,
-            DataType.RESKSER,
-            DataType.RESKABS,
+            DataType.Z1,
+            DataType.NegativeZ2,
+            DataType.ZAbsolute,
+            DataType.LogZAbsolute,
+            DataType.Phase,
+            DataType.Frequency,
+            DataType.LogFrequency,
+            DataType.Rs,
+            DataType.Cs,
+            DataType.Y1,
+            DataType.Y2,
+            DataType.Epsilon1,
+            DataType.Epsilon2,
+            DataType.LogEpsilon1,
+            DataType.LogEpsilon2,
+            DataType.TanDelta,
+            DataType.CsC0,
+            DataType.Cole1,
+            DataType.Cole2,
         ];
 
         /// <summary>
-        /// Phase columns go to a processor separate from _columnsImpedanceQuery, so a request with
-        /// RES on X and PHASE on Y runs both impedance processors.
+        /// THD and TLE columns go to a processor separate from _columnsImpedanceQuery, so a request
+        /// with Z1 on X and THD on Y runs both impedance processors.
         /// </summary>
         private static readonly List<DataType> _columnsImpedancePart2Query =
         [
-            DataType.DPHASE,
-            DataType.PHASE,
+            DataType.THD,
+            DataType.TLE,
         ];
 
         public static bool RetrieveData(DataRequest request, Measurement measurement, CancellationToken token = default)
@@ -119,7 +120,7 @@ namespace Entities.MeasurementData.DataHandlers
                 queryExecuted = _processor.RetrieveData(request, measurement, token);
             }
 
-            // Example: Y = WH matches the energy list and Y = DQDV matches the calc list, and
+            // Example: Y = Energy matches the energy list and Y = ChargeCapacity matches the calc list, and
             // either one runs the same pair of processors below.
             if (_columnsCalcQuery.Contains(request.X) ||
                 _columnsCalcQuery.Contains(request.Y) ||

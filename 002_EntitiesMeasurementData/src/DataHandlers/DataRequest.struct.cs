@@ -10,7 +10,7 @@ namespace Entities.MeasurementData.DataHandlers
 {
     public struct DataRequest
     {
-        public DataRequest(DataType xAxis, DataType yAxis, DataType zAxis = DataType.None)
+        public DataRequest(DataType xAxis, DataType yAxis, DataType zAxis = DataType.Undefined)
         {
             X = xAxis;
             Y = yAxis;

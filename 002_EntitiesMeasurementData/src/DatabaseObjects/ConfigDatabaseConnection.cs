@@ -11,11 +11,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
-using Entities.NewInstructions.Devices;
 using Entities.UtilityClasses;
 using Entities.NewInstructions.Parameters.OrdinalStringParameters.Analysis;
 using NLog;
-using Entities.NewInstructions.Instructions.Import;
 
 namespace Entities.MeasurementData.DatabaseObjects
 {

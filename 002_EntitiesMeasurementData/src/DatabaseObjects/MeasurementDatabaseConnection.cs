@@ -7,6 +7,7 @@
  * DatabaseConnection: reader-based calls let query exceptions through, while RunQuery logs them
  * and returns null.
  */
+using Entities.MeasurementData.Enums;
 using Entities.MeasurementData.MeasurementObjects;
 using Entities.UtilityClasses;
 using NLog;
@@ -112,21 +113,21 @@ internal class MeasurementDatabaseConnection
                     var fileInfo = new FileInfo(_databaseFile);
                     // A null start time becomes default(DateTime), the end time stays nullable,
                     // and the path gets a trailing backslash.
-                    measurementDetailInfos.Add(new MeasurementInfo(name: fileInfo.Name,
-                        size: _databaseFile.Length,
+                    measurementDetailInfos.Add(new MeasurementInfo(file: fileInfo.Name,
+                        fileSize: fileInfo.Length,
                         path: fileInfo.DirectoryName + "\\",
                         directory: fileInfo.Directory.FullName,
                         measurementId: tuple.Item1,
                         method: method,
                         technique: technique,
-                        projectName: projectName,
-                        operatorName: operatorName,
+                        project: projectName,
+                        user: operatorName,
                         title: title,
                         serialNumber: tuple.Item2,
                         deviceAlias: deviceAlias,
-                        startTime: start_time.GetValueOrDefault(),
-                        endTime: end_time,
-                        dbVer: databaseVersion));
+                        startDateTime: start_time.GetValueOrDefault(),
+                        endDateTime: end_time,
+                        dbVersion: databaseVersion));
                 }
             });
         }

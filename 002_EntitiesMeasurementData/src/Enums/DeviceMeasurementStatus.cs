@@ -24,5 +24,11 @@ public enum DeviceMeasurementStatus
     Charging = 4,
 
     [Description("Discharging")]
-    Discharging = 5
+    Discharging = 5,
+
+    [Description("Not measuring")]
+    NotMeasuring = 6,
+
+    [Description("Noise measurement")]
+    NoiseMeasurement = 7
 }

@@ -10,7 +10,7 @@ namespace Entities.MeasurementData.Enums;
 
 public static class DeviceMeasurementStatusColorHelper
 {
-    public static Color GetStatusLabelColor(DeviceMeasurementStatus status)
+    public static Color GetStatusLabelColor(this DeviceMeasurementStatus status)
     {
         return status switch
         {
@@ -20,11 +20,13 @@ public static class DeviceMeasurementStatusColorHelper
             DeviceMeasurementStatus.Charging => ColorConstants.Green,
             DeviceMeasurementStatus.Discharging => ColorConstants.Blue,
             DeviceMeasurementStatus.NotAvailable => ColorConstants.Grey,
+            DeviceMeasurementStatus.NotMeasuring => ColorConstants.Grey,
+            DeviceMeasurementStatus.NoiseMeasurement => ColorConstants.GarteniaBlue,
             _ => ColorConstants.White
         };
     }
 
-    public static Color GetStatusTextColor(DeviceMeasurementStatus status)
+    public static Color GetStatusTextColor(this DeviceMeasurementStatus status)
     {
         // Idle's label is white, so its text switches to black to stay readable.
         return status == DeviceMeasurementStatus.Idle ? ColorConstants.Black : GetStatusLabelColor(status);

@@ -219,7 +219,7 @@ namespace Entities.MeasurementData.MeasurementObjects
         /// </summary>
         private HashSet<int> GetAnalogChannels(DataGraphObject dataGraphObject)
         {
-            if (dataGraphObject.Y != DataType.AnalogInput)
+            if (dataGraphObject.Y != DataType.AnalogInputVoltage)
                 return [];
 
             if (dataGraphObject.AnalogInputChannels.Count > 0)
@@ -486,14 +486,14 @@ namespace Entities.MeasurementData.MeasurementObjects
         {
             if (MeasurementInfo.IsCycliScanMethod()) return null;
             ProcedureHandler handler = new();
-            return handler.GetMethod(MeasurementInfo.Parameters, deviceType: null);
+            return handler.GetMethod(MeasurementInfo.Parameters, deviceInfo: null, loadProperties: true);
         }
 
         /// <summary>
         /// Matches the first run of digits, which ChargeTasks and DischargeTasks use to pull a task
         /// number out of a method key.
         /// </summary>
-        [System.Text.RegularExpressions.GeneratedRegex(@"\d+")]
-        private static partial System.Text.RegularExpressions.Regex RegexChargeTasks();
+        private static readonly System.Text.RegularExpressions.Regex _regexChargeTasks = new(@"\d+");
+        private static System.Text.RegularExpressions.Regex RegexChargeTasks() => _regexChargeTasks;
     }
 }

@@ -69,12 +69,12 @@ public class MeasurementInfo
     public MethodTechnique MethodTechnique => MethodTechniqueExtensions.NameToEnumType(technique, MethodType);
 
     /// <summary>
-    /// Only the plain CyclicVoltammetry technique counts here, not CyclicVoltammetryChannel. Every
-    /// CycliScan-specific property below depends on this check.
+    /// Only the CycliScan technique counts here, not Mixed Mode. Every CycliScan-specific property
+    /// below depends on this check.
     /// </summary>
     public bool IsCycliScanMethod()
     {
-        return MethodTechnique == MethodTechnique.CyclicVoltammetry;
+        return MethodTechnique == MethodTechnique.MT_TR_CYCLISCAN;
     }
 
     public int DBVersionNumber => dbVersion;
@@ -137,68 +137,68 @@ public class MeasurementInfo
         var meaning = DataMeaningType.Undefined;
         switch (MethodTechnique)
         {
-            case MethodTechnique.GeneralCurrentPotential:
-            case MethodTechnique.AmperometricIT:
-            case MethodTechnique.ChronoPotentiometry:
-            case MethodTechnique.VoltammetricScan:
-            case MethodTechnique.CellMeasurement:
-            case MethodTechnique.Coulometry:
+            case MethodTechnique.MT_LS_STANDARD:
+            case MethodTechnique.MT_LS_CURRAVG:
+            case MethodTechnique.MT_LS_TRUELIN:
+            case MethodTechnique.MT_CV_STANDARD:
+            case MethodTechnique.MT_CV_CURRAVG:
+            case MethodTechnique.MT_CV_TRUELIN:
                 meaning = bistat == "true" ? DataMeaningType.XYZ_Ea_Im_I2m : DataMeaningType.XYZ_Ea_Im_Em;
                 break;
-            case MethodTechnique.PotentiometricEIS:
-            case MethodTechnique.AmperometricEIS:
+            case MethodTechnique.MT_LS_GALV:
+            case MethodTechnique.MT_CV_GALV:
                 meaning = DataMeaningType.XYZ_Ia_Em_Im;
                 break;
-            case MethodTechnique.GeneralCurrentPotentialChannel:
-            case MethodTechnique.VoltammetricScanChannel:
+            case MethodTechnique.MT_TR_CHRONOAMP:
+            case MethodTechnique.MT_TR_ELECNOISE:
                 meaning = bistat == "true" ? DataMeaningType.XYZ_T_Im_Em : DataMeaningType.XYZ_T_Em_Im;
                 break;
-            case MethodTechnique.ChronoPotentiometryChannel:
+            case MethodTechnique.MT_TR_CHRONOPOT:
                 meaning = DataMeaningType.XYZ_T_Em_Im;
                 break;
-            case MethodTechnique.CyclicVoltammetryChannel:
-            case MethodTechnique.CyclicVoltammetry:
+            case MethodTechnique.MT_TR_MIXEDMODE:
+            case MethodTechnique.MT_TR_CYCLISCAN:
                 meaning = DataMeaningType.XYZ_T_Im_Em;
                 break;
-            case MethodTechnique.SquareWaveVoltammetry:
+            case MethodTechnique.MT_EA_AMPDETECTION:
                 meaning = bistat == "true" ? DataMeaningType.XYZ_T_Im_Em : DataMeaningType.XYZ_T_Em_Im;
                 break;
-            case MethodTechnique.PotentiodynamicPolarization:
-            case MethodTechnique.LinearPolarisationResistance:
-            case MethodTechnique.PotentiometricIT:
+            case MethodTechnique.MT_EA_DIFFERENTIALPULSE:
+            case MethodTechnique.MT_EA_NORMALPULSEVOLTAMMETRY:
+            case MethodTechnique.MT_EA_VOLTAMMETRICPULSEBUILDER:
                 meaning = DataMeaningType.XYZ_Ea_Im_I2m;
                 break;
-            case MethodTechnique.PulseVoltammetricDifferential:
+            case MethodTechnique.MT_EA_SQUAREWAVE:
                 meaning = bistat == "true" ? DataMeaningType.XYZ_Ea_Im_I2m : DataMeaningType.XYZ_Ea_Im_Em;
                 break;
-            case MethodTechnique.Chronoamperometry:
+            case MethodTechnique.MT_EA_ACVOLTAMMETRY:
                 meaning = DataMeaningType.XYZ_Ea_Iac;
                 break;
-            case MethodTechnique.Voltammetric:
+            case MethodTechnique.MT_EA_POTSTRIPPING:
                 meaning = DataMeaningType.XYZ_Ea_DtDe;
                 break;
-            case MethodTechnique.EIS:
+            case MethodTechnique.MT_EA_ACDETECTION:
                 meaning = DataMeaningType.XYZ_T_Rs_Cs;
                 break;
-            case MethodTechnique.FitRelaxationWithGuess:
-            case MethodTechnique.FitRelaxationNoGuess:
-            case MethodTechnique.Fit4ParBodeNoGuess:
-            case MethodTechnique.Fit4ParBodeWithGuess:
+            case MethodTechnique.MT_IM_CONSTANTE:
+            case MethodTechnique.MT_IM_CONSTANTI:
+            case MethodTechnique.MT_IM_POTENTIALSCAN:
+            case MethodTechnique.MT_IM_CURRENTSCAN:
                 meaning = DataMeaningType.XYZ_Z1_Z2_F;
                 break;
-            case MethodTechnique.OpenCircuitPotential:
+            case MethodTechnique.MT_CO_EOCMONITOR:
                 meaning = DataMeaningType.XYZ_T_Em;
                 break;
-            case MethodTechnique.SinusScan:
+            case MethodTechnique.MT_EA_ACVOLTAMMETRY2:
                 meaning = DataMeaningType.XYZ_T_Em_Im;
                 break;
-            case MethodTechnique.CorrosionRate:
+            case MethodTechnique.MT_CO_CORROSIONRATEMONITOR:
                 meaning = DataMeaningType.XYZ_T_Rp_CorrosionRate;
                 break;
-            case MethodTechnique.AmperometricTest:
-            case MethodTechnique.AmperometricTestWithVoltage:
-            case MethodTechnique.Test:
-            case MethodTechnique.TestWithMoreAmps:
+            case MethodTechnique.MT_CO_POLARIZATIONRESISTANCE:
+            case MethodTechnique.MT_CO_TAFELPLOT:
+            case MethodTechnique.MT_CO_POTENTIODYNAMIC:
+            case MethodTechnique.MT_CO_CYCLICPOLARIZATION:
                 meaning = DataMeaningType.XYZ_Ea_Im;
                 break;
         }
@@ -221,7 +221,7 @@ public class MeasurementInfo
 
     /// <summary>
     /// Layouts that lead with applied potential (Ea) fall to the default X. For example,
-    /// CyclicVoltammetry maps to XYZ_T_Im_Em, so potential is read from Z.
+    /// CycliScan maps to XYZ_T_Im_Em, so potential is read from Z.
     /// </summary>
     public ColumnID GetPotentialColumn()
     {
@@ -389,7 +389,7 @@ public class MeasurementInfo
     public int GetTemperatureChannel()
     {
         if (AnalogInputModule.HasValue)
-            return AnalogInputModule.Value.GetTemperatureChannelForAnalogInputModule();
+            return AnalogInputModuleExtensions.GetTemperatureChannelForAnalogInputModule(AnalogInputModule.Value);
         // -1 signals that there is no analog module and so no temperature channel.
         return -1;
     }
@@ -429,9 +429,9 @@ public class MeasurementInfo
         // serial number.
         return identifier switch
         {
-            DataIdentifier.Name => DeviceAlias,
-            DataIdentifier.StartTime => StartTime.ToLocalTime().ToString(),
-            DataIdentifier.Title => Title,
+            DataIdentifier.ChannelID => DeviceAlias,
+            DataIdentifier.Date => StartTime.ToLocalTime().ToString(),
+            DataIdentifier.MeasurementTitle => Title,
             _ => SerialNumber
         };
     }

@@ -24,7 +24,7 @@ namespace Entities.MeasurementData.DataContainerObjects.DataTransformations
             switch (transformType)
             {
                 // Linear form A + pot·B, e.g. A = 1, B = 2, pot = 0.5 gives 2.
-                case AnalogInputTransform.linear:
+                case AnalogInputTransform.AIT_1:
                     {
                         List<double> result = [];
                         foreach (var pot in valuePotentials)
@@ -34,7 +34,7 @@ namespace Entities.MeasurementData.DataContainerObjects.DataTransformations
                         return result;
                     }
                 // Natural exponential of the linear term, e.g. A = 0, B = 1, pot = 0 gives e⁰ = 1.
-                case AnalogInputTransform.exponential:
+                case AnalogInputTransform.AIT_2:
                     {
                         List<double> result = [];
                         foreach (var pot in valuePotentials)
@@ -43,7 +43,7 @@ namespace Entities.MeasurementData.DataContainerObjects.DataTransformations
                         }
                         return result;
                     }
-                case AnalogInputTransform.exp10:
+                case AnalogInputTransform.AIT_3:
                     {
                         List<double> result = [];
                         foreach (var pot in valuePotentials)
@@ -54,7 +54,7 @@ namespace Entities.MeasurementData.DataContainerObjects.DataTransformations
                         }
                         return result;
                     }
-                case AnalogInputTransform.dfdz:
+                case AnalogInputTransform.AIT_4:
                     {
                         List<double> result = [];
                         // Zip pairs by index and stops at the shorter list, so the result has the

@@ -32,7 +32,7 @@ internal partial class Legend : UserControl
         IdlePanel.BackColor = DeviceMeasurementStatus.Idle.GetStatusLabelColor();
         ChargingPanel.BackColor = DeviceMeasurementStatus.Charging.GetStatusLabelColor();
         DischargingPanel.BackColor = DeviceMeasurementStatus.Discharging.GetStatusLabelColor();
-        OCPPanel.BackColor = DeviceMeasurementStatus.OCP.GetStatusLabelColor();
+        OCPPanel.BackColor = DeviceMeasurementStatus.OpenCellPotential.GetStatusLabelColor();
         EISPanel.BackColor = DeviceMeasurementStatus.EIS.GetStatusLabelColor();
         NotAvailablePanel.BackColor = DeviceMeasurementStatus.NotAvailable.GetStatusLabelColor();
     }
@@ -42,7 +42,7 @@ internal partial class Legend : UserControl
         IdleLabel.Text = DeviceMeasurementStatus.Idle.GetEnumDescription();
         ChargingLabel.Text = DeviceMeasurementStatus.Charging.GetEnumDescription();
         DischargingLabel.Text = DeviceMeasurementStatus.Discharging.GetEnumDescription();
-        OCPLabel.Text = DeviceMeasurementStatus.OCP.GetEnumDescription();
+        OCPLabel.Text = DeviceMeasurementStatus.OpenCellPotential.GetEnumDescription();
         EISLabel.Text = DeviceMeasurementStatus.EIS.GetEnumDescription();
         NotAvailableLabel.Text = DeviceMeasurementStatus.NotAvailable.GetEnumDescription();
     }

@@ -539,7 +539,7 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <param name="methodName">SSelected Technique (string)</param>
         /// <param name="methodType">The Methodtype Linear Sweep/Cyclic Voltammetry determines the return value</param>
         /// <returns></returns>
-        public static MethodTechnique NameToEnumType(string methodName, MethodType methodType)
+        public static MethodTechnique NameToEnumType(this string methodName, MethodType methodType)
         {
             // The switch compares the whole string with ordinal, case-sensitive equality, so only
             // the exact names produced by EnumToStringStorage match. A null, differently cased or

@@ -8,7 +8,7 @@ public static class  ColumnTransformationExtensionMethod
 {
     /// <summary>
     /// Returns a <seealso cref="ColumnTransformation"/> based on the given <seealso cref="DataType"/></summary>
-    public static ColumnTransformation ColumnTransformationMapper(DataType dataType)
+    public static ColumnTransformation ColumnTransformationMapper(this DataType dataType)
     {
         // The log set here is the same nine types that IsLogDataType checks, so keep the two in
         // step. Any DataType not named, including Undefined and fitted non-log types such as
