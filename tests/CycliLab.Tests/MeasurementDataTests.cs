@@ -49,5 +49,26 @@ namespace CycliLab.Tests
             Assert.Equal("mixed.idf", index.GetDetailInfoForMostRecentMeasurement("A").FileName);
             Assert.False(index.GetDetailInfoForMostRecentMeasurement("A").IsCycliScanMethod());
         }
+
+        [Fact]
+        public void MissingIndexThrows()
+        {
+            Assert.ThrowsAny<Exception>(() => new IndexDatabaseConnection(_dir));
+            Assert.False(File.Exists(Path.Combine(_dir, "index.sqlite")));
+        }
+
+        [Fact]
+        public void MissingConfigIsCreatedWithTheDefaultCircuit()
+        {
+            var config = new ConfigDatabaseConnection(Path.Combine(_dir, "config.sqlite"));
+
+            var circuit = Assert.Single(config.GetEquivalentCircuits());
+            Assert.Equal("1. R1(C1R2)", circuit.Name);
+            Assert.Equal("R1+C1*R2", System.Text.Encoding.ASCII.GetString(circuit.Data, 0, 8));
+            var id = config.AddEquivalentCircuit(new(0, "R1", [1, 2, 3]));
+            Assert.Equal(2, config.GetEquivalentCircuits().Count);
+            config.DeleteEquivalentCircuitEntry(id);
+            Assert.Single(config.GetEquivalentCircuits());
+        }
     }
 }

@@ -110,14 +110,14 @@ internal partial class DetailViewControl : UserControl
 
         CurrentFormsPlot.SetAxes(
             Entities.Instructions.InstructionSets.Methods.MethodData.DataType.Time,
-            Entities.Instructions.InstructionSets.Methods.MethodData.DataType.CurrentOne,
-            Entities.Instructions.InstructionSets.Methods.MethodData.DataType.None
+            Entities.Instructions.InstructionSets.Methods.MethodData.DataType.Current,
+            Entities.Instructions.InstructionSets.Methods.MethodData.DataType.Undefined
             );
 
         PotentialFormsPlot.SetAxes(
             Entities.Instructions.InstructionSets.Methods.MethodData.DataType.Time,
-            Entities.Instructions.InstructionSets.Methods.MethodData.DataType.PotentialOne,
-            Entities.Instructions.InstructionSets.Methods.MethodData.DataType.None
+            Entities.Instructions.InstructionSets.Methods.MethodData.DataType.Potential,
+            Entities.Instructions.InstructionSets.Methods.MethodData.DataType.Undefined
             );
         PotentialFormsPlot.Plot.Axes.Left.Label.OffsetX = -21;
 

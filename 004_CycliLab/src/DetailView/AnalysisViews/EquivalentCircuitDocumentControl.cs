@@ -260,12 +260,12 @@ namespace CycliLab.DetailView.AnalysisViews
             KramersKronigGarteniaPlotControl2.Plot.Axes.Link(KramersKronigGarteniaPlotControl1, true);
 
             _allDrawDataKK1 = PlotDataVSOriginal(KramersKronigGarteniaPlotControl1,
-                new DataRequest(DataType.ImZ, DataType.KramersKronigImZFreq, DataType.None),
-                new DataRequest(DataType.ReZ, DataType.ModZ, DataType.None));
+                new DataRequest(DataType.ImZ, DataType.KramersKronigImZFreq, DataType.Undefined),
+                new DataRequest(DataType.ReZ, DataType.ModZ, DataType.Undefined));
 
             _allDrawDataKK2 = PlotDataVSOriginal(KramersKronigGarteniaPlotControl2,
-                new DataRequest(DataType.ImZ, DataType.KramersKronigImZContFreq, DataType.None),
-                new DataRequest(DataType.ReZ, DataType.Phase, DataType.None));
+                new DataRequest(DataType.ImZ, DataType.KramersKronigImZContFreq, DataType.Undefined),
+                new DataRequest(DataType.ReZ, DataType.Phase, DataType.Undefined));
         }
         /// <summary>
         /// Draws, for every measurement, the second request as scatter points and the first request

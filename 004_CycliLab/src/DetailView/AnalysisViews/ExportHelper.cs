@@ -255,7 +255,7 @@ internal static class ExportHelper
                 // The column ID is looked up per measurement and data type and is passed to each
                 // GetData call below.
                 var columnID = ColumnIdMapper.ColumnIDMapper(measurement.MeasurementInfo, dataType);
-                if (dataType == DataType.Temperature)
+                if (dataType == DataType.AnalogInputTemperature)
                 {
                     // For Temperature, the measurement's temperature channel value is passed as
                     // the last GetData argument, and the result is written as one column.
@@ -370,20 +370,20 @@ internal static class ExportHelper
                 // X values from other channels are kept only when the X axis is Temperature or
                 // Current. Cycle and task are not extended for them, so the columns can differ in
                 // length, and the writer leaves the missing cells empty.
-                if (drawData.Channel is null or 1 || drawData.DataTypeX is DataType.Temperature
+                if (drawData.Channel is null or 1 || drawData.DataTypeX is DataType.AnalogInputTemperature
                        or DataType.Current)
                 {
                     dataXColumn.AddRange(CastDoubleDataToObject(drawData.DataX.ToList()));
                 }
 
-                if (drawData.Channel is null or 1 || drawData.DataTypeY is DataType.Temperature
+                if (drawData.Channel is null or 1 || drawData.DataTypeY is DataType.AnalogInputTemperature
                        or DataType.Current)
                 {
                     dataYColumn.AddRange(CastDoubleDataToObject(drawData.DataY.ToList()));
                 }
 
                 // The same channel rule for Y2, written as an early continue.
-                if (drawData.Channel is not null and not 1 && drawData.DataTypeY2 is not DataType.Temperature
+                if (drawData.Channel is not null and not 1 && drawData.DataTypeY2 is not DataType.AnalogInputTemperature
                        and not DataType.Current)
                     continue;
                 dataY2Column.AddRange(CastDoubleDataToObject(drawData.DataY2.ToList()));

@@ -377,7 +377,7 @@ namespace CycliLab.DetailView.AnalysisViews
         /// </summary>
         private static bool HasAnalogInputVoltage(DataType x, DataType y1, DataType y2)
         {
-            return x == DataType.Analog_Input_Voltage || y1 == DataType.Analog_Input_Voltage || y2 == DataType.Analog_Input_Voltage;
+            return x == DataType.AnalogInputVoltage || y1 == DataType.AnalogInputVoltage || y2 == DataType.AnalogInputVoltage;
         }
 
         /// <summary>
@@ -385,7 +385,7 @@ namespace CycliLab.DetailView.AnalysisViews
         /// </summary>
         private static bool HasAnalogInputTemperature(DataType x, DataType y1, DataType y2)
         {
-            return x == DataType.Analog_Input_Temperature || y1 == DataType.Analog_Input_Temperature || y2 == DataType.Analog_Input_Temperature;
+            return x == DataType.AnalogInputTemperature || y1 == DataType.AnalogInputTemperature || y2 == DataType.AnalogInputTemperature;
         }
 
         /// <summary>

@@ -206,12 +206,12 @@ namespace CycliLab.DetailView.AnalysisViews
                 // Each call, including every load-more click, reads the full data again and then
                 // copies only the requested row window.
                 measurement.RetrieveData(dataTypes, default);
-                List<int> ids = measurement.DataContainer.MeasurementPointIDLookUpTable.GetIDs(new DataRequest(DataType.Unknown, DataType.Unknown, DataType.Unknown) { AllData = true });
+                List<int> ids = measurement.DataContainer.MeasurementPointIDLookUpTable.GetIDs(new DataRequest(DataType.Undefined, DataType.Undefined, DataType.Undefined) { AllData = true });
 
                 foreach (DataType dataType in dataTypes)
                 {
                     int temperatureChannel = measurement.MeasurementInfo.GetTemperatureChannel();
-                    if (dataType == DataType.Temperature)
+                    if (dataType == DataType.AnalogInputTemperature)
                     {
                         GetAndAddData(measurement, dataType, ids, dataColumnIndex, startingRowIndex, temperatureChannel);
                         dataColumnIndex++;
