@@ -100,4 +100,8 @@ public enum DataType
     [Description("Gravimetric discharge capacity")] DischargeCapacityWeight = 64,
     [Description("Charge capacity per volume")] ChargeCapacityVolume = 65,
     [Description("Charge capacity per volume")] DischargeCapacityVolume = 66,
+    /// <summary>
+    /// Open-circuit voltage of a cycling measurement, which has a single cycle.
+    /// </summary>
+    [Description("OCV")] Ocv = 67,
 }

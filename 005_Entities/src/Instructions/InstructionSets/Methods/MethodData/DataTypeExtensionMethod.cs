@@ -67,7 +67,7 @@ public static class DataTypeExtensionMethod
 
             DataType.Time or DataType.RelativeTime or DataType.AnalogInputTime => "hh:mm:ss",
 
-            DataType.Potential or DataType.PotentialCorrection or DataType.AnalogInputVoltage or DataType.AnalogInputPotential => "V",
+            DataType.Potential or DataType.PotentialCorrection or DataType.AnalogInputVoltage or DataType.AnalogInputPotential or DataType.Ocv => "V",
 
             DataType.AnalogInputTemperature => "°C",
 
@@ -195,6 +195,7 @@ public static class DataTypeExtensionMethod
             DataType.DischargeCapacity or DataType.DischargeCapacityVolume => "Discharge capacity",
             DataType.DischargeCapacityWeight => "Gravimetric discharge capacity",
             DataType.DeltaQDeltaE => "∆Q/∆E",
+            DataType.Ocv => "OCV",
             DataType.Undefined => $"",
             _ => throw new ArgumentOutOfRangeException($"could not map to label: {dataType}")
         };
