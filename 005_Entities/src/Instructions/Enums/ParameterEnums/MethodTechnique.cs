@@ -238,7 +238,7 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// </summary>
         /// <param name="methodTechnique"></param>
         /// <returns></returns>
-        public static byte EnumToByte(MethodTechnique methodTechnique)
+        public static byte EnumToByte(this MethodTechnique methodTechnique)
         {
             // Each family is numbered from 0 in declaration order, so codes repeat across
             // families. For example, MT_LS_TRUELIN, MT_TR_MIXEDMODE, MT_EA_SQUAREWAVE,
