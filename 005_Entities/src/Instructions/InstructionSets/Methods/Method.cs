@@ -268,6 +268,7 @@ namespace Entities.Instructions.InstructionSets.Methods
         protected virtual int GetStartingDataDisplayGraphIndex => 0;
         #region Supported data graph displays
         public List<DataGraphDisplay> SupportedDataGraphDisplays => GetSupportedDataGraphDisplays();
+        protected abstract List<DataGraphDisplay> GetSupportedDataGraphDisplays();
         #endregion
 
         /// <summary>
@@ -277,8 +278,15 @@ namespace Entities.Instructions.InstructionSets.Methods
         protected virtual int GetStartingDataGraphTransformIndex => 0;
         #region Supported data graph transform
         public List<DataGraphTransform> SupportedDataGraphTransforms => GetSupportedDataGraphTransforms();
+        protected abstract List<DataGraphTransform> GetSupportedDataGraphTransforms();
         #endregion
         #endregion
+
+        /// <summary>
+        /// Each method family picks the graph object for a display and transform from its own
+        /// options set.
+        /// </summary>
+        public abstract DataGraphObject GetDataGraphObject(DataGraphDisplay dataGraphDisplay, DataGraphTransform dataGraphTransform);
         #endregion
 
         #region Transform data graph
