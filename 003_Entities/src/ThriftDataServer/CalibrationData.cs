@@ -13,11 +13,12 @@ namespace ThriftDataServer {
   using System.Threading;
   using Thrift;
   using Thrift.Collections;
-  using Thrift.Protocols.Entities;
-  using Thrift.Protocols;
-  using Thrift.Transports;
-  using Thrift.Transports.Client;
-  using Thrift.Transports.Server;
+  using Thrift.Protocol.Entities;
+  using Thrift.Protocol;
+  using Thrift.Protocol.Utilities;
+  using Thrift.Transport;
+  using Thrift.Transport.Client;
+  using Thrift.Transport.Server;
 
 
   public class CalibrationData : TBase

@@ -12,8 +12,9 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Thrift;
-using Thrift.Protocols;
-using Thrift.Protocols.Entities;
+using Thrift.Protocol;
+using Thrift.Protocol.Utilities;
+using Thrift.Protocol.Entities;
 
 
 #pragma warning disable IDE0079  // remove unnecessary pragmas

@@ -10,14 +10,14 @@
  */
 namespace ThriftDataServerManager {
     public partial class DataServerManagerService {
-        public partial class SetDeviceStatusResult : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public partial class SetDeviceStatusResult : Thrift.Protocol.TBase
         {
             /// <summary>
             /// Decodes a reply that has no known fields: the loop walks the incoming struct, skips
             /// every field whatever its ID, and stops at the Stop marker, so the object is never
             /// changed by what it reads.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 // Raises the protocol's nesting counter before anything is read. The matching
                 // decrement sits in the finally block, so an exception thrown mid-read still
@@ -33,8 +33,8 @@ namespace ThriftDataServerManager {
                         // Each iteration reads one field header, giving a type and a numeric ID. A
                         // header whose type is Stop marks the end of the struct and carries no
                         // value.
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
@@ -44,7 +44,7 @@ namespace ThriftDataServerManager {
                                 // Skip consumes the whole value of the given type, including
                                 // nested containers or structs, so the stream stays aligned for
                                 // the next header.
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -67,14 +67,14 @@ namespace ThriftDataServerManager {
             /// Encodes the empty reply: a struct header, the Stop marker and the struct end, with
             /// no fields between them.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
                     // This struct name goes to the protocol's struct header, and ReadAsync never
                     // checks it.
-                    var struc = new Thrift.Protocols.Entities.TStruct("SetDeviceStatus_result");
+                    var struc = new Thrift.Protocol.Entities.TStruct("SetDeviceStatus_result");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
                     // The Stop marker is what ends the reading loop on the other side; without it
@@ -107,7 +107,7 @@ namespace ThriftDataServerManager {
         /// Request message that carries one device serial number, sent as string field 1 in a
         /// struct named GetDeviceStatus_args.
         /// </summary>
-        public class GetDeviceStatusArgs : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public class GetDeviceStatusArgs : Thrift.Protocol.TBase
         {
             /// <summary>
             /// Backing store for Serialnumber. It stays null until something assigns the property.
@@ -153,7 +153,7 @@ namespace ThriftDataServerManager {
             /// fields are consumed and discarded. Fields may come in any order, and a repeated ID
             /// overwrites the earlier value.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 iprot.IncrementRecursionDepth();
                 try
@@ -161,8 +161,8 @@ namespace ThriftDataServerManager {
                     await iprot.ReadStructBeginAsync(cancellationToken);
                     while (true)
                     {
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
@@ -171,19 +171,19 @@ namespace ThriftDataServerManager {
                             // Field 1 is accepted only with string type. A field 1 of any other
                             // type is skipped, so Serialnumber and its flag stay as they were.
                             case 1:
-                                if (field.Type == Thrift.Protocols.Entities.TType.String) {
+                                if (field.Type == Thrift.Protocol.Entities.TType.String) {
                                     // Assigning through the property rather than the backing field
                                     // raises the isset flag, which is how a decoded value survives
                                     // a later WriteAsync.
                                     Serialnumber = await iprot.ReadStringAsync(cancellationToken);
                                 } else { 
-                                    await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                    await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 }
                                 break;
                             // Unknown IDs are skipped instead of rejected, so a message that
                             // carries extra fields still decodes.
                             default: 
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -204,22 +204,22 @@ namespace ThriftDataServerManager {
             /// Encodes the message with the serial number as field 1, but only when it has been
             /// assigned a non-null value; otherwise the struct holds only the Stop marker.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
-                    var struc = new Thrift.Protocols.Entities.TStruct("GetDeviceStatus_args");
+                    var struc = new Thrift.Protocol.Entities.TStruct("GetDeviceStatus_args");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
                     // One TField instance is filled in and reused for whatever field gets written.
-                    var field = new Thrift.Protocols.Entities.TField();
+                    var field = new Thrift.Protocol.Entities.TField();
                     // Both tests must pass. An unassigned property is left out, and so is a
                     // property that was explicitly set to null, so WriteStringAsync never receives
                     // null here.
                     if (Serialnumber != null && __isset.serialnumber) {
                         field.Name = "serialnumber";
-                        field.Type = Thrift.Protocols.Entities.TType.String;
+                        field.Type = Thrift.Protocol.Entities.TType.String;
                         // The ID written here must equal the case 1 that ReadAsync switches on, or
                         // the value would be skipped on decode.
                         field.ID = 1;
@@ -265,7 +265,7 @@ namespace ThriftDataServerManager {
         /// Reply message for the device-status call. Its single value is a DeviceStatus struct
         /// carried in field 0, the ID this code uses for a call's return value.
         /// </summary>
-        public class GetDeviceStatusResult : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public class GetDeviceStatusResult : Thrift.Protocol.TBase
         {
             /// <summary>
             /// Holds the decoded or assigned DeviceStatus, and stays null until set.
@@ -307,7 +307,7 @@ namespace ThriftDataServerManager {
             /// Decodes field 0 as a nested DeviceStatus struct. Any other field, or field 0 with a
             /// non-struct type, is skipped.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 iprot.IncrementRecursionDepth();
                 try
@@ -315,8 +315,8 @@ namespace ThriftDataServerManager {
                     await iprot.ReadStructBeginAsync(cancellationToken);
                     while (true)
                     {
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
@@ -325,7 +325,7 @@ namespace ThriftDataServerManager {
                             // Field ID 0 holds the returned value. The write side uses the same
                             // ID.
                             case 0:
-                                if (field.Type == Thrift.Protocols.Entities.TType.Struct) {
+                                if (field.Type == Thrift.Protocol.Entities.TType.Struct) {
                                     // The instance is created and assigned before its own read
                                     // runs. If the nested read throws, Success already refers to
                                     // this partly filled object and its flag is raised.
@@ -334,11 +334,11 @@ namespace ThriftDataServerManager {
                                     // increment stacks on top of this method's increment.
                                     await Success.ReadAsync(iprot, cancellationToken);
                                 } else { 
-                                    await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                    await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 }
                                 break;
                             default: 
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -357,22 +357,22 @@ namespace ThriftDataServerManager {
             /// Writes Success as struct field 0 when it was assigned and is non-null; otherwise
             /// only the Stop marker follows the header.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
-                    var struc = new Thrift.Protocols.Entities.TStruct("GetDeviceStatus_result");
+                    var struc = new Thrift.Protocol.Entities.TStruct("GetDeviceStatus_result");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-                    var field = new Thrift.Protocols.Entities.TField();
+                    var field = new Thrift.Protocol.Entities.TField();
 
                     // The flag is tested before the null check. Both must hold, so an explicit
                     // null assignment writes no field.
                     if (this.__isset.success && this.Success != null)
                     {
                         field.Name = "Success";
-                        field.Type = Thrift.Protocols.Entities.TType.Struct;
+                        field.Type = Thrift.Protocol.Entities.TType.Struct;
                         field.ID = 0;
                         await oprot.WriteFieldBeginAsync(field, cancellationToken);
                         // The nested value encodes itself through its own WriteAsync between this
@@ -415,7 +415,7 @@ namespace ThriftDataServerManager {
         /// 1, a file name as field 2 and an integer id as field 3, in a struct named
         /// MeasurementAdded_args.
         /// </summary>
-        public class MeasurementAddedArgs : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public class MeasurementAddedArgs : Thrift.Protocol.TBase
         {
             private string _serialnumber;
             private string _filename;
@@ -488,7 +488,7 @@ namespace ThriftDataServerManager {
             /// Decodes up to three fields by ID and type check. Fields may arrive in any order or
             /// be absent, and an absent field leaves its property unassigned and its flag false.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 iprot.IncrementRecursionDepth();
                 try
@@ -496,8 +496,8 @@ namespace ThriftDataServerManager {
                     await iprot.ReadStructBeginAsync(cancellationToken);
                     while (true)
                     {
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
@@ -505,35 +505,35 @@ namespace ThriftDataServerManager {
                         {
                             // Field 1 must be a string to become Serialnumber.
                             case 1:
-                                if (field.Type == Thrift.Protocols.Entities.TType.String) {
+                                if (field.Type == Thrift.Protocol.Entities.TType.String) {
                                     Serialnumber = await iprot.ReadStringAsync(cancellationToken);
                                 } else { 
-                                    await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                    await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 }
                                 break;
                             // Field 2 is read as the file name when its type is string. A wrong
                             // type is skipped like an unknown field.
                             case 2:
-                                if (field.Type == Thrift.Protocols.Entities.TType.String) {
+                                if (field.Type == Thrift.Protocol.Entities.TType.String) {
                                     Filename = await iprot.ReadStringAsync(cancellationToken);
                                 } else { 
-                                    await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                    await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 }
                                 break;
                             // Field 3 must have type I32. A field 3 of another type, such as a
                             // string, is skipped and Id stays at its previous value.
                             case 3:
-                                if (field.Type == Thrift.Protocols.Entities.TType.I32) {
+                                if (field.Type == Thrift.Protocol.Entities.TType.I32) {
                                     // ReadI32Async returns a 32-bit signed value, which fits the
                                     // int property directly.
                                     Id = await iprot.ReadI32Async(cancellationToken);
                                 } else { 
-                                    await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                    await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 }
                                 break;
                             // Any field with an ID other than 1, 2 or 3 is consumed and dropped.
                             default: 
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -551,19 +551,19 @@ namespace ThriftDataServerManager {
             /// <summary>
             /// Writes the assigned fields in ID order 1, 2, 3, reusing one TField for each.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
-                    var struc = new Thrift.Protocols.Entities.TStruct("MeasurementAdded_args");
+                    var struc = new Thrift.Protocol.Entities.TStruct("MeasurementAdded_args");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-                    var field = new Thrift.Protocols.Entities.TField();
+                    var field = new Thrift.Protocol.Entities.TField();
                     // A string field is written only when it is both flagged and non-null.
                     if (Serialnumber != null && __isset.serialnumber) {
                         field.Name = "serialnumber";
-                        field.Type = Thrift.Protocols.Entities.TType.String;
+                        field.Type = Thrift.Protocol.Entities.TType.String;
                         field.ID = 1;
                         await oprot.WriteFieldBeginAsync(field, cancellationToken);
                         await oprot.WriteStringAsync(Serialnumber, cancellationToken);
@@ -573,7 +573,7 @@ namespace ThriftDataServerManager {
                     // ID 2.
                     if (Filename != null && __isset.filename) {
                         field.Name = "filename";
-                        field.Type = Thrift.Protocols.Entities.TType.String;
+                        field.Type = Thrift.Protocol.Entities.TType.String;
                         field.ID = 2;
                         await oprot.WriteFieldBeginAsync(field, cancellationToken);
                         await oprot.WriteStringAsync(Filename, cancellationToken);
@@ -583,7 +583,7 @@ namespace ThriftDataServerManager {
                     // is written as field 3 with value 0, while an Id never assigned is left out.
                     if (__isset.id) {
                         field.Name = "id";
-                        field.Type = Thrift.Protocols.Entities.TType.I32;
+                        field.Type = Thrift.Protocol.Entities.TType.I32;
                         field.ID = 3;
                         await oprot.WriteFieldBeginAsync(field, cancellationToken);
                         await oprot.WriteI32Async(Id, cancellationToken);
@@ -640,7 +640,7 @@ namespace ThriftDataServerManager {
         /// Empty reply to the measurement notification. It reads and writes a struct with no
         /// fields.
         /// </summary>
-        public class MeasurementAddedResult : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public class MeasurementAddedResult : Thrift.Protocol.TBase
         {
             /// <summary>
             /// There are no fields to initialise.
@@ -652,7 +652,7 @@ namespace ThriftDataServerManager {
             /// Drains the incoming struct by skipping each field until the Stop marker, and nothing
             /// is stored.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 iprot.IncrementRecursionDepth();
                 try
@@ -660,15 +660,15 @@ namespace ThriftDataServerManager {
                     await iprot.ReadStructBeginAsync(cancellationToken);
                     while (true)
                     {
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
                         switch (field.ID)
                         {
                             default: 
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -687,12 +687,12 @@ namespace ThriftDataServerManager {
             /// Emits the header, the Stop marker and the struct end under the name
             /// MeasurementAdded_result.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
-                    var struc = new Thrift.Protocols.Entities.TStruct("MeasurementAdded_result");
+                    var struc = new Thrift.Protocol.Entities.TStruct("MeasurementAdded_result");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
                     await oprot.WriteFieldStopAsync(cancellationToken);
@@ -721,7 +721,7 @@ namespace ThriftDataServerManager {
         /// Request message that registers a client by port number, carried as I32 field 1 in a
         /// struct named RegisterAsClient_args.
         /// </summary>
-        public class RegisterAsClientArgs : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public class RegisterAsClientArgs : Thrift.Protocol.TBase
         {
             /// <summary>
             /// The port number, 0 until assigned. Only the portNo flag shows whether 0 was set
@@ -764,7 +764,7 @@ namespace ThriftDataServerManager {
             /// Reads field 1 as an I32 into PortNo and skips everything else, including a field 1
             /// of the wrong type.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 iprot.IncrementRecursionDepth();
                 try
@@ -772,8 +772,8 @@ namespace ThriftDataServerManager {
                     await iprot.ReadStructBeginAsync(cancellationToken);
                     while (true)
                     {
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
@@ -781,16 +781,16 @@ namespace ThriftDataServerManager {
                         {
                             // Only ID 1 is recognised, and only with I32 type.
                             case 1:
-                                if (field.Type == Thrift.Protocols.Entities.TType.I32) {
+                                if (field.Type == Thrift.Protocol.Entities.TType.I32) {
                                     // Goes through the property so the flag is raised along with
                                     // the value.
                                     PortNo = await iprot.ReadI32Async(cancellationToken);
                                 } else { 
-                                    await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                    await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 }
                                 break;
                             default: 
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -808,19 +808,19 @@ namespace ThriftDataServerManager {
             /// <summary>
             /// Writes PortNo as I32 field 1 when its flag is set, and then the Stop marker.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
-                    var struc = new Thrift.Protocols.Entities.TStruct("RegisterAsClient_args");
+                    var struc = new Thrift.Protocol.Entities.TStruct("RegisterAsClient_args");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-                    var field = new Thrift.Protocols.Entities.TField();
+                    var field = new Thrift.Protocol.Entities.TField();
                     // No null test is needed for an int field, so the flag alone gates the write.
                     if (__isset.portNo) {
                         field.Name = "portNo";
-                        field.Type = Thrift.Protocols.Entities.TType.I32;
+                        field.Type = Thrift.Protocol.Entities.TType.I32;
                         field.ID = 1;
                         await oprot.WriteFieldBeginAsync(field, cancellationToken);
                         await oprot.WriteI32Async(PortNo, cancellationToken);
@@ -859,7 +859,7 @@ namespace ThriftDataServerManager {
         /// <summary>
         /// Empty reply to the registration request, with no fields in either direction.
         /// </summary>
-        public class RegisterAsClientResult : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public class RegisterAsClientResult : Thrift.Protocol.TBase
         {
             public RegisterAsClientResult() {
             }
@@ -867,7 +867,7 @@ namespace ThriftDataServerManager {
             /// <summary>
             /// Consumes and discards every field of the incoming struct until Stop.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 iprot.IncrementRecursionDepth();
                 try
@@ -875,15 +875,15 @@ namespace ThriftDataServerManager {
                     await iprot.ReadStructBeginAsync(cancellationToken);
                     while (true)
                     {
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
                         switch (field.ID)
                         {
                             default: 
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -901,12 +901,12 @@ namespace ThriftDataServerManager {
             /// <summary>
             /// Writes an empty RegisterAsClient_result struct: header, Stop marker, end.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
-                    var struc = new Thrift.Protocols.Entities.TStruct("RegisterAsClient_result");
+                    var struc = new Thrift.Protocol.Entities.TStruct("RegisterAsClient_result");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
                     await oprot.WriteFieldStopAsync(cancellationToken);
@@ -935,7 +935,7 @@ namespace ThriftDataServerManager {
         /// Request message that unregisters a client by port number. It has the same single I32
         /// field 1 as the registration request, but the struct is named DeRegisterAsClient_args.
         /// </summary>
-        public class DeRegisterAsClientArgs : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public class DeRegisterAsClientArgs : Thrift.Protocol.TBase
         {
             /// <summary>
             /// Defaults to 0. The flag distinguishes an assigned 0 from an unassigned port.
@@ -976,7 +976,7 @@ namespace ThriftDataServerManager {
             /// Accepts field 1 only with I32 type. All other fields, and a mistyped field 1, are
             /// skipped.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 iprot.IncrementRecursionDepth();
                 try
@@ -984,24 +984,24 @@ namespace ThriftDataServerManager {
                     await iprot.ReadStructBeginAsync(cancellationToken);
                     while (true)
                     {
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
                         switch (field.ID)
                         {
                             case 1:
-                                if (field.Type == Thrift.Protocols.Entities.TType.I32) {
+                                if (field.Type == Thrift.Protocol.Entities.TType.I32) {
                                     // A repeated field 1 overwrites the earlier value, so the last
                                     // occurrence wins.
                                     PortNo = await iprot.ReadI32Async(cancellationToken);
                                 } else { 
-                                    await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                    await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 }
                                 break;
                             default: 
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -1019,21 +1019,21 @@ namespace ThriftDataServerManager {
             /// <summary>
             /// Emits PortNo as field 1 only when flagged, then Stop.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
                     // Only this struct name separates the encoding from RegisterAsClient_args. The
                     // field layout is identical.
-                    var struc = new Thrift.Protocols.Entities.TStruct("DeRegisterAsClient_args");
+                    var struc = new Thrift.Protocol.Entities.TStruct("DeRegisterAsClient_args");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-                    var field = new Thrift.Protocols.Entities.TField();
+                    var field = new Thrift.Protocol.Entities.TField();
                     // The flag alone decides, so an explicitly assigned 0 is still written.
                     if (__isset.portNo) {
                         field.Name = "portNo";
-                        field.Type = Thrift.Protocols.Entities.TType.I32;
+                        field.Type = Thrift.Protocol.Entities.TType.I32;
                         field.ID = 1;
                         await oprot.WriteFieldBeginAsync(field, cancellationToken);
                         await oprot.WriteI32Async(PortNo, cancellationToken);
@@ -1071,7 +1071,7 @@ namespace ThriftDataServerManager {
         /// <summary>
         /// Empty reply to the unregistration request.
         /// </summary>
-        public class DeRegisterAsClientResult : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public class DeRegisterAsClientResult : Thrift.Protocol.TBase
         {
             public DeRegisterAsClientResult() {
             }
@@ -1079,7 +1079,7 @@ namespace ThriftDataServerManager {
             /// <summary>
             /// Reads and discards all incoming fields, and leaves the object unchanged.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 iprot.IncrementRecursionDepth();
                 try
@@ -1087,15 +1087,15 @@ namespace ThriftDataServerManager {
                     await iprot.ReadStructBeginAsync(cancellationToken);
                     while (true)
                     {
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
                         switch (field.ID)
                         {
                             default: 
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -1113,12 +1113,12 @@ namespace ThriftDataServerManager {
             /// <summary>
             /// Writes a DeRegisterAsClient_result struct that contains only the Stop marker.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
-                    var struc = new Thrift.Protocols.Entities.TStruct("DeRegisterAsClient_result");
+                    var struc = new Thrift.Protocol.Entities.TStruct("DeRegisterAsClient_result");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
                     await oprot.WriteFieldStopAsync(cancellationToken);
@@ -1147,7 +1147,7 @@ namespace ThriftDataServerManager {
         /// Request message asking for a device's file list. It carries the serial number as string
         /// field 1 in a struct named GetFiles_args.
         /// </summary>
-        public class GetFilesArgs : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public class GetFilesArgs : Thrift.Protocol.TBase
         {
             /// <summary>
             /// Null until assigned, either directly or by ReadAsync.
@@ -1185,7 +1185,7 @@ namespace ThriftDataServerManager {
             /// Decodes string field 1 into Serialnumber. Everything else is skipped and the loop
             /// ends at Stop.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 iprot.IncrementRecursionDepth();
                 try
@@ -1193,8 +1193,8 @@ namespace ThriftDataServerManager {
                     await iprot.ReadStructBeginAsync(cancellationToken);
                     while (true)
                     {
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
@@ -1203,14 +1203,14 @@ namespace ThriftDataServerManager {
                             case 1:
                                 // A field 1 that is not a string is skipped, which leaves
                                 // Serialnumber null and unflagged on a fresh object.
-                                if (field.Type == Thrift.Protocols.Entities.TType.String) {
+                                if (field.Type == Thrift.Protocol.Entities.TType.String) {
                                     Serialnumber = await iprot.ReadStringAsync(cancellationToken);
                                 } else { 
-                                    await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                    await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 }
                                 break;
                             default: 
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -1229,20 +1229,20 @@ namespace ThriftDataServerManager {
             /// Writes Serialnumber as field 1 only when it is flagged and non-null, then the Stop
             /// marker.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
-                    var struc = new Thrift.Protocols.Entities.TStruct("GetFiles_args");
+                    var struc = new Thrift.Protocol.Entities.TStruct("GetFiles_args");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-                    var field = new Thrift.Protocols.Entities.TField();
+                    var field = new Thrift.Protocol.Entities.TField();
                     // Null values are never handed to WriteStringAsync, because the non-null test
                     // comes first.
                     if (Serialnumber != null && __isset.serialnumber) {
                         field.Name = "serialnumber";
-                        field.Type = Thrift.Protocols.Entities.TType.String;
+                        field.Type = Thrift.Protocol.Entities.TType.String;
                         field.ID = 1;
                         await oprot.WriteFieldBeginAsync(field, cancellationToken);
                         await oprot.WriteStringAsync(Serialnumber, cancellationToken);
@@ -1278,7 +1278,7 @@ namespace ThriftDataServerManager {
         }
 
 
-        public partial class GetFilesResult : Thrift.Protocols.TBase, Thrift.Protocols.TAbstractBase
+        public partial class GetFilesResult : Thrift.Protocol.TBase
         {
             /// <summary>
             /// The decoded or assigned list of strings returned by the file-list call. It is null
@@ -1318,7 +1318,7 @@ namespace ThriftDataServerManager {
             /// Decodes field 0 as a list of strings. Any other field, or field 0 that is not a
             /// list, is skipped, and the result then stays unassigned.
             /// </summary>
-            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task ReadAsync(Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 iprot.IncrementRecursionDepth();
                 try
@@ -1326,8 +1326,8 @@ namespace ThriftDataServerManager {
                     await iprot.ReadStructBeginAsync(cancellationToken);
                     while (true)
                     {
-                        Thrift.Protocols.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
-                        if (field.Type == Thrift.Protocols.Entities.TType.Stop)
+                        Thrift.Protocol.Entities.TField field = await iprot.ReadFieldBeginAsync(cancellationToken);
+                        if (field.Type == Thrift.Protocol.Entities.TType.Stop)
                         {
                             break;
                         }
@@ -1336,7 +1336,7 @@ namespace ThriftDataServerManager {
                             case 0:
                                 // The type check must come first. Reading a list header from a
                                 // non-list field would misread the following bytes.
-                                if (field.Type == Thrift.Protocols.Entities.TType.List) {
+                                if (field.Type == Thrift.Protocol.Entities.TType.List) {
                                     {
                                         // A new list is assigned before any element is read, so
                                         // the flag is raised even for a zero-length list. A second
@@ -1345,7 +1345,7 @@ namespace ThriftDataServerManager {
                                         Success = new global::System.Collections.Generic.List<string>();
                                         // The list header supplies the element count that bounds
                                         // the loop below.
-                                        Thrift.Protocols.Entities.TList _list12 = await iprot.ReadListBeginAsync(cancellationToken);
+                                        Thrift.Protocol.Entities.TList _list12 = await iprot.ReadListBeginAsync(cancellationToken);
                                         // Reads exactly Count elements. A count of 0 yields an
                                         // empty but assigned list, and a count of 3 yields three
                                         // strings in wire order.
@@ -1362,11 +1362,11 @@ namespace ThriftDataServerManager {
                                         await iprot.ReadListEndAsync(cancellationToken);
                                     }
                                 } else { 
-                                    await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                    await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 }
                                 break;
                             default: 
-                                await Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+                                await Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
                                 break;
                         }
 
@@ -1385,29 +1385,29 @@ namespace ThriftDataServerManager {
             /// Writes Success as list field 0, with a header giving the element type and count,
             /// each string in order, then the list end, and finally the Stop marker.
             /// </summary>
-            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+            public async global::System.Threading.Tasks.Task WriteAsync(Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
             {
                 oprot.IncrementRecursionDepth();
                 try
                 {
-                    var struc = new Thrift.Protocols.Entities.TStruct("GetFiles_result");
+                    var struc = new Thrift.Protocol.Entities.TStruct("GetFiles_result");
                     await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-                    var field = new Thrift.Protocols.Entities.TField();
+                    var field = new Thrift.Protocol.Entities.TField();
 
                     // An unassigned result and a result explicitly set to null both produce no
                     // field 0.
                     if (this.__isset.success && this.Success != null)
                     {
                         field.Name = "Success";
-                        field.Type = Thrift.Protocols.Entities.TType.List;
+                        field.Type = Thrift.Protocol.Entities.TType.List;
                         field.ID = 0;
                         await oprot.WriteFieldBeginAsync(field, cancellationToken);
                         {
                             // The header declares String elements and the list's current Count.
                             // The loop below must write exactly that many strings, so the list
                             // must not change during the write.
-                            await oprot.WriteListBeginAsync(new Thrift.Protocols.Entities.TList(Thrift.Protocols.Entities.TType.String, Success.Count), cancellationToken);
+                            await oprot.WriteListBeginAsync(new Thrift.Protocol.Entities.TList(Thrift.Protocol.Entities.TType.String, Success.Count), cancellationToken);
                             // Writes elements in the list's own order, which is the order
                             // ReadAsync will add them back.
                             foreach (string _iter15 in Success)

@@ -12,7 +12,7 @@ namespace ThriftDataServerManager
 {
 	public partial class DataServerManagerService
 	{
-		public partial class RestartDataSecureResult : global::Thrift.Protocols.TBase, global::Thrift.Protocols.TAbstractBase
+		public partial class RestartDataSecureResult : global::Thrift.Protocol.TBase
 		{
 			/// <summary>
 			/// Presence flag for this result's Success value; WriteAsync and ToString consult it
@@ -28,17 +28,17 @@ namespace ThriftDataServerManager
 			/// then the stop marker and struct end; the stop marker lets a reader end its field
 			/// loop.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				// The protocol counts how deeply structs are nested; the matching decrement sits
 				// in finally so the count stays balanced even when a write throws.
 				oprot.IncrementRecursionDepth();
 				try
 				{
-					var struc = new global::Thrift.Protocols.Entities.TStruct("RestartDataSecure_result");
+					var struc = new global::Thrift.Protocol.Entities.TStruct("RestartDataSecure_result");
 					await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-					var field = new global::Thrift.Protocols.Entities.TField();
+					var field = new global::Thrift.Protocol.Entities.TField();
 
 					// A false flag means no field is written, so a reader on the other side sees
 					// no field 0 and keeps its own Success flag false rather than reading a
@@ -46,7 +46,7 @@ namespace ThriftDataServerManager
 					if (this.__isset.success)
 					{
 						field.Name = "Success";
-						field.Type = global::Thrift.Protocols.Entities.TType.Bool;
+						field.Type = global::Thrift.Protocol.Entities.TType.Bool;
 						field.ID = 0;
 						await oprot.WriteFieldBeginAsync(field, cancellationToken);
 						await oprot.WriteBoolAsync(Success, cancellationToken);
@@ -88,7 +88,7 @@ namespace ThriftDataServerManager
 		/// Arguments for restarting a data-server unit: one string, serialnumber, carried as field
 		/// 1.
 		/// </summary>
-		public class RestartDataServerArgs : global::Thrift.Protocols.TBase, global::Thrift.Protocols.TAbstractBase
+		public class RestartDataServerArgs : global::Thrift.Protocol.TBase
 		{
 			/// <summary>
 			/// Backing store for Serialnumber; written only through the property so the presence
@@ -129,7 +129,7 @@ namespace ThriftDataServerManager
 			/// type String is kept, and anything else is skipped so that newer or mismatched
 			/// senders do not break decoding.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				iprot.IncrementRecursionDepth();
 				try
@@ -142,7 +142,7 @@ namespace ThriftDataServerManager
 						var field = await iprot.ReadFieldBeginAsync(cancellationToken);
 						// Stop has no field end to consume, so the loop breaks before
 						// ReadFieldEndAsync.
-						if (field.Type == global::Thrift.Protocols.Entities.TType.Stop)
+						if (field.Type == global::Thrift.Protocol.Entities.TType.Stop)
 						{
 							break;
 						}
@@ -154,7 +154,7 @@ namespace ThriftDataServerManager
 							case 1:
 								// Field 1 with a wrong type is skipped rather than rejected;
 								// Serialnumber then stays unset and its flag false.
-								if (field.Type == global::Thrift.Protocols.Entities.TType.String)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.String)
 								{
 									Serialnumber = await iprot.ReadStringAsync(cancellationToken);
 								}
@@ -163,13 +163,13 @@ namespace ThriftDataServerManager
 									// SkipAsync consumes the whole value of the given type,
 									// including nested containers, keeping the stream aligned on
 									// the next field header.
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							// Unknown IDs are discarded the same way, which lets senders add
 							// fields without breaking this reader.
 							default:
-								await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+								await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								break;
 						}
 
@@ -193,20 +193,20 @@ namespace ThriftDataServerManager
 			/// Writes serialnumber as field 1 when it is non-null and flagged, then the stop
 			/// marker; with Serialnumber never set, the output is just an empty struct.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				oprot.IncrementRecursionDepth();
 				try
 				{
-					var struc = new global::Thrift.Protocols.Entities.TStruct("RestartDataServer_args");
+					var struc = new global::Thrift.Protocol.Entities.TStruct("RestartDataServer_args");
 					await oprot.WriteStructBeginAsync(struc, cancellationToken);
-					var field = new global::Thrift.Protocols.Entities.TField();
+					var field = new global::Thrift.Protocol.Entities.TField();
 					// Both checks are required: the flag alone would pass a null string to
 					// WriteStringAsync after an explicit Serialnumber = null.
 					if (Serialnumber != null && __isset.serialnumber)
 					{
 						field.Name = "serialnumber";
-						field.Type = global::Thrift.Protocols.Entities.TType.String;
+						field.Type = global::Thrift.Protocol.Entities.TType.String;
 						field.ID = 1;
 						await oprot.WriteFieldBeginAsync(field, cancellationToken);
 						await oprot.WriteStringAsync(Serialnumber, cancellationToken);
@@ -249,7 +249,7 @@ namespace ThriftDataServerManager
 		/// <summary>
 		/// Result of restarting a data-server unit: a 32-bit integer in field 0.
 		/// </summary>
-		public class RestartDataServerResult : global::Thrift.Protocols.TBase, global::Thrift.Protocols.TAbstractBase
+		public class RestartDataServerResult : global::Thrift.Protocol.TBase
 		{
 			/// <summary>
 			/// An int defaults to 0, so only the flag tells an unset result apart from a returned
@@ -288,7 +288,7 @@ namespace ThriftDataServerManager
 			/// Same loop as the argument readers, keyed on field 0 of type I32; a field 0 sent with
 			/// another type is skipped and Success stays unset.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				iprot.IncrementRecursionDepth();
 				try
@@ -297,7 +297,7 @@ namespace ThriftDataServerManager
 					while (true)
 					{
 						var field = await iprot.ReadFieldBeginAsync(cancellationToken);
-						if (field.Type == global::Thrift.Protocols.Entities.TType.Stop)
+						if (field.Type == global::Thrift.Protocol.Entities.TType.Stop)
 						{
 							break;
 						}
@@ -305,17 +305,17 @@ namespace ThriftDataServerManager
 						switch (field.ID)
 						{
 							case 0:
-								if (field.Type == global::Thrift.Protocols.Entities.TType.I32)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.I32)
 								{
 									Success = await iprot.ReadI32Async(cancellationToken);
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							default:
-								await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+								await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								break;
 						}
 
@@ -335,20 +335,20 @@ namespace ThriftDataServerManager
 			/// Writes Success as an I32 in field 0 only when flagged; the non-null check is
 			/// unnecessary here because the value is an int.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				oprot.IncrementRecursionDepth();
 				try
 				{
-					var struc = new global::Thrift.Protocols.Entities.TStruct("RestartDataServer_result");
+					var struc = new global::Thrift.Protocol.Entities.TStruct("RestartDataServer_result");
 					await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-					var field = new global::Thrift.Protocols.Entities.TField();
+					var field = new global::Thrift.Protocol.Entities.TField();
 
 					if (this.__isset.success)
 					{
 						field.Name = "Success";
-						field.Type = global::Thrift.Protocols.Entities.TType.I32;
+						field.Type = global::Thrift.Protocol.Entities.TType.I32;
 						field.ID = 0;
 						await oprot.WriteFieldBeginAsync(field, cancellationToken);
 						await oprot.WriteI32Async(Success, cancellationToken);
@@ -388,7 +388,7 @@ namespace ThriftDataServerManager
 		/// Arguments asking for a secure-data unit's information, keyed by serialnumber in field 1;
 		/// same read, write and flag rules as RestartDataServerArgs.
 		/// </summary>
-		public class GetDataSecureInfoArgs : global::Thrift.Protocols.TBase, global::Thrift.Protocols.TAbstractBase
+		public class GetDataSecureInfoArgs : global::Thrift.Protocol.TBase
 		{
 			private string _serialnumber;
 			public Isset __isset;
@@ -419,7 +419,7 @@ namespace ThriftDataServerManager
 			/// Keeps field 1 only when it is a String; every other field, or a wrong type, is
 			/// skipped so the stream stays in step.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				iprot.IncrementRecursionDepth();
 				try
@@ -428,7 +428,7 @@ namespace ThriftDataServerManager
 					while (true)
 					{
 						var field = await iprot.ReadFieldBeginAsync(cancellationToken);
-						if (field.Type == global::Thrift.Protocols.Entities.TType.Stop)
+						if (field.Type == global::Thrift.Protocol.Entities.TType.Stop)
 						{
 							break;
 						}
@@ -436,17 +436,17 @@ namespace ThriftDataServerManager
 						switch (field.ID)
 						{
 							case 1:
-								if (field.Type == global::Thrift.Protocols.Entities.TType.String)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.String)
 								{
 									Serialnumber = await iprot.ReadStringAsync(cancellationToken);
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							default:
-								await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+								await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								break;
 						}
 
@@ -466,18 +466,18 @@ namespace ThriftDataServerManager
 			/// Omits serialnumber when it is null or never set, leaving a struct with just the stop
 			/// marker.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				oprot.IncrementRecursionDepth();
 				try
 				{
-					var struc = new global::Thrift.Protocols.Entities.TStruct("GetDataSecureInfo_args");
+					var struc = new global::Thrift.Protocol.Entities.TStruct("GetDataSecureInfo_args");
 					await oprot.WriteStructBeginAsync(struc, cancellationToken);
-					var field = new global::Thrift.Protocols.Entities.TField();
+					var field = new global::Thrift.Protocol.Entities.TField();
 					if (Serialnumber != null && __isset.serialnumber)
 					{
 						field.Name = "serialnumber";
-						field.Type = global::Thrift.Protocols.Entities.TType.String;
+						field.Type = global::Thrift.Protocol.Entities.TType.String;
 						field.ID = 1;
 						await oprot.WriteFieldBeginAsync(field, cancellationToken);
 						await oprot.WriteStringAsync(Serialnumber, cancellationToken);
@@ -517,7 +517,7 @@ namespace ThriftDataServerManager
 		/// Result holding a DataSecureInfo struct in field 0; its contents are read and written by
 		/// DataSecureInfo's own methods.
 		/// </summary>
-		public class GetDataSecureInfoResult : global::Thrift.Protocols.TBase, global::Thrift.Protocols.TAbstractBase
+		public class GetDataSecureInfoResult : global::Thrift.Protocol.TBase
 		{
 			/// <summary>
 			/// May be null even when the flag is set, so WriteAsync checks both.
@@ -551,7 +551,7 @@ namespace ThriftDataServerManager
 			/// Field 0 must arrive as a Struct; other types are skipped, leaving Success null and
 			/// unset.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				iprot.IncrementRecursionDepth();
 				try
@@ -560,7 +560,7 @@ namespace ThriftDataServerManager
 					while (true)
 					{
 						var field = await iprot.ReadFieldBeginAsync(cancellationToken);
-						if (field.Type == global::Thrift.Protocols.Entities.TType.Stop)
+						if (field.Type == global::Thrift.Protocol.Entities.TType.Stop)
 						{
 							break;
 						}
@@ -568,7 +568,7 @@ namespace ThriftDataServerManager
 						switch (field.ID)
 						{
 							case 0:
-								if (field.Type == global::Thrift.Protocols.Entities.TType.Struct)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.Struct)
 								{
 									// Going through the setter marks the field present before the
 									// nested read runs; if that nested read throws, Success holds
@@ -578,11 +578,11 @@ namespace ThriftDataServerManager
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							default:
-								await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+								await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								break;
 						}
 
@@ -602,15 +602,15 @@ namespace ThriftDataServerManager
 			/// Writes field 0 as a nested struct only when it is both flagged and non-null; the
 			/// nested write happens between this struct's field begin and field end.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				oprot.IncrementRecursionDepth();
 				try
 				{
-					var struc = new global::Thrift.Protocols.Entities.TStruct("GetDataSecureInfo_result");
+					var struc = new global::Thrift.Protocol.Entities.TStruct("GetDataSecureInfo_result");
 					await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-					var field = new global::Thrift.Protocols.Entities.TField();
+					var field = new global::Thrift.Protocol.Entities.TField();
 
 					// Nested checks: a flag set by assigning null still produces no field,
 					// matching the behaviour of the string fields elsewhere.
@@ -619,7 +619,7 @@ namespace ThriftDataServerManager
 						if (Success != null)
 						{
 							field.Name = "Success";
-							field.Type = global::Thrift.Protocols.Entities.TType.Struct;
+							field.Type = global::Thrift.Protocol.Entities.TType.Struct;
 							field.ID = 0;
 							await oprot.WriteFieldBeginAsync(field, cancellationToken);
 							await Success.WriteAsync(oprot, cancellationToken);
@@ -660,7 +660,7 @@ namespace ThriftDataServerManager
 		/// Arguments for uploading an update file to a unit: serialnumber (1), filename (2) and the
 		/// file bytes (3), each with its own presence flag.
 		/// </summary>
-		public class UploadUpdateFileArgs : global::Thrift.Protocols.TBase, global::Thrift.Protocols.TAbstractBase
+		public class UploadUpdateFileArgs : global::Thrift.Protocol.TBase
 		{
 			private string _serialnumber;
 			private string _filename;
@@ -728,7 +728,7 @@ namespace ThriftDataServerManager
 			/// Accepts all three fields in any order; each one is kept only when its type matches,
 			/// otherwise it is skipped and its flag stays false.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				iprot.IncrementRecursionDepth();
 				try
@@ -737,7 +737,7 @@ namespace ThriftDataServerManager
 					while (true)
 					{
 						var field = await iprot.ReadFieldBeginAsync(cancellationToken);
-						if (field.Type == global::Thrift.Protocols.Entities.TType.Stop)
+						if (field.Type == global::Thrift.Protocol.Entities.TType.Stop)
 						{
 							break;
 						}
@@ -745,40 +745,40 @@ namespace ThriftDataServerManager
 						switch (field.ID)
 						{
 							case 1:
-								if (field.Type == global::Thrift.Protocols.Entities.TType.String)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.String)
 								{
 									Serialnumber = await iprot.ReadStringAsync(cancellationToken);
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							case 2:
-								if (field.Type == global::Thrift.Protocols.Entities.TType.String)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.String)
 								{
 									Filename = await iprot.ReadStringAsync(cancellationToken);
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							case 3:
 								// Binary values share the String type code in Thrift, so field 3
 								// is checked against String but read with ReadBinaryAsync, which
 								// keeps the bytes as they are.
-								if (field.Type == global::Thrift.Protocols.Entities.TType.String)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.String)
 								{
 									Data = await iprot.ReadBinaryAsync(cancellationToken);
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							default:
-								await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+								await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								break;
 						}
 
@@ -798,21 +798,21 @@ namespace ThriftDataServerManager
 			/// Writes each of the three fields only when it is non-null and flagged, in ID order 1,
 			/// 2, 3; any combination can be missing.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				oprot.IncrementRecursionDepth();
 				try
 				{
-					var struc = new global::Thrift.Protocols.Entities.TStruct("UploadUpdateFile_args");
+					var struc = new global::Thrift.Protocol.Entities.TStruct("UploadUpdateFile_args");
 					await oprot.WriteStructBeginAsync(struc, cancellationToken);
 					// One TField instance is reused for every field; each block sets Name, Type
 					// and ID before WriteFieldBeginAsync, so none of them may be skipped when
 					// editing a block.
-					var field = new global::Thrift.Protocols.Entities.TField();
+					var field = new global::Thrift.Protocol.Entities.TField();
 					if (Serialnumber != null && __isset.serialnumber)
 					{
 						field.Name = "serialnumber";
-						field.Type = global::Thrift.Protocols.Entities.TType.String;
+						field.Type = global::Thrift.Protocol.Entities.TType.String;
 						field.ID = 1;
 						await oprot.WriteFieldBeginAsync(field, cancellationToken);
 						await oprot.WriteStringAsync(Serialnumber, cancellationToken);
@@ -821,7 +821,7 @@ namespace ThriftDataServerManager
 					if (Filename != null && __isset.filename)
 					{
 						field.Name = "filename";
-						field.Type = global::Thrift.Protocols.Entities.TType.String;
+						field.Type = global::Thrift.Protocol.Entities.TType.String;
 						field.ID = 2;
 						await oprot.WriteFieldBeginAsync(field, cancellationToken);
 						await oprot.WriteStringAsync(Filename, cancellationToken);
@@ -832,7 +832,7 @@ namespace ThriftDataServerManager
 						field.Name = "data";
 						// Binary data goes out with the String type code, matching the check in
 						// ReadAsync.
-						field.Type = global::Thrift.Protocols.Entities.TType.String;
+						field.Type = global::Thrift.Protocol.Entities.TType.String;
 						field.ID = 3;
 						await oprot.WriteFieldBeginAsync(field, cancellationToken);
 						await oprot.WriteBinaryAsync(Data, cancellationToken);
@@ -890,7 +890,7 @@ namespace ThriftDataServerManager
 		/// Result of an upload: a boolean in field 0, flagged separately so an unset reply is not
 		/// read as false.
 		/// </summary>
-		public class UploadUpdateFileResult : global::Thrift.Protocols.TBase, global::Thrift.Protocols.TAbstractBase
+		public class UploadUpdateFileResult : global::Thrift.Protocol.TBase
 		{
 			private bool _success;
 			public Isset __isset;
@@ -920,7 +920,7 @@ namespace ThriftDataServerManager
 			/// <summary>
 			/// Keeps field 0 only when it is a Bool; everything else is skipped.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				iprot.IncrementRecursionDepth();
 				try
@@ -929,7 +929,7 @@ namespace ThriftDataServerManager
 					while (true)
 					{
 						var field = await iprot.ReadFieldBeginAsync(cancellationToken);
-						if (field.Type == global::Thrift.Protocols.Entities.TType.Stop)
+						if (field.Type == global::Thrift.Protocol.Entities.TType.Stop)
 						{
 							break;
 						}
@@ -937,17 +937,17 @@ namespace ThriftDataServerManager
 						switch (field.ID)
 						{
 							case 0:
-								if (field.Type == global::Thrift.Protocols.Entities.TType.Bool)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.Bool)
 								{
 									Success = await iprot.ReadBoolAsync(cancellationToken);
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							default:
-								await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+								await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								break;
 						}
 
@@ -966,20 +966,20 @@ namespace ThriftDataServerManager
 			/// <summary>
 			/// Writes the boolean as field 0 when flagged, then the stop marker.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				oprot.IncrementRecursionDepth();
 				try
 				{
-					var struc = new global::Thrift.Protocols.Entities.TStruct("UploadUpdateFile_result");
+					var struc = new global::Thrift.Protocol.Entities.TStruct("UploadUpdateFile_result");
 					await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-					var field = new global::Thrift.Protocols.Entities.TField();
+					var field = new global::Thrift.Protocol.Entities.TField();
 
 					if (this.__isset.success)
 					{
 						field.Name = "Success";
-						field.Type = global::Thrift.Protocols.Entities.TType.Bool;
+						field.Type = global::Thrift.Protocol.Entities.TType.Bool;
 						field.ID = 0;
 						await oprot.WriteFieldBeginAsync(field, cancellationToken);
 						await oprot.WriteBoolAsync(Success, cancellationToken);
@@ -1019,7 +1019,7 @@ namespace ThriftDataServerManager
 		/// Arguments for running the update command on a secure-data unit, identified only by
 		/// serialnumber in field 1.
 		/// </summary>
-		public class RunDataSecureUpdateCommandArgs : global::Thrift.Protocols.TBase, global::Thrift.Protocols.TAbstractBase
+		public class RunDataSecureUpdateCommandArgs : global::Thrift.Protocol.TBase
 		{
 			private string _serialnumber;
 			public Isset __isset;
@@ -1050,7 +1050,7 @@ namespace ThriftDataServerManager
 			/// Same single-field read as the other serial-number argument types: field 1 as String,
 			/// all else skipped.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				iprot.IncrementRecursionDepth();
 				try
@@ -1059,7 +1059,7 @@ namespace ThriftDataServerManager
 					while (true)
 					{
 						var field = await iprot.ReadFieldBeginAsync(cancellationToken);
-						if (field.Type == global::Thrift.Protocols.Entities.TType.Stop)
+						if (field.Type == global::Thrift.Protocol.Entities.TType.Stop)
 						{
 							break;
 						}
@@ -1067,17 +1067,17 @@ namespace ThriftDataServerManager
 						switch (field.ID)
 						{
 							case 1:
-								if (field.Type == global::Thrift.Protocols.Entities.TType.String)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.String)
 								{
 									Serialnumber = await iprot.ReadStringAsync(cancellationToken);
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							default:
-								await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+								await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								break;
 						}
 
@@ -1096,18 +1096,18 @@ namespace ThriftDataServerManager
 			/// <summary>
 			/// Emits serialnumber as field 1 only when it is non-null and flagged.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				oprot.IncrementRecursionDepth();
 				try
 				{
-					var struc = new global::Thrift.Protocols.Entities.TStruct("RunDataSecureUpdateCommand_args");
+					var struc = new global::Thrift.Protocol.Entities.TStruct("RunDataSecureUpdateCommand_args");
 					await oprot.WriteStructBeginAsync(struc, cancellationToken);
-					var field = new global::Thrift.Protocols.Entities.TField();
+					var field = new global::Thrift.Protocol.Entities.TField();
 					if (Serialnumber != null && __isset.serialnumber)
 					{
 						field.Name = "serialnumber";
-						field.Type = global::Thrift.Protocols.Entities.TType.String;
+						field.Type = global::Thrift.Protocol.Entities.TType.String;
 						field.ID = 1;
 						await oprot.WriteFieldBeginAsync(field, cancellationToken);
 						await oprot.WriteStringAsync(Serialnumber, cancellationToken);
@@ -1147,7 +1147,7 @@ namespace ThriftDataServerManager
 		/// <summary>
 		/// Boolean reply to the update command in field 0.
 		/// </summary>
-		public class RunDataSecureUpdateCommandResult : global::Thrift.Protocols.TBase, global::Thrift.Protocols.TAbstractBase
+		public class RunDataSecureUpdateCommandResult : global::Thrift.Protocol.TBase
 		{
 			private bool _success;
 			public Isset __isset;
@@ -1181,7 +1181,7 @@ namespace ThriftDataServerManager
 			/// <summary>
 			/// Reads field 0 as Bool and skips anything else until the stop marker.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				iprot.IncrementRecursionDepth();
 				try
@@ -1190,7 +1190,7 @@ namespace ThriftDataServerManager
 					while (true)
 					{
 						var field = await iprot.ReadFieldBeginAsync(cancellationToken);
-						if (field.Type == global::Thrift.Protocols.Entities.TType.Stop)
+						if (field.Type == global::Thrift.Protocol.Entities.TType.Stop)
 						{
 							break;
 						}
@@ -1198,17 +1198,17 @@ namespace ThriftDataServerManager
 						switch (field.ID)
 						{
 							case 0:
-								if (field.Type == global::Thrift.Protocols.Entities.TType.Bool)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.Bool)
 								{
 									Success = await iprot.ReadBoolAsync(cancellationToken);
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							default:
-								await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+								await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								break;
 						}
 
@@ -1227,20 +1227,20 @@ namespace ThriftDataServerManager
 			/// <summary>
 			/// Writes field 0 only when flagged, so an unset result goes out as an empty struct.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocols.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task WriteAsync(global::Thrift.Protocol.TProtocol oprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				oprot.IncrementRecursionDepth();
 				try
 				{
-					var struc = new global::Thrift.Protocols.Entities.TStruct("RunDataSecureUpdateCommand_result");
+					var struc = new global::Thrift.Protocol.Entities.TStruct("RunDataSecureUpdateCommand_result");
 					await oprot.WriteStructBeginAsync(struc, cancellationToken);
 
-					var field = new global::Thrift.Protocols.Entities.TField();
+					var field = new global::Thrift.Protocol.Entities.TField();
 
 					if (this.__isset.success)
 					{
 						field.Name = "Success";
-						field.Type = global::Thrift.Protocols.Entities.TType.Bool;
+						field.Type = global::Thrift.Protocol.Entities.TType.Bool;
 						field.ID = 0;
 						await oprot.WriteFieldBeginAsync(field, cancellationToken);
 						await oprot.WriteBoolAsync(Success, cancellationToken);
@@ -1276,7 +1276,7 @@ namespace ThriftDataServerManager
 		}
 
 
-		public partial class RunDataSecureUpdateDateTimeArgs : global::Thrift.Protocols.TBase, global::Thrift.Protocols.TAbstractBase
+		public partial class RunDataSecureUpdateDateTimeArgs : global::Thrift.Protocol.TBase
 		{
 			/// <summary>
 			/// Serial number of the unit whose date and time are to be set; field 1.
@@ -1336,7 +1336,7 @@ namespace ThriftDataServerManager
 			/// Reads field 1 as String and field 2 as Bool, in any order; a duplicated field ID
 			/// simply overwrites the earlier value through the setter.
 			/// </summary>
-			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocols.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
+			public async global::System.Threading.Tasks.Task ReadAsync(global::Thrift.Protocol.TProtocol iprot, global::System.Threading.CancellationToken cancellationToken)
 			{
 				iprot.IncrementRecursionDepth();
 				try
@@ -1345,7 +1345,7 @@ namespace ThriftDataServerManager
 					while (true)
 					{
 						var field = await iprot.ReadFieldBeginAsync(cancellationToken);
-						if (field.Type == global::Thrift.Protocols.Entities.TType.Stop)
+						if (field.Type == global::Thrift.Protocol.Entities.TType.Stop)
 						{
 							break;
 						}
@@ -1353,29 +1353,29 @@ namespace ThriftDataServerManager
 						switch (field.ID)
 						{
 							case 1:
-								if (field.Type == global::Thrift.Protocols.Entities.TType.String)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.String)
 								{
 									Serialnumber = await iprot.ReadStringAsync(cancellationToken);
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							case 2:
 								// Field 2 is kept only as Bool; any other type is skipped, leaving
 								// InvalidDateTime false and its flag unset.
-								if (field.Type == global::Thrift.Protocols.Entities.TType.Bool)
+								if (field.Type == global::Thrift.Protocol.Entities.TType.Bool)
 								{
 									InvalidDateTime = await iprot.ReadBoolAsync(cancellationToken);
 								}
 								else
 								{
-									await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+									await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								}
 								break;
 							default:
-								await global::Thrift.Protocols.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
+								await global::Thrift.Protocol.Utilities.TProtocolUtil.SkipAsync(iprot, field.Type, cancellationToken);
 								break;
 						}
 

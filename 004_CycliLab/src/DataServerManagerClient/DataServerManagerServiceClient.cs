@@ -10,9 +10,10 @@ using System.Net;
 using Entities.Communication;
 using Entities.Thrift.Mappers;
 using NLog;
-using Thrift.Protocols;
-using Thrift.Transports.Client;
-using ThriftDataServerManager;
+using Thrift;
+using Thrift.Protocol;
+using Thrift.Transport.Client;
+using DataServerManagerService = ThriftDataServerManager.DataServerManagerService;
 
 namespace CycliLab.DataServerManagerClient
 {
@@ -24,14 +25,14 @@ namespace CycliLab.DataServerManagerClient
         /// </summary>
         private readonly SemaphoreSlim _mutex = new SemaphoreSlim(1);
         private readonly DataServerManagerService.Client _dataServerManagerClient;
-        private readonly TSocketClientTransport _transportDSM;
+        private readonly TSocketTransport _transportDSM;
         private static readonly Logger _logger = LogManager.GetCurrentClassLogger();
 
         public DataServerManagerServiceClient()
         {
             // The transport is only built here and not opened; OpenTransport opens it lazily on
             // the first call.
-            _transportDSM = new TSocketClientTransport(IPAddress.Loopback, 9090);
+            _transportDSM = new TSocketTransport(IPAddress.Loopback, 9090, new TConfiguration());
             var protocolDSM = new TBinaryProtocol(_transportDSM);
             this._dataServerManagerClient = new DataServerManagerService.Client(protocolDSM);
         }

@@ -41,9 +41,10 @@ using CycliLab.Main.Settings;
 using CycliLab.Properties;
 using Entities.UIBuilder.PopUp;
 using Microsoft.Extensions.Logging;
-using Thrift.Protocols;
+using Thrift;
+using Thrift.Protocol;
 using Thrift.Server;
-using Thrift.Transports.Server;
+using Thrift.Transport.Server;
 
 namespace CycliLab.Main
 {
@@ -266,12 +267,12 @@ namespace CycliLab.Main
             _logger.Info($"Start thrift server at {_portNumber}");
             // Incoming calls from the data server are handled by the shared client handler.
             DataServerClientService.AsyncProcessor processor = new DataServerClientService.AsyncProcessor(_dataServerManagerClientHandler);
-            TServerSocketTransport serverSocketTransport = new TServerSocketTransport(new TcpListener(IPAddress.Loopback, _portNumber), 0);
+            TServerSocketTransport serverSocketTransport = new TServerSocketTransport(new TcpListener(IPAddress.Loopback, _portNumber), new TConfiguration(), 0);
             // One binary protocol factory serves both input and output, and it must match what the
             // data server speaks.
             var factory = new TBinaryProtocol.Factory();
 
-            TBaseServer server = new AsyncBaseServer(processor, serverSocketTransport, factory, factory, new LoggerFactory(), 10);
+            TServer server = new TSimpleAsyncServer(processor, serverSocketTransport, factory, factory, new LoggerFactory());
             // Not awaited and given no cancellation token, so the server keeps serving for the
             // life of the process.
             server.ServeAsync(CancellationToken.None);

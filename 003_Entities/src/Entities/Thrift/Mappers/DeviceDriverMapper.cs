@@ -16,11 +16,11 @@ public static class DeviceDriverMapper
 	{
 		return deviceDriver switch
 		{
-			Shared.TDeviceDriver.Ddr_Ftdi      => DeviceDriver.Ddr_Ftdi,
-			Shared.TDeviceDriver.Ddr_Atmel     => DeviceDriver.Ddr_Atmel,
-			Shared.TDeviceDriver.Ddr_LibUsb    => DeviceDriver.Ddr_LibUsb,
-			Shared.TDeviceDriver.Ddr_UsbWifi   => DeviceDriver.Ddr_UsbWifi,
-			_                                  => DeviceDriver.Ddr_UsbDummy
+			Shared.TDeviceDriver.Ddr_Ftdi      => DeviceDriver.Ftdi,
+			Shared.TDeviceDriver.Ddr_Atmel     => DeviceDriver.Atmel,
+			Shared.TDeviceDriver.Ddr_LibUsb    => DeviceDriver.LibUsb,
+			Shared.TDeviceDriver.Ddr_UsbWifi   => DeviceDriver.UsbWifi,
+			_                                  => DeviceDriver.UsbDummy
 		};
 	}
 
@@ -32,10 +32,10 @@ public static class DeviceDriverMapper
 	{
 		return deviceDriver switch
 		{
-			DeviceDriver.Ddr_Ftdi    => Shared.TDeviceDriver.Ddr_Ftdi,
-			DeviceDriver.Ddr_Atmel   => Shared.TDeviceDriver.Ddr_Atmel,
-			DeviceDriver.Ddr_LibUsb  => Shared.TDeviceDriver.Ddr_LibUsb,
-			DeviceDriver.Ddr_UsbWifi => Shared.TDeviceDriver.Ddr_UsbWifi,
+			DeviceDriver.Ftdi        => Shared.TDeviceDriver.Ddr_Ftdi,
+			DeviceDriver.Atmel       => Shared.TDeviceDriver.Ddr_Atmel,
+			DeviceDriver.LibUsb      => Shared.TDeviceDriver.Ddr_LibUsb,
+			DeviceDriver.UsbWifi     => Shared.TDeviceDriver.Ddr_UsbWifi,
 			_                        => Shared.TDeviceDriver.Ddr_UsbDummy
 		};
 	}
