@@ -61,8 +61,7 @@ namespace CycliLab.Tests
             var server = Serve(new DataServerManagerService.AsyncProcessor(new DevicesOnly()), 9090);
             try
             {
-                // The program's client class is internal; it is made the way the program makes it.
-                var client = (IDataServerManagerServiceClient)Activator.CreateInstance(typeof(IDataServerManagerServiceClient).Assembly.GetType("CycliLab.DataServerManagerClient.DataServerManagerServiceClient"), true);
+                var client = new DataServerManagerServiceClient();
                 var device = Assert.Single(await client.GetAllDevices(true));
                 Assert.Equal(("A-1", "A1", DeviceDriver.LibUsb, DeviceDriver.Ftdi), (device.SerialNumber, device.DisplaySerialNumber, device.DriverType, device.DriverClass));
                 Assert.Equal(@"C:\Data", await client.GetMeasurementPath());
