@@ -1,0 +1,36 @@
+/*
+ * Example of CyvaLix.Database: opens the measurement file named on the command line, prints its
+ * technique, its number of points and its first five points (time, current, potential), and
+ * closes it.
+ */
+using CyvaLix;
+
+namespace CyvaLixExample
+{
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            if (args.Length != 1 || !Database.OpenDBHash(args[0], out int dbHash))
+            {
+                Console.WriteLine("usage: CyvaLixExample <measurement file>");
+                return 1;
+            }
+
+            uint points = 0;
+            Database.GetNumberOfPointsInMeasurement(dbHash, 1, ref points);
+            Console.WriteLine($"technique: {Database.GetTechnique(dbHash)}");
+            Console.WriteLine($"points: {points}");
+
+            Database.GetDataXYZNew(dbHash, 1, Database.Column.Time, Database.Column.Current, Database.Column.Potential,
+                                   Database.DataPart.All, 0, 0, out Database.GarteniaPoint[] pointList, out int count, out _);
+            foreach (var point in pointList.Take(Math.Min(count, 5)))
+            {
+                Console.WriteLine($"t = {point.X} s, I = {point.Y} A, E = {point.Z} V");
+            }
+
+            Database.CloseDBHash(dbHash);
+            return 0;
+        }
+    }
+}
