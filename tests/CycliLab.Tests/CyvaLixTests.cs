@@ -1,0 +1,95 @@
+using CyvaLix;
+using Xunit;
+
+namespace CycliLab.Tests
+{
+    public class CyvaLixTests
+    {
+        // A CycliScan measurement of two tasks, the second an EIS scan: three points in part 1
+        // (task 1) and three impedance points in part 2 (task 2).
+        private static string MakeMeasurementFile()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".idf");
+            using var connection = MeasurementFiles.Create(file, "measurement");
+            MeasurementFiles.Run(connection, "INSERT INTO measurement VALUES (1, '2026-12-15 10:00:00', NULL, NULL)");
+            foreach (var (k, v) in new[] { ("Method", "Transients"), ("Technique", "CycliScan"), ("Title", "cell 7"), ("Tasks", "2"), ("Tasks.Label[1]", "CH1:"), ("Tasks.Tech[2]", "EIS") })
+                MeasurementFiles.Run(connection, "INSERT INTO method VALUES (1, @p0, @p1)", k, v);
+            MeasurementFiles.Run(connection, "INSERT INTO measurementpart VALUES (1, 1, 1, 1, 0, 0, 0, 1, 0, 0), (2, 1, 1, 2, 0, 0, 0, 1, 0, 0)");
+            for (var i = 1; i <= 3; i++)
+                MeasurementFiles.Run(connection, "INSERT INTO point VALUES (@p0, 1, @p1, @p1, @p2, @p3, 0)", i, i * 10.0, 0.5 * i, 3.0 + i);
+            MeasurementFiles.Run(connection, "INSERT INTO point VALUES (4, 2, 40, 40, 0, 0, 0), (5, 2, 41, 41, 0, 0, 0), (6, 2, 42, 42, 0, 0, 0)");
+            MeasurementFiles.Run(connection, "INSERT INTO pointfra VALUES (4, 10, -1, 1000, NULL, NULL), (5, 14, -4, 30, NULL, NULL), (6, 19, -1, 1, NULL, NULL)");
+            return file;
+        }
+
+        [Fact]
+        public void ReadsTechniqueMethodInfoPointsAndImpedanceParts()
+        {
+            Assert.True(Database.OpenDBHash(MakeMeasurementFile(), out int dbHash));
+            string title = null;
+
+            Assert.Equal("CycliScan", Database.GetTechnique(dbHash));
+            Assert.True(Database.GetMethodInfo(dbHash, 1, "title", s => title = s));
+            Assert.Equal("cell 7", title);
+            Assert.True(Database.GetDataXYZNew(dbHash, 1, Database.Column.Time, Database.Column.Current, Database.Column.Potential,
+                                               Database.DataPart.Level, 1, 1, out Database.GarteniaPoint[] points, out int count, out _));
+            Assert.Equal(new[] { (10.0, 0.5, 4.0), (20.0, 1.0, 5.0), (30.0, 1.5, 6.0) }, points.Take(count).Select(p => (p.X, p.Y, p.Z)));
+            Assert.True(Database.GetNumberOfImpedanceParts(dbHash, 1, out int parts));
+            var impedanceParts = new Database.ImpedancePart[parts];
+            Assert.True(Database.GetImpedanceParts(dbHash, 1, impedanceParts, parts));
+            Assert.Equal((2, 4, 6), (impedanceParts[0].MeasurementPartId, impedanceParts[0].PointIdStart, impedanceParts[0].PointIdEnd));
+            Assert.True(Database.CloseDBHash(dbHash));
+        }
+
+        [Fact]
+        public void AnalogTransformAppliesItsFormula()
+        {
+            var transform = Database.CreateAnalogDatatransform();
+            transform.transformType = Database.GetDatatransformType("A + B*y");
+            transform.A = 1;
+            transform.B = 2;
+
+            Assert.Equal(7.0, Database.GetAnalogDatatransformService("A + B*y").ApplyTransForm(transform, 0, 3, 0));
+        }
+
+        [Fact]
+        public void CalcFileGetsCycleDataAndFittingTables()
+        {
+            var file = MakeMeasurementFile();
+            Assert.True(Database.OpenDBHash(file, out int dbHash));
+
+            Assert.True(Database.CreateCalcData(dbHash, 1));
+            Database.CreateFittingTables(dbHash);
+            Database.CloseDBHash(dbHash);
+
+            foreach (var table in new[] { "cycledata", "analysis", "analysis_data", "analysis_FitData" })
+                Assert.Equal(1L, MeasurementFiles.Scalar(file.Replace(".idf", ".calc"), $"SELECT count(*) FROM sqlite_master WHERE name = '{table}'"));
+        }
+
+        [Fact]
+        public void DrtAnalysisStoresTheDistributionComputedFromTheImpedancePoints()
+        {
+            Assert.True(Database.OpenDBHash(MakeMeasurementFile(), out int dbHash));
+            uint drtId = 0, drtPoints = 0, eisPoints = 0;
+
+            Assert.True(Database.DtrAnalyseProcess(dbHash, 1, false, "--run Simple", ref drtId));
+            Assert.True(Database.DrtDataRead_DrtCount(dbHash, drtId, ref drtPoints));
+            Assert.True(Database.DrtDataRead_EisCount(dbHash, drtId, ref eisPoints));
+            Assert.Equal((3u, 3u), (drtPoints, eisPoints));
+            Database.CloseDBHash(dbHash);
+        }
+
+        [Fact]
+        public void UnknownHandleOrMissingTableGivesTheFailureFlag()
+        {
+            uint points = 0;
+            Assert.False(Database.GetNumberOfPointsInMeasurement(987654, 1, ref points));
+
+            var file = MakeMeasurementFile();
+            MeasurementFiles.Run(MeasurementFiles.Create(file, "measurement"), "DROP TABLE point");
+            Assert.True(Database.OpenDBHash(file, out int dbHash));
+            Assert.False(Database.GetNumberOfPointsInMeasurement(dbHash, 1, ref points));
+            Database.CloseDBHash(dbHash);
+        }
+    }
+}
