@@ -38,6 +38,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         private readonly GridTable _table;
         private bool _syncing;
+        private bool _posting;
         private BaseEdit _editor;
         private int _editorRow = InvalidRowHandle;
         private GridColumn _editorColumn;
@@ -117,24 +118,33 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (_editor == null) return false;
             _editor.CommitText();
-            SetRowCellValue(_editorRow, _editorColumn, _editor.EditValue);
+            // The write makes the data source report a change; the editor stays open meanwhile.
+            _posting = true;
+            try
+            {
+                SetRowCellValue(_editorRow, _editorColumn, _editor.EditValue);
+            }
+            finally
+            {
+                _posting = false;
+            }
             return true;
         }
 
         internal override void RefreshData()
         {
             if (IsUpdatingData) return;
-            CloseEditor(true);
+            if (!_posting) CloseEditor(true);
             BuildRows();
             _syncing = true;
             try
             {
                 // A DataGridView without columns takes no rows.
                 _table.RowCount = _table.ColumnCount == 0 ? 0 : RowCount;
-                if (FocusedRowHandle >= 0 && _table.ColumnCount > 0 && _table.RowCount > 0)
+                // The current cell moves only when the focus moved, so refreshing keeps the user's selection.
+                if (FocusedRowHandle >= 0 && _table.ColumnCount > 0 && _table.RowCount > 0 && _table.CurrentCell?.RowIndex != FocusedRowHandle)
                 {
-                    DataGridViewColumn first = _table.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                    if (first != null) _table.CurrentCell = _table[first.Index, FocusedRowHandle];
+                    MoveCurrentCell();
                 }
             }
             finally
@@ -184,16 +194,24 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void OnFocusedRowChanged()
         {
             if (FocusedRowHandle < 0 || _table.ColumnCount == 0 || FocusedRowHandle >= _table.RowCount) return;
-            DataGridViewColumn first = _table.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
             _syncing = true;
             try
             {
-                _table.CurrentCell = _table[first.Index, FocusedRowHandle];
+                MoveCurrentCell();
             }
             finally
             {
                 _syncing = false;
             }
+        }
+
+        /// <summary>Puts the table's current cell on the focused row, keeping its column.</summary>
+        private void MoveCurrentCell()
+        {
+            int column = _table.CurrentCell?.ColumnIndex ?? -1;
+            if (column < 0 || !_table.Columns[column].Visible)
+                column = _table.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible)?.Index ?? -1;
+            if (column >= 0) _table.CurrentCell = _table[column, FocusedRowHandle];
         }
 
         /// <summary>The table column showing a grid column: a check box for check editors, else text.</summary>
@@ -380,7 +398,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _editor = null;
             _editorColumn = null;
             _editorRow = InvalidRowHandle;
-            _table.Controls.Remove(editor);
+            if (_table.Controls.Contains(editor)) _table.Controls.Remove(editor);
             editor.Dispose();
             _table.InvalidateRow(Math.Max(0, Math.Min(FocusedRowHandle, _table.RowCount - 1)));
         }
