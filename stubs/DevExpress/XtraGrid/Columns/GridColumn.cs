@@ -29,6 +29,8 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn()
         {
             OptionsColumn = new OptionsColumn(this);
+            AppearanceCell.Changed += (s, e) => Changed(true);
+            AppearanceHeader.Changed += (s, e) => Changed(true);
         }
 
         /// <summary>The view whose Columns hold this column, or null.</summary>

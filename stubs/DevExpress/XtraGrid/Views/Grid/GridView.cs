@@ -235,6 +235,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 HorzAlignment.Far => DataGridViewContentAlignment.MiddleRight,
                 _ => DataGridViewContentAlignment.MiddleLeft,
             };
+            AppearanceObject header = column.AppearanceHeader;
+            if (!header.BackColor.IsEmpty) tableColumn.HeaderCell.Style.BackColor = header.BackColor;
+            if (!header.ForeColor.IsEmpty) tableColumn.HeaderCell.Style.ForeColor = header.ForeColor;
+            if (header.Font != null) tableColumn.HeaderCell.Style.Font = header.Font;
             if (column.SortOrder != ColumnSortOrder.None)
                 tableColumn.HeaderCell.SortGlyphDirection = column.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
             return tableColumn;
@@ -245,6 +249,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (_table == null) return;
             _table.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            // Header colours of the columns' AppearanceHeader are drawn instead of the system look.
+            _table.EnableHeadersVisualStyles = false;
             _table.RowHeadersVisible = OptionsView.ShowIndicator;
             _table.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             _table.MultiSelect = OptionsSelection.MultiSelect;
