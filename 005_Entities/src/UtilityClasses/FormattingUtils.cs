@@ -1,7 +1,8 @@
 /*
- * Turns numbers into the short texts the graphs show. A time in seconds reads as seconds below a
- * minute ("12.5 s"), as minutes and seconds below an hour ("2:05 min") and as hours, minutes and
- * seconds above ("1:02:03 h"); a negative time keeps its sign in front.
+ * Turns numbers into the short texts the graphs show. A time in seconds reads as a clock,
+ * hh:mm:ss, the unit the time axes are labelled with; hours go past 24 rather than into days, a
+ * fraction of a second follows the seconds (up to milliseconds, "00:00:01.25"), and a negative
+ * time keeps its sign in front.
  */
 using System.Globalization;
 
@@ -17,22 +18,18 @@ namespace Entities.UtilityClasses
             }
 
             string sign = seconds < 0 ? "-" : "";
-            double value = Math.Abs((double)seconds);
-            if (value < 60)
+            // Rounded to whole milliseconds first, so 59.9996 s reads 00:01:00, not 00:00:60.
+            long milliseconds = (long)Math.Round(Math.Abs((double)seconds) * 1000);
+            long hours = milliseconds / 3_600_000;
+            long minutes = milliseconds / 60_000 % 60;
+            long secs = milliseconds / 1000 % 60;
+            long fraction = milliseconds % 1000;
+            string clock = $"{sign}{hours:00}:{minutes:00}:{secs:00}";
+            if (fraction == 0)
             {
-                return $"{sign}{value.ToString("0.###", CultureInfo.CurrentCulture)} s";
+                return clock;
             }
-
-            // Whole seconds from here on: a tick or readout a minute or more away needs no fraction.
-            long total = (long)Math.Round(value);
-            long hours = total / 3600;
-            long minutes = total % 3600 / 60;
-            long secs = total % 60;
-            if (hours == 0)
-            {
-                return $"{sign}{minutes}:{secs:00} min";
-            }
-            return $"{sign}{hours}:{minutes:00}:{secs:00} h";
+            return clock + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + fraction.ToString("000").TrimEnd('0');
         }
     }
 }
