@@ -200,6 +200,21 @@ namespace Entities.Instructions.InstructionSets.Methods
             /// <value>The method technique value.</value>
             public static MethodTechnique MethodTechniqueValue => MethodTechnique.MT_TR_CYCLISCAN;
 
+            /// <summary>
+            /// The whole CycliScan program is one dialog parameter (BCcontrol) holding the
+            /// CycliScan sub-list.
+            /// </summary>
+            protected override List<ParameterID> GetMethodParametersIds()
+            {
+                return [ParameterID.PID_CS_CycliScan];
+            }
+
+            // Current and potential against time, as for the other transients that record both.
+            protected override List<DataGraphDisplay> GetSupportedDataGraphDisplays() => DataGraphOptionsSet_I_T_E.GetDataGraphDisplays(AnalogInputSelected());
+            protected override List<DataGraphTransform> GetSupportedDataGraphTransforms() => DataGraphOptionsSet_I_T_E.GetDataGraphTransforms();
+            public override DataGraphOptionsSet.DataGraphObject? GetDataGraphObject(DataGraphDisplay dataGraphDisplay, DataGraphTransform dataGraphTransform) =>
+                DataGraphOptionsSet_I_T_E.GetDataGraphObject(dataGraphDisplay, dataGraphTransform);
+
             #region Suported
 
             /// <summary>
@@ -230,7 +245,7 @@ namespace Entities.Instructions.InstructionSets.Methods
             {
                 // AM_NONE is rejected here before the technique is consulted, so the technique's
                 // own access check never sees it.
-                if (accessMode == AccessMode.AM_NONE)
+                if (accessMode == AccessMode.PRIMARY)
                 {
                     return MethodCanRunResult.MCR_NotRunAccessMode;
                 }
