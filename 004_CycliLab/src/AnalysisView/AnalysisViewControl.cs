@@ -19,8 +19,6 @@ using Entities.NewInstructions.ParameterSets;
 using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.Parameters.DynamicParameters;
 using Entities.NewInstructions.Parameters.DynamicParameters.Analysis;
-using Entities.Thrift.Thrift;
-using Entities.Thrift.Thrift.Channel;
 using Entities.UIBuilder.PopUp;
 using NLog;
 

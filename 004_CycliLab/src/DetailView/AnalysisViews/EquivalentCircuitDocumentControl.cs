@@ -9,20 +9,15 @@
  * and to the table button in the designer code.
  */
 using System.Collections.Generic;
-using CycliLab.DetailView.AnalysisViews.Helpers;
-using CycliLab.Factories;
 using CycliLab.InterfaceDll;
-using CycliLab.Instructions.ParameterTranslators.AnalysisTranslators;
 using CycliLab.Main.SettingsScreen;
 using DevExpress.XtraEditors;
-using Entities.Analysis;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.MeasurementData;
 using Entities.MeasurementData.DataContainerObjects;
 using Entities.MeasurementData.DatabaseObjects;
 using Entities.MeasurementData.DataHandlers;
 using Entities.MeasurementData.MeasurementObjects;
-using Entities.Modulos.Factories;
 using Entities.NewInstructions.ParameterSets;
 using Entities.NewInstructions.ParameterSets.Analysis;
 using Entities.UIBuilder;
@@ -40,9 +35,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ScottPlot;
-using CycliLab.Instructions.ParameterTranslators.AnalysisTranslators.EquivalentCircuit;
 using Entities.Enums;
-using Entities.Factories;
 using Entities.Instructions.InstructionSets.Methods;
 
 namespace CycliLab.DetailView.AnalysisViews
@@ -559,7 +552,7 @@ namespace CycliLab.DetailView.AnalysisViews
             {
                 Cursor = Cursors.WaitCursor;
 
-                var filePath = ExportHelper.DetermineFilePathKKPlot(ParameterSet, ExportSettings, extension: ExportSettings.GraphExtension.MapToFileExtension());
+                var filePath = ExportHelper.DetermineFilePathKKPlot(ParameterSet, ExportSettings, null, ExportSettings.GraphExtension.MapToFileExtension());
                 KramersKronigGarteniaPlotControl1.SaveImageAs(ExportSettings.GraphExtension, filePath);
                 GarteniaMessageBox.InformationBoxFiles([filePath], "Export results");
             }
@@ -580,7 +573,7 @@ namespace CycliLab.DetailView.AnalysisViews
             {
                 Cursor = Cursors.WaitCursor;
 
-                var filePath = ExportHelper.DetermineFilePathKKPlot(ParameterSet, ExportSettings, extension: ExportSettings.GraphExtension.MapToFileExtension());
+                var filePath = ExportHelper.DetermineFilePathKKPlot(ParameterSet, ExportSettings, null, ExportSettings.GraphExtension.MapToFileExtension());
                 KramersKronigGarteniaPlotControl2.SaveImageAs(ExportSettings.GraphExtension, filePath);
                 GarteniaMessageBox.InformationBoxFiles([filePath], "Export results");
 
@@ -604,7 +597,7 @@ namespace CycliLab.DetailView.AnalysisViews
 
                 // The table is written exactly as last filled, using the delimiter from the
                 // current export settings.
-                var filePath = ExportHelper.DetermineFilePathEquivalentCircuitParameterTable(ParameterSet, ExportSettings);
+                var filePath = ExportHelper.DetermineFilePathEquivalentCircuitParameterTable(ParameterSet, ExportSettings, null);
 
                 ExportHelper.WriteDataTableToCSV(_dataTable, filePath, ExportSettings.Delimiter);
                 GarteniaMessageBox.InformationBoxFiles([filePath], "Export results");

@@ -7,9 +7,9 @@
  * and records them per measurement in _allDrawData. The CSV export reads that list, so it always
  * reflects the last plotting pass. Export handlers are attached once, in the constructor.
  */
-using Entities.Exceptions;
 using Entities.Enums;
 using Entities.Instructions.Enums;
+using ParameterEnums = Entities.Instructions.Enums.ParameterEnums;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.MeasurementData;
 using Entities.MeasurementData.DataContainerObjects;
@@ -175,20 +175,20 @@ namespace CycliLab.DetailView.AnalysisViews
                 switch (grouping)
                 {
                     // A single request with AllData covers the whole measurement.
-                    case ParameterEnums.DataOrganization.Whole:
+                    case ParameterEnums.DataOrganization.None:
                         drawData = CreateDrawDataStandard(measurement, measurement.DataContainer, [baseRequest], analogChannels);
                         break;
 
                     // One request per selected cycle, or one combined request when OCV is on an
                     // axis.
-                    case ParameterEnums.DataOrganization.Cycles:
+                    case ParameterEnums.DataOrganization.Cycle:
                         var cycleRequests = CreateDataRequestsCycles(measurement, dataTypeX, dataTypeY, dataTypeY2);
                         drawData = CreateDrawDataStandard(measurement, measurement.DataContainer, cycleRequests, analogChannels);
                         break;
 
                     // One request per selected task; this grouping alone goes through
                     // CreateDrawDataForTasks, which thins the points with the filter.
-                    case ParameterEnums.DataOrganization.Tasks:
+                    case ParameterEnums.DataOrganization.Task:
                         var taskRequests = new List<DataRequest>();
                         taskRequests.AddRange(ParameterSet.GetSelectedTasks(measurement.MeasurementInfo.NumberOfTasks).Cast<int>()
                             .Select(i => new DataRequest(dataTypeX, dataTypeY, dataTypeY2) { Tasks = new() { i } }));
@@ -197,14 +197,14 @@ namespace CycliLab.DetailView.AnalysisViews
 
                     // Each selected cycle becomes a request restricted to the measurement's
                     // charging tasks; the DEPs case does the same with its discharging tasks.
-                    case ParameterEnums.DataOrganization.CAPs:
+                    case ParameterEnums.DataOrganization.Charging:
                         var capRequests = new List<DataRequest>();
                         capRequests.AddRange(ParameterSet.GetSelectedCycles(measurement.GetNumberOfCycles()).Cast<int>()
                             .Select(i => new DataRequest(dataTypeX, dataTypeY, dataTypeY2) { Tasks = measurement.ChargingTasks.ToHashSet(), ChargeCycles = new() { i } }));
                         drawData = CreateDrawDataStandard(measurement, measurement.DataContainer, capRequests, analogChannels);
                         break;
 
-                    case ParameterEnums.DataOrganization.DEPs:
+                    case ParameterEnums.DataOrganization.Discharging:
                         var depRequests = new List<DataRequest>();
                         depRequests.AddRange(ParameterSet.GetSelectedCycles(measurement.GetNumberOfCycles()).Cast<int>()
                             .Select(i => new DataRequest(dataTypeX, dataTypeY, dataTypeY2) { Tasks = measurement.DischargingTasks.ToHashSet(), ChargeCycles = new() { i } }));
