@@ -8,6 +8,7 @@
 using System.Linq;
 using System.Text;
 using Entities.Enums;
+using Entities.Instructions.InstructionSets.Methods;
 
 namespace Entities.UIBuilder.Graphs;
 
