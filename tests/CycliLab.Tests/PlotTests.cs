@@ -134,6 +134,17 @@ namespace CycliLab.Tests
         }
 
         [Fact]
+        public void DrawDataTakesPlotTypeAndLegendFromItsAxesAndTags()
+        {
+            DrawData drawData = new(7, _x, _y, _y) { DataTypeX = DataType.Time, DataTypeY = DataType.Current, DataTypeY2 = DataType.Potential, Identifier = "A", Channel = 2 };
+
+            Assert.Equal(PlotType.Signal, drawData.PlotType);
+            Assert.Equal("A : Channel: 2 (Current)", drawData.LegendY);
+            drawData.PlotType = PlotType.ScatterPoint;
+            Assert.Equal(PlotType.ScatterPoint, drawData.PlotType);
+        }
+
+        [Fact]
         public void SaveImageAsWritesThePlottedLine()
         {
             (Form form, GarteniaPlotControl plot, ScottPlot.Plottables.Scatter line) = ShowPlot();
