@@ -18,7 +18,7 @@ namespace CycliLab.InterfaceDll
         public static extern void CreateForm(String filename, Int32 measurementId, Int32 measurementPartId, Int32 FitId, Int32 AnaId, Int32 pointIdStart, Int32 pointIdEnd, bool readOnly, double ThdMax);
 
         [DllImport("GarteniaFitEquiCircuit.dll", EntryPoint = "Create_Editor", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
-        public static extern void CreateEditor(String filename, Int32 fitId, bool readOnly);
+        public static extern void CreateEditor(String filename, Int32 fitId = 0, bool readOnly = false);
 
         [DllImport("GarteniaFitEquiCircuit.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
         public static extern void ProcessFitId(String filename, Int32 measurementId, Int32 measurementPartId, Int32 pointIdStart, Int32 pointIdEnd, Int32 fitId, double ThdMax);
