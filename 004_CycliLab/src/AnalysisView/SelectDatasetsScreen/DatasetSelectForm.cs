@@ -8,6 +8,7 @@
  * refreshes the count label.
  */
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using Entities.MeasurementData.DatabaseObjects;
 using Entities.MeasurementData.MeasurementObjects;
 using System;
