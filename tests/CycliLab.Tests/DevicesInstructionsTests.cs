@@ -5,6 +5,8 @@ using Entities.Devices.HardwareProperties;
 using Entities.Devices.Info;
 using Entities.Devices.Settings.PublicVariables;
 using Entities.Enums;
+using Entities.Instructions.Enums;
+using Entities.Instructions.Procedures;
 using Entities.Instructions.Enums.ParameterEnums;
 using Xunit;
 
@@ -61,6 +63,42 @@ namespace CycliLab.Tests
                 Assert.Equal(type, MethodTypeExtensions.NameToEnumType(EnumHelper.GetEnumDescription(type)));
                 Assert.Equal(technique, EnumHelper.GetEnumDescription(technique).NameToEnumType(type));
             }
+        }
+
+
+        // A method's comm array is built from its parameters: type and technique bytes, a count
+        // entry first and a close entry last.
+        [Fact]
+        public void MethodCommArrayIsBuiltFromItsParameters()
+        {
+            var method = new ProcedureHandler().GetMethod(MethodType.MTP_CV, MethodTechnique.MT_CV_GALV);
+            List<CommArrayEntry> entries = method.CreateCommunicationArray();
+
+            Assert.Equal(CommArrayID.CID_CommArrayCount, entries[0].lo1);
+            Assert.Equal(CommArrayID.CID_Close, entries[entries.Count - 1].lo1);
+            Assert.Equal(MethodType.MTP_CV.EnumToByte(), entries.Single(x => x.lo1 == CommArrayID.CID_MethodMainID).Value);
+            Assert.Equal(MethodTechnique.MT_CV_GALV.EnumToByte(), entries.Single(x => x.lo1 == CommArrayID.CID_MethodTechniqueID).Value);
+        }
+
+        // Saving and loading a method keeps its type, technique and values.
+        [Fact]
+        public void SavedMethodLoadsBackWithItsValues()
+        {
+            var handler = new ProcedureHandler();
+            var method = handler.GetMethod(MethodType.MTP_EA, MethodTechnique.MT_EA_SQUAREWAVE);
+            Dictionary<string, string> saved = method.GatherProperties();
+
+            var loaded = handler.GetMethod(saved, null, true);
+
+            Assert.Equal(MethodTechnique.MT_EA_SQUAREWAVE, loaded.MethodTechnique);
+            Assert.Equal(saved, loaded.GatherProperties());
+        }
+
+        [Fact]
+        public void SavedMethodWithoutDeviceConfigurationIsRefused()
+        {
+            var saved = new Dictionary<string, string> { { "Method", "LinearSweep" }, { "Technique", "Standard" } };
+            Assert.Throws<KeyNotFoundException>(() => new ProcedureHandler().GetMethod(saved, null, true));
         }
 
     }

@@ -1,7 +1,7 @@
 /*
- * Picks the OctoStat profile for a device type among seven variants covering the 30, 200, 200.DC
- * and 5000 models. Each model has PIP Atmel and PIP MicroPC forms except 200.DC, which has one.
- * Any other value gets the generic profile keyed by the OctoStat super type's name.
+ * Picks the OctoStat profile for a device type. Only the 200.DC model has a table of its own; the
+ * 30, 200 and 5000 models (PIP Atmel and PIP MicroPC forms) and any other value get the generic
+ * profile keyed by the OctoStat super type's name.
  */
 using Entities.Devices.Enums.DeviceProperties;
 using Entities.Devices.HardwareProperties.SModule.sModule10A;

@@ -490,7 +490,7 @@ namespace Entities.Instructions.InstructionSets.Methods
 
         /// <summary>
         /// IDs of every child registered by AddSubParameters, which GetParameter uses for
-        /// topLevelOnly lookups; because this is a set, a child ID seen twice is stored once.
+        /// searchByName lookups; because this is a set, a child ID seen twice is stored once.
         /// </summary>
         protected readonly HashSet<ParameterID> subParameterIDs = [];
         private void AddSubParameters(List<GarteniaParameter> parameters)
@@ -696,14 +696,14 @@ namespace Entities.Instructions.InstructionSets.Methods
 
         #region Methods to inherit
         /// <summary>
-        /// Returns the first parameter with the ID, or null when none matches. With topLevelOnly
+        /// Returns the first parameter with the ID, or null when none matches. With searchByName
         /// true, any ID recorded in subParameterIDs is excluded entirely, even an entry under that
         /// ID that was registered at top level.
         /// </summary>
-        public virtual GarteniaParameter? GetParameter(ParameterID parameterID, bool topLevelOnly = false)
+        public virtual GarteniaParameter? GetParameter(ParameterID parameterID, bool searchByName = false)
         {
             return Parameters.Find(x =>
-                x.ParameterID == parameterID && ((topLevelOnly && !subParameterIDs.Contains(x.ParameterID)) || !topLevelOnly));
+                x.ParameterID == parameterID && ((searchByName && !subParameterIDs.Contains(x.ParameterID)) || !searchByName));
         }
 
         /// <summary>
