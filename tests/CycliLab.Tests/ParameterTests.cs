@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
 using Entities.Instructions.Enums;
 using Entities.NewInstructions.Parameters.DynamicParameters.Analysis;
+using Entities.NewInstructions.Parameters.DynamicParameters.Batch;
 using Entities.NewInstructions.Parameters.Exceptions;
 using Entities.NewInstructions.Parameters.IntParameters;
 using Entities.NewInstructions.Parameters.OrdinalParameters;
@@ -58,6 +59,24 @@ namespace CycliLab.Tests
             ((SpinEdit)grid.GetCellEditor(row.ValueRow)).Value = 4;
 
             Assert.Equal(4, showEvery.Value);
+        }
+
+        [Fact]
+        public void BatchListLoadsBackWhatItSaved()
+        {
+            var batch = new BatchParameter();
+            batch.ChangeLevel("Loop", 1);
+            batch.ChangeLevel("Edit Method", 2);
+            batch.ChangeLevel("Loop End", 3);
+            ((GarteniaIntParameter)batch.GetLevelContent(1).GetParameter(ParameterID.PID_BM_LoopCycles)).Value = 5;
+            batch.GetLevelContent(2).GetParameter(ParameterID.PID_BM_ValueText).Value = "0.250";
+            var saved = batch.GatherProperties();
+
+            var loaded = new BatchParameter();
+            loaded.LoadProperties(saved);
+
+            Assert.Equal(saved, loaded.GatherProperties());
+            Assert.Equal("LoopCycles=5", loaded.GetLevelContent(1).Description);
         }
     }
 }
