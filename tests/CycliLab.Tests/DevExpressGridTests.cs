@@ -2,12 +2,15 @@
  * Tests of the DevExpress grid stand-in as the program uses it: the live list (ListViewControl,
  * a GridView table) and the dashboard (DashboardViewControl, a LayoutView card view) show the
  * device rows the program adds and updates, colour them by measurement status, sort and hide
- * them as the settings say, and report a double-clicked row back through OpenDetailView.
+ * them as the settings say, and report a double-clicked row back through OpenDetailView; the
+ * dataset dialog (DatasetSelectForm) ticks measurements through the grid's check-box editor.
  */
 using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Data.SQLite;
+using CycliLab.AnalysisView.SelectDatasetsScreen;
 using CycliLab.Dashboard;
 using CycliLab.Events;
 using CycliLab.ListView;
@@ -140,6 +143,40 @@ namespace CycliLab.Tests
             Assert.NotNull(opened);
             Assert.Equal("SN-A", opened.SerialNumber);
             Assert.Equal("A", opened.ChannelID);
+        }
+
+        [Fact]
+        public void TickingADatasetInTheGridSelectsItAndUpdatesTheCount()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dxgrid-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (SQLiteConnection index = MeasurementFiles.Create(Path.Combine(dir, "index.sqlite"), "index"))
+                {
+                    foreach ((string file, string start) in new[] { ("a.idf", "2026-01-01 08:00:00"), ("b.idf", "2026-01-02 08:00:00") })
+                        MeasurementFiles.Run(index, "INSERT INTO measurements VALUES (@p0, 1, 'SN', NULL, @p1, NULL, 'CycliScan', 'Transients', 'title', 'P', 'data', NULL, 7)", file, start);
+                }
+                using DatasetSelectForm form = new DatasetSelectForm(dir, new DatasetSelectDialogInfo(new List<MeasurementInfo>()));
+                form.Show();
+                Application.DoEvents();
+                DataGridView table = Field<GridControl>(form, "DataSetGridController").Controls.OfType<DataGridView>().Single();
+                Assert.Equal(2, table.RowCount);
+
+                // A click on the check cell of the second row ticks it; the form counts the ticks.
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(table, new object[] { new DataGridViewCellEventArgs(ColumnOf(table, "IsSelected"), 1) });
+
+                var rows = Field<BindingList<SelectMeasurementInfo>>(form, "_measurements");
+                Assert.Equal([false, true], rows.Select(r => r.IsSelected));
+                Assert.Equal("1 measurements selected", Field<Control>(form, "NrOfSelectedMeasurementsLabel").Text);
+                Assert.Equal(true, table[ColumnOf(table, "IsSelected"), 1].FormattedValue);
+            }
+            finally
+            {
+                SQLiteConnection.ClearAllPools();
+                try { Directory.Delete(dir, true); } catch (IOException) { }
+            }
         }
 
         [Fact]
