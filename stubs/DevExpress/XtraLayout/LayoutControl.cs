@@ -95,7 +95,7 @@ namespace DevExpress.XtraLayout
                                 + (item.Parent?.OptionsItemText.TextToControlDistance ?? 5);
                             content = Rectangle.FromLTRB(content.X + label, content.Y, content.Right, content.Bottom);
                         }
-                        controlItem.Control.Bounds = content;
+                        controlItem.Control.Bounds = new Rectangle(content.Location, new Size(Math.Max(0, content.Width), Math.Max(0, content.Height)));
                         controlItem.Control.Visible = item.IsShown;
                     }
                     else if (item is SimpleSeparator)
