@@ -37,15 +37,21 @@ namespace DevExpress.XtraEditors.Controls
         /// <summary>The text drawn on the button: its caption, or a sign for its kind.</summary>
         internal string DisplayText => Kind == ButtonPredefines.Glyph && !string.IsNullOrEmpty(Caption) ? Caption : Kind switch
         {
-            ButtonPredefines.Combo or ButtonPredefines.Down => "▾",
-            ButtonPredefines.Up => "▴",
-            ButtonPredefines.Delete or ButtonPredefines.Close => "✕",
+            ButtonPredefines.Delete or ButtonPredefines.Close => "X",
             ButtonPredefines.Plus => "+",
-            ButtonPredefines.Minus => "−",
-            ButtonPredefines.OK => "✓",
-            ButtonPredefines.Left => "◂",
-            ButtonPredefines.Right => "▸",
-            _ => string.IsNullOrEmpty(Caption) ? "…" : Caption,
+            ButtonPredefines.Minus => "-",
+            ButtonPredefines.OK => "OK",
+            ButtonPredefines.Left => "<",
+            ButtonPredefines.Right => ">",
+            _ => string.IsNullOrEmpty(Caption) ? "..." : Caption,
+        };
+
+        /// <summary>The arrow drawn on a drop-down or spin button, or null for a button showing text.</summary>
+        internal System.Windows.Forms.ScrollButton? Arrow => Kind switch
+        {
+            ButtonPredefines.Combo or ButtonPredefines.Down or ButtonPredefines.SpinDown => System.Windows.Forms.ScrollButton.Down,
+            ButtonPredefines.Up or ButtonPredefines.SpinUp => System.Windows.Forms.ScrollButton.Up,
+            _ => null,
         };
     }
 
