@@ -2,12 +2,14 @@
  * Tests of the DevExpress vertical grid stand-in as the program uses it: VGridBuilder fills a grid
  * with a parameter set's editor rows, the rows' in-place editors show the parameters' values, and
  * a choice made in an editor comes back to the parameter through the row's EditValueChanged
- * handler.
+ * handler; an on/off row shows its child rows only while switched on.
  */
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
 using Entities.Enums;
 using Entities.Instructions.Enums;
+using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.ParameterSets;
 using Entities.NewInstructions.ParameterSets.Analysis;
 using Entities.NewInstructions.Parameters.OrdinalParameters;
@@ -36,6 +38,25 @@ namespace CycliLab.Tests
             editor.SelectedIndex = 2;
             Assert.Equal(editor.EditValue, yAxis.Value);
             Assert.Equal(2, yAxis.SelectedIndex);
+        }
+
+        [Fact]
+        public void ToggleRowShowsItsChildRowsOnlyWhileOn()
+        {
+            var vsEoc = (GarteniaParameter)Activator.CreateInstance(typeof(GarteniaParameter).Assembly.GetType(
+                "Entities.NewInstructions.Parameters.SubListParameters.Method.VsOpenCellPotentialParameter"), true);
+            using var form = new Form();
+            var grid = new VGridControl { Dock = DockStyle.Fill };
+            form.Controls.Add(grid);
+            form.Show();
+            var row = (GarteniaMultiEditorRow)vsEoc.GetComponent();
+            grid.Rows.Add(row);
+            var child = ((GarteniaMultiEditorRow)row.ChildRows[0]).ValueRow;
+
+            Assert.False(grid.GetCellEditor(child)?.Visible ?? false);
+            ((ToggleSwitch)grid.GetCellEditor(row.ValueRow)).IsOn = true;
+            Assert.True((bool)vsEoc.Value);
+            Assert.True(grid.GetCellEditor(child).Visible);
         }
     }
 }
