@@ -88,7 +88,7 @@ namespace DevExpress.XtraVerticalGrid
         /// <summary>A row, cell set or collection changed: lay the rows out again.</summary>
         internal void RowsChanged()
         {
-            if (_initCount > 0 || _inLayout || IsDisposed) return;
+            if (_initCount > 0 || _inLayout || IsDisposed || Rows == null || _captionLabel == null) return;
             LayoutRows();
         }
 
