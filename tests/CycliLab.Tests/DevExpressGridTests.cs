@@ -3,7 +3,9 @@
  * a GridView table) and the dashboard (DashboardViewControl, a LayoutView card view) show the
  * device rows the program adds and updates, colour them by measurement status, sort and hide
  * them as the settings say, and report a double-clicked row back through OpenDetailView; the
- * dataset dialog (DatasetSelectForm) ticks measurements through the grid's check-box editor.
+ * dataset dialog (DatasetSelectForm) ticks measurements through the grid's check-box editor, and
+ * the library's GarteniaDataGrid shows the cells it writes and takes edits back through its spin
+ * editor.
  */
 using System.ComponentModel;
 using System.Drawing;
@@ -16,8 +18,11 @@ using CycliLab.Events;
 using CycliLab.ListView;
 using CycliLab.Main.SettingsScreen;
 using DevExpress.XtraGrid;
+using DevExpress.XtraEditors;
 using Entities.MeasurementData.Enums;
 using Entities.MeasurementData.MeasurementObjects;
+using Entities.NewInstructions.Parameters;
+using Entities.UIBuilder.DataGridSystem;
 using Xunit;
 
 namespace CycliLab.Tests
@@ -177,6 +182,37 @@ namespace CycliLab.Tests
                 SQLiteConnection.ClearAllPools();
                 try { Directory.Delete(dir, true); } catch (IOException) { }
             }
+        }
+
+        [Fact]
+        public void DataGridShowsItsCellsAndItsSpinEditorWritesAnAcceptedValueIntoTheParameterAndTheRow()
+        {
+            GarteniaDataGrid grid = new GarteniaDataGrid();
+            using Form form = Show(grid);
+            grid.CreateColumn("E /V", "E");
+            grid.AddRow(0);
+            grid.ChangeRowData(0, 3, 1.5m);
+            DataGridView table = Field<GridControl>(grid, "gridController").Controls.OfType<DataGridView>().Single();
+            Assert.Equal("1.5", table[ColumnOf(table, "E"), 0].FormattedValue);
+
+            // A float parameter with bounds 0..10 gives the column its spin editor.
+            Type floatParameter = typeof(GarteniaParameter).Assembly.GetType("Entities.NewInstructions.Parameters.FloatParameters.GarteniaFloatParameter");
+            GarteniaParameter parameter = (GarteniaParameter)Activator.CreateInstance(floatParameter, true);
+            BindingFlags own = BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly;
+            floatParameter.GetProperty("LowerBound", own).SetValue(parameter, 0f);
+            floatParameter.GetProperty("UpperBound", own).SetValue(parameter, 10f);
+            grid.SetColumnEdit(parameter, 3);
+
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(table, new object[] { new DataGridViewCellEventArgs(ColumnOf(table, "E"), 0) });
+            SpinEdit editor = table.Controls.OfType<SpinEdit>().Single();
+            Assert.Equal(1.5m, editor.Value);
+            editor.EditValue = 7.25m;
+            Assert.True(editor.DoValidate());
+            grid.MainGridView.PostEditor();
+
+            Assert.Equal(7.25f, floatParameter.GetProperty("Value", own).GetValue(parameter));
+            Assert.Equal(7.25m, grid.GetRow(0, 3));
         }
 
         [Fact]
