@@ -67,18 +67,15 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumnReadOnlyCollection(IList<GridColumn> columns) : base(columns) { }
     }
 
-    /// <summary>One sorting column and its direction.</summary>
+    /// <summary>One sorting column (its SortIndex and SortOrder say how it sorts).</summary>
     public class GridColumnSortInfo
     {
-        internal GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder)
+        internal GridColumnSortInfo(GridColumn column)
         {
             Column = column;
-            SortOrder = sortOrder;
         }
 
         public GridColumn Column { get; }
-
-        internal ColumnSortOrder SortOrder { get; }
     }
 
     /// <summary>A view's sorting columns in sort rank order.</summary>

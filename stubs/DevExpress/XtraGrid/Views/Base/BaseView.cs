@@ -146,7 +146,7 @@ namespace DevExpress.XtraGrid.Views.Base
             get
             {
                 GridColumnSortInfoCollection sortInfo = new GridColumnSortInfoCollection();
-                foreach (GridColumn column in SortingColumns()) sortInfo.Add(new GridColumnSortInfo(column, column.SortOrder));
+                foreach (GridColumn column in SortingColumns()) sortInfo.Add(new GridColumnSortInfo(column));
                 return sortInfo;
             }
         }

@@ -86,9 +86,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView.HitTestInfo hit = _table.HitTest(point.X, point.Y);
             return new GridHitInfo(
                 hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader,
-                hit.Type == DataGridViewHitTestType.Cell,
-                hit.RowIndex,
-                hit.ColumnIndex >= 0 ? _table.Columns[hit.ColumnIndex].Tag as GridColumn : null);
+                hit.Type == DataGridViewHitTestType.Cell);
         }
 
         public override int[] GetSelectedRows()

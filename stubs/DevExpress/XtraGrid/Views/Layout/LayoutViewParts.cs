@@ -127,7 +127,7 @@ namespace DevExpress.XtraGrid.Views.Layout.Events
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo
 {
     /// <summary>The part of a card view under a point.</summary>
-    public enum LayoutViewHitTest { None, ViewEmptySpace, Title, CardCaption, CardExpandButton, CardEmptySpace, FieldCaption, FieldValue }
+    public enum LayoutViewHitTest { ViewEmptySpace, Title, CardCaption, CardExpandButton, CardEmptySpace, FieldCaption, FieldValue }
 
     /// <summary>What CalcHitInfo found under a point: the part, the card's row and the card.</summary>
     public class LayoutViewHitInfo

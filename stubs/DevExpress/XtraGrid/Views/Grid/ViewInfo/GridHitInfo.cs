@@ -1,18 +1,14 @@
 // Stands in for the DevExpress GridHitInfo: what lies under a point of a GridView (a row, a cell,
 // or neither), as CalcHitInfo reports it.
-using DevExpress.XtraGrid.Columns;
-
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     /// <summary>The part of a grid view under a point.</summary>
     public class GridHitInfo
     {
-        internal GridHitInfo(bool inRow, bool inRowCell, int rowHandle, GridColumn column)
+        internal GridHitInfo(bool inRow, bool inRowCell)
         {
             InRow = inRow;
             InRowCell = inRowCell;
-            RowHandle = rowHandle;
-            Column = column;
         }
 
         /// <summary>The point is on a data row (a cell or its indicator).</summary>
@@ -20,8 +16,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
         /// <summary>The point is on a data cell.</summary>
         public bool InRowCell { get; }
-
-        internal int RowHandle { get; }
-        internal GridColumn Column { get; }
     }
 }
