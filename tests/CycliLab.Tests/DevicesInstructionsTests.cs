@@ -6,7 +6,9 @@ using Entities.Devices.Info;
 using Entities.Devices.Settings.PublicVariables;
 using Entities.Enums;
 using Entities.Instructions.Enums;
+using Entities.Instructions.ParameterHandlers;
 using Entities.Instructions.Procedures;
+using Entities.NewInstructions.ParameterSets;
 using Entities.Instructions.Enums.ParameterEnums;
 using Xunit;
 
@@ -49,35 +51,45 @@ namespace CycliLab.Tests
             }
         }
 
+        private static MethodType TypeOf(MethodTechnique technique)
+        {
+            return technique.ToString().Substring(3, 2) switch
+            {
+                "LS" => MethodType.MTP_LS, "CV" => MethodType.MTP_CV, "TR" => MethodType.MTP_TR,
+                "EA" => MethodType.MTP_EA, "IM" => MethodType.MTP_IM, _ => MethodType.MTP_CO
+            };
+        }
+
         // A saved method stores each technique by its Description and reads it back by name.
         [Fact]
         public void TechniqueDescriptionReadsBackAsTheSameTechnique()
         {
             foreach (MethodTechnique technique in Enum.GetValues(typeof(MethodTechnique)))
             {
-                MethodType type = technique.ToString().Substring(3, 2) switch
-                {
-                    "LS" => MethodType.MTP_LS, "CV" => MethodType.MTP_CV, "TR" => MethodType.MTP_TR,
-                    "EA" => MethodType.MTP_EA, "IM" => MethodType.MTP_IM, _ => MethodType.MTP_CO
-                };
+                MethodType type = TypeOf(technique);
                 Assert.Equal(type, MethodTypeExtensions.NameToEnumType(EnumHelper.GetEnumDescription(type)));
                 Assert.Equal(technique, EnumHelper.GetEnumDescription(technique).NameToEnumType(type));
             }
         }
 
 
-        // A method's comm array is built from its parameters: type and technique bytes, a count
-        // entry first and a close entry last.
+        // Each technique's comm array is built from its parameters: type and technique bytes, a
+        // count entry first and a close entry last. (CycliScan has no method to build.)
         [Fact]
         public void MethodCommArrayIsBuiltFromItsParameters()
         {
-            var method = new ProcedureHandler().GetMethod(MethodType.MTP_CV, MethodTechnique.MT_CV_GALV);
-            List<CommArrayEntry> entries = method.CreateCommunicationArray();
+            var handler = new ProcedureHandler();
+            foreach (MethodTechnique technique in Enum.GetValues(typeof(MethodTechnique)))
+            {
+                if (technique == MethodTechnique.MT_TR_CYCLISCAN) continue;
+                MethodType type = TypeOf(technique);
+                List<CommArrayEntry> entries = handler.GetMethod(type, technique).CreateCommunicationArray();
 
-            Assert.Equal(CommArrayID.CID_CommArrayCount, entries[0].lo1);
-            Assert.Equal(CommArrayID.CID_Close, entries[entries.Count - 1].lo1);
-            Assert.Equal(MethodType.MTP_CV.EnumToByte(), entries.Single(x => x.lo1 == CommArrayID.CID_MethodMainID).Value);
-            Assert.Equal(MethodTechnique.MT_CV_GALV.EnumToByte(), entries.Single(x => x.lo1 == CommArrayID.CID_MethodTechniqueID).Value);
+                Assert.Equal(CommArrayID.CID_CommArrayCount, entries[0].lo1);
+                Assert.Equal(CommArrayID.CID_Close, entries[entries.Count - 1].lo1);
+                Assert.Equal(type.EnumToByte(), entries.Single(x => x.lo1 == CommArrayID.CID_MethodMainID).Value);
+                Assert.Equal(technique.EnumToByte(), entries.Single(x => x.lo1 == CommArrayID.CID_MethodTechniqueID).Value);
+            }
         }
 
         // Saving and loading a method keeps its type, technique and values.
@@ -92,6 +104,21 @@ namespace CycliLab.Tests
 
             Assert.Equal(MethodTechnique.MT_EA_SQUAREWAVE, loaded.MethodTechnique);
             Assert.Equal(saved, loaded.GatherProperties());
+        }
+
+        // A mixed-mode level switched to I control carries the applied current instead of the
+        // applied potential, and the procedure's comm array still closes.
+        [Fact]
+        public void MixedModeLevelSwitchesItsControl()
+        {
+            var procedure = new MixedModeProcedure(new ParameterHandler());
+            Assert.NotNull(procedure.GetLevel(1).Payload.InstructionSet.GetParameter(ParameterID.PID_MM_AppliedPotential));
+
+            var level = procedure.ChangeProcedureContent("I Control", 1);
+
+            Assert.NotNull(level.Payload.InstructionSet.GetParameter(ParameterID.PID_MM_AppliedCurrent));
+            Assert.Null(level.Payload.InstructionSet.GetParameter(ParameterID.PID_MM_AppliedPotential));
+            Assert.Equal(CommArrayID.CID_Close, new Entities.Instructions.CommArray.CommArrayHandler().CreateCommArray(procedure).Last().lo1);
         }
 
         [Fact]

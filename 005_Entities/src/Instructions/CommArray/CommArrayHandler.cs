@@ -4,14 +4,12 @@
  * result with two starting entries and a closing entry. For each set, GetCommArray filters
  * parameters by access mode and activity, resolves their entries through the dynamic-parameter
  * resolver and through the items looked up for the parameter's ID, and groups them by priority.
- * The item lookup is built once in the constructor and only read afterwards. The conditions on
- * comm array values and the short value constructors the tables use sit at the end of the file.
+ * The item lookup is built once in the constructor and only read afterwards.
  */
 using System.Collections.Frozen;
 using System.Runtime.InteropServices;
 using Entities.Instructions.CommArray.CommArrays;
 using Entities.Instructions.CommArray.CommArrayItems;
-using Entities.Instructions.CommArray.CommArrayValues;
 using Entities.Instructions.Enums;
 using Entities.Instructions.InstructionSets.Methods;
 using Entities.Instructions.LevelObjects.LevelWrappers;
@@ -281,67 +279,5 @@ namespace Entities.Instructions.CommArray
         }
 
         #endregion Private methods
-    }
-
-    /// <summary>
-    /// A condition on comm array values: a list of comparisons, each between two values resolved
-    /// against the same procedure and level. It holds when every comparison holds; numbers of any
-    /// type are compared by value, anything else (bools, enums, text) by equality.
-    /// </summary>
-    public class CommArrayCondition
-    {
-        private readonly List<(CommArrayValue Left, CommArrayValue Right, ComparisonType Operator)> _comparisons;
-
-        public CommArrayCondition(List<(CommArrayValue Left, CommArrayValue Right, ComparisonType Operator)> comparisons)
-        {
-            _comparisons = comparisons;
-        }
-
-        public bool Resolve(Procedure procedure, int level)
-        {
-            return _comparisons.All(comparison => Compare(comparison.Left.ResolveValue(procedure, level),
-                comparison.Right.ResolveValue(procedure, level), comparison.Operator));
-        }
-
-        private static bool Compare(object? left, object? right, ComparisonType comparisonType)
-        {
-            return comparisonType switch
-            {
-                ComparisonType.Equal => AreEqual(left, right),
-                ComparisonType.NotEqual => !AreEqual(left, right),
-                ComparisonType.GreaterThan => IsNumber(left) && IsNumber(right) && Convert.ToDouble(left) > Convert.ToDouble(right),
-                _ => throw new NotSupportedException($"Comparison {comparisonType} is not defined")
-            };
-        }
-
-        private static bool AreEqual(object? left, object? right)
-        {
-            if (IsNumber(left) && IsNumber(right))
-                return Convert.ToDouble(left) == Convert.ToDouble(right);
-            return Equals(left, right);
-        }
-
-        private static bool IsNumber(object? value)
-        {
-            return value is byte or sbyte or short or ushort or int or uint or long or ulong or float or double or decimal;
-        }
-    }
-
-    /// <summary>
-    /// Short constructors for comm array values, imported with "using static" by the comm array
-    /// tables: Lambda_Val reads a parameter of the method (plain, as float or as process timing),
-    /// Value is a constant and Lambda_Func combines values through a function.
-    /// </summary>
-    public static class CommArrayCreationHelper
-    {
-        public static CommArrayValue Lambda_Val(ParameterID parameterID) => new CommArrayParameterValue(parameterID);
-
-        public static CommArrayValue Lambda_Val(ParameterID parameterID, ParameterFloatValueResolverType resolverType) => new CommArrayParameterFloatValue(parameterID, resolverType);
-
-        public static CommArrayValue Lambda_Val(ParameterID parameterID, ProcessTimingResolverType resolverType) => new CommArrayProcessTimingValue(parameterID, resolverType);
-
-        public static CommArrayValue Value(int value) => new CommArrayIntValue(value);
-
-        public static CommArrayValue Lambda_Func(List<CommArrayValue> input, Func<List<object?>, object?> func) => new CommArrayFunctionValue(input, func);
     }
 }

@@ -29,7 +29,7 @@ namespace Entities.Instructions.ParameterHandlers
             CreateParameterData();
         }
 
-        public GarteniaParameter GetParameter(ParameterID parameterID)
+        public GarteniaParameter? GetParameter(ParameterID parameterID)
         {
             if (_parameterDictionary != null && _parameterDictionary.TryGetValue(parameterID, out var parameter) && parameter != null)
             {
@@ -37,8 +37,9 @@ namespace Entities.Instructions.ParameterHandlers
                 return (GarteniaParameter)parameter.DeepCopy();
             }
 
-            // Reached for a missing key, a null stored entry, or an unbuilt dictionary.
-            throw new ArgumentOutOfRangeException($"There is not parameter with Id {parameterID}");
+            // Reached for a missing key, a null stored entry, or an unbuilt dictionary; the
+            // procedures and payloads skip such IDs.
+            return null;
         }
     }
 }

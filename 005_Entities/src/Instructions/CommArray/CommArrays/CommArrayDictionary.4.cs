@@ -40,7 +40,7 @@ namespace Entities.Instructions.CommArray.CommArrays
                     [new CommArrayParameterValue(ParameterID.PID_RepeatInterval, ParameterValueResolverType.Value)], args => (dynamic)args[0] % 65536))),
             new CommArrayItem(CommArrayID.CID_ApplyWrtOCP, 2, new CommArrayValueExpression(
                 new CommArrayFunctionValue(
-                    [new CommArrayParameterValue(ParameterID.PID_RepeatInterval, ParameterValueResolverType.Value)], args => Math.Floor((float)args[0] / 65536)))),
+                    [new CommArrayParameterValue(ParameterID.PID_RepeatInterval, ParameterValueResolverType.Value)], args => Math.Floor(Convert.ToSingle(args[0]) / 65536)))),
                 new CommArrayItem(CommArrayID.CID_37, 0, new CommArrayValueExpression(
                                 new CommArrayCustomParameterValue(ParameterID.PID_RepeatInterval, CustomResolverType.RepeatInt))),
         ]);
