@@ -72,7 +72,6 @@ namespace CycliLab.Tests
             }
         }
 
-
         // Each technique's comm array is built from its parameters: type and technique bytes, a
         // count entry first and a close entry last. (CycliScan has no method to build.)
         [Fact]
@@ -98,11 +97,13 @@ namespace CycliLab.Tests
         {
             var handler = new ProcedureHandler();
             var method = handler.GetMethod(MethodType.MTP_EA, MethodTechnique.MT_EA_SQUAREWAVE);
+            method.GetParameter(ParameterID.PID_Title).Value = "run 7";
             Dictionary<string, string> saved = method.GatherProperties();
 
             var loaded = handler.GetMethod(saved, null, true);
 
             Assert.Equal(MethodTechnique.MT_EA_SQUAREWAVE, loaded.MethodTechnique);
+            Assert.Equal("run 7", loaded.GetParameter(ParameterID.PID_Title).Value);
             Assert.Equal(saved, loaded.GatherProperties());
         }
 
@@ -127,6 +128,5 @@ namespace CycliLab.Tests
             var saved = new Dictionary<string, string> { { "Method", "LinearSweep" }, { "Technique", "Standard" } };
             Assert.Throws<KeyNotFoundException>(() => new ProcedureHandler().GetMethod(saved, null, true));
         }
-
     }
 }
