@@ -45,7 +45,9 @@ namespace CycliLab.Tests
         {
             var vsEoc = (GarteniaParameter)Activator.CreateInstance(typeof(GarteniaParameter).Assembly.GetType(
                 "Entities.NewInstructions.Parameters.SubListParameters.Method.VsOpenCellPotentialParameter"), true);
-            using var form = new Form();
+            // Shown off-screen: the editors are visible only inside a shown form, and the screenshot
+            // tests running beside this one must not see it.
+            using var form = new Form { StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-3000, -3000) };
             var grid = new VGridControl { Dock = DockStyle.Fill };
             form.Controls.Add(grid);
             form.Show();
