@@ -1,5 +1,10 @@
 using System.Data.SQLite;
+using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.MeasurementData.DatabaseObjects;
+using Entities.MeasurementData.DataContainerObjects;
+using Entities.MeasurementData.DataHandlers;
+using Entities.MeasurementData.Enums;
+using Entities.MeasurementData.MeasurementObjects;
 using Xunit;
 
 namespace CycliLab.Tests
@@ -33,6 +38,65 @@ namespace CycliLab.Tests
             return _dir;
         }
 
+        private MeasurementInfo CreateMeasurement(string file = "m1.idf")
+        {
+            Directory.CreateDirectory(Path.Combine(_dir, "data"));
+            using (var idf = MeasurementFiles.Create(Path.Combine(_dir, "data", file), "measurement"))
+            {
+                using var rows = idf.BeginTransaction();
+                MeasurementFiles.Run(idf, "INSERT INTO metadata VALUES ('DatabaseVersion', '7'), ('DeviceAlias', 'Cell A')");
+                MeasurementFiles.Run(idf, "INSERT INTO devicerecord VALUES (1, 'SerialNumber', 'XX1234')");
+                MeasurementFiles.Run(idf, "INSERT INTO measurement VALUES (1, '2026-01-01 10:00:00', '2026-01-01 11:00:00', NULL)");
+                var keys = new Dictionary<string, string>
+                {
+                    ["Method"] = "Transients", ["Technique"] = "CycliScan", ["Dconfig"] = "0", ["Title"] = "run", ["_Project"] = "P",
+                    ["_Operator"] = "me", ["BiStat"] = "false", ["Tasks"] = "3", ["Cycles"] = "2",
+                    ["Data Options.A_A"] = "0", ["Data Options.A_B"] = "1", ["Data Options.A_C"] = "0", ["Data Options.A_Transform"] = "none",
+                    ["Data Options.A_A2"] = "0", ["Data Options.A_B2"] = "1", ["Data Options.A_C2"] = "0", ["Data Options.A_Transform2"] = "none",
+                    ["Data Options.Area"] = "1", ["Data Options.Cap0"] = "1", ["Data Options.E_correction"] = "0",
+                    ["BCcontrol"] = "", ["BCcontrol.Area"] = "1", ["BCcontrol.AreaUnit"] = "1", ["BCcontrol.pModule"] = "0",
+                    ["BCcontrol.ActiveMass"] = "1", ["BCcontrol.ActiveMassUnit"] = "0", ["BCcontrol.Density"] = "1",
+                    ["BCcontrol.DensityUnit"] = "0", ["BCcontrol.Crate"] = "1", ["BCcontrol.CrateUnit"] = "0",
+                };
+                string[] labels = ["CH1:", "DCH1:", ""], modes = ["CC", "CC", "Potentiostatic"], techs = ["DC", "DC", "EIS"];
+                for (var t = 1; t <= 3; t++)
+                {
+                    keys[$"Tasks.Label[{t}]"] = labels[t - 1];
+                    keys[$"Tasks.Mode[{t}]"] = modes[t - 1];
+                    keys[$"Tasks.Tech[{t}]"] = techs[t - 1];
+                    keys[$"Tasks.Loop[{t}]"] = "None";
+                    keys[$"Tasks.Cycles[{t}]"] = "1";
+                }
+                foreach (var kv in keys)
+                    MeasurementFiles.Run(idf, "INSERT INTO method VALUES (1, @p0, @p1)", kv.Key, kv.Value);
+
+                var point = 0;
+                for (var cycle = 1; cycle <= 2; cycle++)
+                for (var task = 1; task <= 3; task++)
+                {
+                    var part = (cycle - 1) * 3 + task;
+                    MeasurementFiles.Run(idf, "INSERT INTO measurementpart VALUES (@p0, 1, 1, @p1, 0, 0, 0, @p2, 0, 0)", part, task, cycle);
+                    for (var i = 0; i < 3; i++)
+                    {
+                        point++;
+                        // x time, y current (+ charging, - discharging), z potential, q charge
+                        var current = task == 1 ? 0.5 : task == 2 ? -0.5 : 0.0;
+                        MeasurementFiles.Run(idf, "INSERT INTO point VALUES (@p0, @p1, @p2, @p2, @p3, @p4, @p5)",
+                            point, part, point * 10.0, current, 3.0 + point / 100.0, point * 2.0);
+                        MeasurementFiles.Run(idf, "INSERT INTO pointdata VALUES (@p0, 0, 0)", point);
+                        if (task == 3)
+                            MeasurementFiles.Run(idf, "INSERT INTO pointfra VALUES (@p0, @p1, @p2, @p3, NULL, NULL)", point, point * 1.5, -point * 0.5, 1000.0 / point);
+                    }
+                }
+                rows.Commit();
+            }
+            return new MeasurementInfo("m1.idf", 0, "data", _dir, 1, "Transients", "CycliScan", "me", "P", "1234", "run",
+                new DateTime(2026, 1, 1, 10, 0, 0), new DateTime(2026, 1, 1, 11, 0, 0), "Cell A", 7);
+        }
+
+        private static List<double> Get(Measurement m, DataType type, DataRequest request) =>
+            m.DataContainer.GetData(type, ColumnIdMapper.ColumnIDMapper(m.MeasurementInfo, type), m.DataContainer.MeasurementPointIDLookUpTable.GetIDs(request));
+
         [Fact]
         public void IndexListsCycliScanMeasurementsSkipsIncompleteRowsAndFindsTheNewest()
         {
@@ -48,6 +112,80 @@ namespace CycliLab.Tests
             Assert.All(cycliScan, i => Assert.True(i.IsCycliScanMethod()));
             Assert.Equal("mixed.idf", index.GetDetailInfoForMostRecentMeasurement("A").FileName);
             Assert.False(index.GetDetailInfoForMostRecentMeasurement("A").IsCycliScanMethod());
+        }
+
+        [Fact]
+        public void MeasurementReadsTasksCyclesAndImpedanceParts()
+        {
+            var measurement = new Measurement(Path.Combine(_dir, "data", "m1.idf"), CreateMeasurement());
+
+            Assert.Equal(["CH1:", "DCH1:", ""], measurement.MeasurementInfo.CycliScanData.Values.Select(t => t.Action));
+            Assert.Equal([1], measurement.ChargeTasks);
+            Assert.Equal([2], measurement.DischargeTasks);
+            Assert.Equal([2, 3], measurement.DischargingTasks);
+            Assert.Equal(2, measurement.GetNumberOfCycles());
+            Assert.Equal(2, measurement.MeasurementInfo.TotalCycles);
+            var parts = measurement.GetImpedanceParts();
+            Assert.Equal([(3, 1, 7, 9), (6, 2, 16, 18)], parts.Select(p => (p.MeasurementPartId, p.Cycle, p.PointIdStart, p.PointIdEnd)));
+            measurement.CloseDatabases();
+        }
+
+        [Fact]
+        public void RetrieveDataReturnsStoredTimeCurrentPotentialAndImpedance()
+        {
+            var measurement = new Measurement(Path.Combine(_dir, "data", "m1.idf"), CreateMeasurement());
+            var request = new DataRequest(DataType.Time, DataType.Current, DataType.Potential) { AllData = true };
+            measurement.RetrieveData(request);
+
+            Assert.Equal(Enumerable.Range(1, 18).Select(p => p * 10.0), Get(measurement, DataType.Time, request));
+            Assert.Equal(0.5, Get(measurement, DataType.Current, request)[0]);
+            Assert.Equal(3.18, Get(measurement, DataType.Potential, request).Last(), 6);
+
+            var eis = new DataRequest(DataType.Z1, DataType.NegativeZ2) { AllData = true };
+            measurement.RetrieveData(eis);
+            Assert.Equal(new[] { 7, 8, 9, 16, 17, 18 }.Select(p => p * 1.5), Get(measurement, DataType.Z1, eis));
+            Assert.Equal(new[] { 7, 8, 9, 16, 17, 18 }.Select(p => p * 0.5), Get(measurement, DataType.NegativeZ2, eis));
+            measurement.CloseDatabases();
+        }
+
+        [Fact]
+        public void LatestStatusReportsTheLastPoint()
+        {
+            var measurement = new Measurement(Path.Combine(_dir, "data", "m1.idf"), CreateMeasurement());
+
+            var status = measurement.GetLatestStatus();
+
+            Assert.Equal(DeviceMeasurementStatus.EIS, status.DeviceMeasurementStatus);
+            Assert.Equal(180f, status.TimeTotal);
+            Assert.Equal(3.18f, status.Potential.GetValueOrDefault(), 4);
+            Assert.Equal(3, status.Task);
+            Assert.Equal(2, status.CurrentCycle);
+            measurement.CloseDatabases();
+        }
+
+        [Fact]
+        public void CycleDataRowsAreWrittenToTheCalcFile()
+        {
+            var measurement = new Measurement(Path.Combine(_dir, "data", "m1.idf"), CreateMeasurement());
+
+            var request = new DataRequest(DataType.Cycle, DataType.ChargeCapacity) { AllData = true };
+            measurement.RetrieveData(request);
+            measurement.CloseDatabases();
+
+            var calc = Path.Combine(_dir, "data", "m1.calc");
+            Assert.Equal(2L, MeasurementFiles.Scalar(calc, "SELECT COUNT(*) FROM cycledata WHERE measurement_id = 1"));
+            // charge task of cycle 2: points 10..12, q = 2 * point
+            Assert.Equal(4.0, MeasurementFiles.Scalar(calc, "SELECT Qc FROM cycledata WHERE usercycle = 2"));
+        }
+
+        [Fact]
+        public void MissingMeasurementFileThrows()
+        {
+            var info = new MeasurementInfo("none.idf", 0, "data", _dir, 1, "Transients", "CycliScan", "me", "P", "1234", "run",
+                DateTime.Now, null, null, 7);
+
+            Assert.ThrowsAny<Exception>(() => new Measurement(Path.Combine(_dir, "data", "none.idf"), info));
+            Assert.False(File.Exists(Path.Combine(_dir, "data", "none.idf")));
         }
 
         [Fact]
