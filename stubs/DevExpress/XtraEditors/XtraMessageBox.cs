@@ -64,7 +64,7 @@ namespace DevExpress.XtraEditors
                 AutoSizeMode = AutoSizeMode.GrowAndShrink;
                 Padding = new Padding(12);
 
-                var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Dock = DockStyle.Fill };
+                var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, Dock = DockStyle.Fill };
                 layout.Controls.Add(new Label { Text = args.Text, AutoSize = true, MaximumSize = new Size(420, 0), Margin = new Padding(0, 0, 0, 12) });
                 _checkBoxShown = args.DoNotShowAgainCheckBoxVisible;
                 _doNotShowAgain = new CheckBox { Text = "Do not show this message again", AutoSize = true, Visible = args.DoNotShowAgainCheckBoxVisible };

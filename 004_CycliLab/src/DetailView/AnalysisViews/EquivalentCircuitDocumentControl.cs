@@ -253,12 +253,12 @@ namespace CycliLab.DetailView.AnalysisViews
             KramersKronigGarteniaPlotControl2.Plot.Axes.Link(KramersKronigGarteniaPlotControl1, true);
 
             _allDrawDataKK1 = PlotDataVSOriginal(KramersKronigGarteniaPlotControl1,
-                new DataRequest(DataType.ImZ, DataType.KramersKronigImZFreq, DataType.Undefined),
-                new DataRequest(DataType.ReZ, DataType.ModZ, DataType.Undefined));
+                new DataRequest(DataType.KKLogFrequency, DataType.KKZ1, DataType.Undefined),
+                new DataRequest(DataType.LogFrequency, DataType.Z1, DataType.Undefined));
 
             _allDrawDataKK2 = PlotDataVSOriginal(KramersKronigGarteniaPlotControl2,
-                new DataRequest(DataType.ImZ, DataType.KramersKronigImZContFreq, DataType.Undefined),
-                new DataRequest(DataType.ReZ, DataType.Phase, DataType.Undefined));
+                new DataRequest(DataType.KKLogFrequency, DataType.KKNegativeZ2, DataType.Undefined),
+                new DataRequest(DataType.LogFrequency, DataType.NegativeZ2, DataType.Undefined));
         }
         /// <summary>
         /// Draws, for every measurement, the second request as scatter points and the first request
@@ -332,7 +332,7 @@ namespace CycliLab.DetailView.AnalysisViews
             // whichever plot this is.
             if (_measurements.Count == 0)
             {
-                plotControl.PlotEmpty(DataType.KramersKronigImZFreq, DataType.KramersKronigImZContFreq);
+                plotControl.PlotEmpty(DataType.KKLogFrequency, DataType.KKZ1);
             }
             else
             {

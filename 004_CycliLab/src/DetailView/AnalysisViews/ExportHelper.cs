@@ -527,8 +527,8 @@ internal static class ExportHelper
 
     /// <summary>
     /// Pairs the two lists by position, first per measurement and then per draw data. It writes Id,
-    /// frequency, two real-impedance and two negative-imaginary-impedance columns, with the second
-    /// list supplying the Derived columns. A measurement with no draw data in either list is
+    /// log frequency, the measured Z' and -Z'' columns and the KK Z' and -Z'' columns, with the
+    /// second list supplying the -Z'' columns. A measurement with no draw data in either list is
     /// skipped entirely. Unlike the other overloads, all six columns are always written.
     /// </summary>
     private static List<List<object>> GatherColumns(EquivalentCircuit parameterSet,
@@ -564,11 +564,11 @@ internal static class ExportHelper
             if (exportSettings.UseHeader)
             {
                 idColumn.Add("Id");
-                frequencyColumn.Add(GetHeaderForDataType(DataType.Frequency));
-                impedanceColumn1.Add(GetHeaderForDataType(DataType.RealImpedance));
-                impedanceColumn2.Add(GetHeaderForDataType(DataType.RealImpedanceDerived));
-                phaseColumn1.Add(GetHeaderForDataType(DataType.NegativeImaginaryImpedance));
-                phaseColumn2.Add(GetHeaderForDataType(DataType.NegativeImaginaryImpedanceDerived));
+                frequencyColumn.Add(GetHeaderForDataType(DataType.LogFrequency));
+                impedanceColumn1.Add(GetHeaderForDataType(DataType.Z1));
+                impedanceColumn2.Add(GetHeaderForDataType(DataType.NegativeZ2));
+                phaseColumn1.Add(GetHeaderForDataType(DataType.KKZ1));
+                phaseColumn2.Add(GetHeaderForDataType(DataType.KKNegativeZ2));
             }
 
             // The order is read from the first two X values of the measurement's first draw data,
@@ -586,17 +586,17 @@ internal static class ExportHelper
             {
                 var drawData = tmp.Item1;
                 var recreationDrawData = tmp.Item2;
-                // Frequency-typed draw data supply the frequency and both real-impedance columns
-                // from the Y values of each list. AbsFrequency-typed draw data supply only the
-                // imaginary columns, which are never reversed, nor is the Id column.
-                if (drawData.DataTypeX == DataType.Frequency)
+                // Measured (log f) draw data supply the frequency column and the measured Z' and
+                // -Z'' columns from the Y values of each list. KK (KK log f) draw data supply only
+                // the KK columns, which are never reversed, nor is the Id column.
+                if (drawData.DataTypeX == DataType.LogFrequency)
                 {
                     idColumn.AddRange(CastDoubleDataToObject(CreateRepeatingList(drawData.Id, drawData.DataX.Length)));
                     frequencyColumn.AddRange(CastDoubleDataToObject(drawData.DataX.ToList(), reverseList));
                     impedanceColumn1.AddRange(CastDoubleDataToObject(drawData.DataY.ToList(), reverseList));
                     impedanceColumn2.AddRange(CastDoubleDataToObject(recreationDrawData.DataY.ToList(), reverseList));
                 }
-                else if (drawData.DataTypeX == DataType.AbsFrequency)
+                else if (drawData.DataTypeX == DataType.KKLogFrequency)
                 {
                     phaseColumn1.AddRange(CastDoubleDataToObject(drawData.DataY.ToList()));
                     phaseColumn2.AddRange(CastDoubleDataToObject(recreationDrawData.DataY.ToList()));

@@ -89,13 +89,13 @@ namespace CycliLab.DetailView.AnalysisViews
         {
             switch (ParameterSet.GetIdentifier())
             {
-                case MeasurementIdentifier.SerialNumbers:
+                case MeasurementIdentifier.SerialNumber:
                     return measurements.OrderByDescending(x => x.MeasurementInfo.SerialNumber).ToList();
-                case MeasurementIdentifier.DeviceAlias:
+                case MeasurementIdentifier.ChannelID:
                     return measurements.OrderByDescending(x => x.MeasurementInfo.DeviceAlias).ToList();
-                case MeasurementIdentifier.TimeStamps:
+                case MeasurementIdentifier.Date:
                     return measurements.OrderByDescending(x => x.MeasurementInfo.StartTime).ToList();
-                case MeasurementIdentifier.Titles:
+                case MeasurementIdentifier.MeasurementTitle:
                     return measurements.OrderByDescending(x => x.MeasurementInfo.Title).ToList();
                 default:
                     return measurements;
