@@ -360,7 +360,7 @@ internal partial class AnalysisViewControl : UserControl, IAnalysisView
     {
         // Nothing changes unless the user answers Yes; then the level leaves the parameter,
         // subscribers get the element's Guid, and the tile leaves the panel.
-        if (GarteniaMessageBox.WarningMessageBoxWithDialogResult("Are you sure you want to delete this element?") == DialogResult.Yes)
+        if (GarteniaMessageBox.WarningMessageBoxWithDialogResult("Are you sure you want to delete this element?") == DialogResult.OK)
         {
             _parameter?.DeleteLine(e.Level);
             DeleteElement?.Invoke(this, e.Guid);

@@ -57,10 +57,14 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
                 page = new TabPage(document.Caption) { Tag = document };
                 document.Control.Dock = DockStyle.Fill;
                 page.Controls.Add(document.Control);
+                // Disposing the page disposes the control again (Mono raises Disposed each time):
+                // only the first time removes and disposes the page.
                 document.Control.Disposed += (sender, e) =>
                 {
-                    _pages.Remove(document);
-                    page.Dispose();
+                    if (_pages.Remove(document))
+                    {
+                        page.Dispose();
+                    }
                 };
                 _pages[document] = page;
             }
