@@ -1,0 +1,80 @@
+/*
+ * Tests of the Analysis tab's jobs on measurement files the data-server stand-in writes from a CSV
+ * (two CycliScan runs, read back through their index as Select data reads them): the graph
+ * document plots the chosen axes of each measurement and its CSV export writes those values.
+ */
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.Reflection;
+using CycliLab.DetailView.AnalysisViews;
+using CycliLab.Main.SettingsScreen;
+using Entities.MeasurementData.DatabaseObjects;
+using Entities.MeasurementData.MeasurementObjects;
+using Entities.NewInstructions.Parameters.OrdinalParameters;
+using Entities.NewInstructions.ParameterSets.Analysis;
+using Entities.UIBuilder.Graphs;
+using Xunit;
+
+namespace CycliLab.Tests
+{
+    [Collection("DataServerPort")]
+    public class AnalysisTests : IDisposable
+    {
+        private static readonly double[] Potentials = { 3.0, 3.1, 3.2, 3.3 };
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "analysis-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private static T Field<T>(object owner, string name)
+            => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        /// <summary>Runs the stand-in for two devices measuring the same CSV and opens both files from the index.</summary>
+        private List<Measurement> MakeMeasurements()
+        {
+            var testDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            var standIn = Path.GetFullPath(Path.Combine(testDir.FullName, "../../../../../stubs/GarteniaDSM/bin", testDir.Parent.Name, "net48"));
+            Directory.CreateDirectory(_dir);
+            var csv = Path.Combine(_dir, "points.csv");
+            File.WriteAllLines(csv, new[] { "t,I,E" }.Concat(Potentials.Select((e, i) => $"{i * 60},0.01,{e}")));
+            using var dataServer = Process.Start(new ProcessStartInfo(Path.Combine(standIn, "GarteniaDSM"), $"GarteniaDSM.exe \"{_dir}\"")
+                { WorkingDirectory = standIn, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            foreach (var serial in new[] { "A-1", "B-2" })
+            {
+                dataServer.StandardInput.WriteLine($"add {serial} CH-{serial}");
+                dataServer.StandardInput.WriteLine($"measure {serial} {csv} 0.01");
+                string line;
+                while ((line = dataServer.StandardOutput.ReadLine()) != null && !(line.StartsWith("measurement") && line.EndsWith("ended"))) { }
+            }
+            dataServer.StandardInput.WriteLine("quit");
+            dataServer.WaitForExit(10000);
+            return new IndexDatabaseConnection(_dir).GetAllCycliscanMeasurementInfos()
+                .Select(info => new Measurement(info.FileAndPathDatabase, info)).OrderBy(m => m.MeasurementInfo.SerialNumber).ToList();
+        }
+
+        [Fact]
+        public void GraphDocumentPlotsTheChosenAxesOfEachMeasurementAndExportsThemAsCsv()
+        {
+            var measurements = MakeMeasurements();
+            var graph = new Graph();
+            ((GarteniaOrdinalParameter)graph.Parameters[2]).SelectedIndex = 1;
+            ((GarteniaOrdinalParameter)graph.Parameters[3]).SelectedIndex = 4;
+            var settings = new ExportSettings(false) { Delimiter = ";", DefaultSavePath = _dir };
+
+            using var document = new GraphDocumentControl(graph, measurements, settings);
+
+            var series = Field<GarteniaPlotControl>(document, "FormsPlot").Plot.GetPlottables<ScottPlot.Plottables.Scatter>()
+                .Select(s => s.Data.GetScatterPoints().Select(p => p.Y).ToArray()).Where(ys => ys.Length > 0).ToList();
+            Assert.Equal(2, series.Count);
+            Assert.All(series, ys => Assert.Equal(Potentials, ys));
+
+            var csv = Assert.Single(ExportHelper.ExportGraphDataToCSV(graph, Field<List<Tuple<Measurement, List<DrawData>>>>(document, "_allDrawData"), settings));
+            var potentials = File.ReadAllLines(csv).Where(l => l.Contains("3.3")).ToList();
+            Assert.NotEmpty(potentials);
+            Assert.Contains(";", potentials[0]);
+        }
+    }
+}
