@@ -1,8 +1,10 @@
 /*
  * Tests of the Analysis tab's jobs on measurement files the data-server stand-in writes from a CSV
  * (two CycliScan runs, read back through their index as Select data reads them): the graph
- * document plots the chosen axes of each measurement and its CSV export writes those values.
+ * document plots the chosen axes of each measurement and its CSV export writes those values; the
+ * table document lists the chosen data of each measurement and its export writes one file each.
  */
+using System.Data;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.Reflection;
@@ -10,10 +12,12 @@ using CycliLab.DetailView.AnalysisViews;
 using CycliLab.Main.SettingsScreen;
 using Entities.MeasurementData.DatabaseObjects;
 using Entities.MeasurementData.MeasurementObjects;
+using Entities.NewInstructions.Parameters.MultiOrdinalParameters;
 using Entities.NewInstructions.Parameters.OrdinalParameters;
 using Entities.NewInstructions.ParameterSets.Analysis;
 using Entities.UIBuilder.Graphs;
 using Xunit;
+using DataType = Entities.Instructions.InstructionSets.Methods.MethodData.DataType;
 
 namespace CycliLab.Tests
 {
@@ -75,6 +79,24 @@ namespace CycliLab.Tests
             var potentials = File.ReadAllLines(csv).Where(l => l.Contains("3.3")).ToList();
             Assert.NotEmpty(potentials);
             Assert.Contains(";", potentials[0]);
+        }
+
+        [Fact]
+        public void TableDocumentListsTheChosenDataOfEachMeasurementAndExportsOneFileEach()
+        {
+            var measurements = MakeMeasurements();
+            var table = new Table();
+            ((GarteniaMultiOrdinalParameter)table.Parameters[1]).Value = new List<Enum> { DataType.Potential };
+            var settings = new ExportSettings(false) { Delimiter = ";", UseNewFileForEachMeasurement = true, DefaultSavePath = _dir };
+
+            using var document = new TableDocumentControl(table, measurements, settings);
+
+            var values = Field<DataTable>(document, "_dataTable").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).OfType<float>().ToList();
+            Assert.All(Potentials, e => Assert.Equal(2, values.Count(v => v == (float)e)));
+
+            var files = ExportHelper.ExportTableData(table, measurements, settings);
+            Assert.Equal(2, files.Count);
+            Assert.All(files, f => Assert.Contains(File.ReadAllLines(f), l => l.Contains("3.3") && l.Contains(";")));
         }
     }
 }
