@@ -2,16 +2,20 @@
  * Tests of the Analysis tab's jobs on measurement files the data-server stand-in writes from a CSV
  * (two CycliScan runs, read back through their index as Select data reads them): the graph
  * document plots the chosen axes of each measurement and its CSV export writes those values; the
- * table document lists the chosen data of each measurement and its export writes one file each.
+ * table document lists the chosen data of each measurement and its export writes one file each;
+ * a template file dropped on the element panel brings back the elements it was saved from.
  */
 using System.Data;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.Reflection;
+using System.Windows.Forms;
+using CycliLab.AnalysisView;
 using CycliLab.DetailView.AnalysisViews;
 using CycliLab.Main.SettingsScreen;
 using Entities.MeasurementData.DatabaseObjects;
 using Entities.MeasurementData.MeasurementObjects;
+using Entities.NewInstructions.Parameters.DynamicParameters.Analysis;
 using Entities.NewInstructions.Parameters.MultiOrdinalParameters;
 using Entities.NewInstructions.Parameters.OrdinalParameters;
 using Entities.NewInstructions.ParameterSets.Analysis;
@@ -97,6 +101,28 @@ namespace CycliLab.Tests
             var files = ExportHelper.ExportTableData(table, measurements, settings);
             Assert.Equal(2, files.Count);
             Assert.All(files, f => Assert.Contains(File.ReadAllLines(f), l => l.Contains("3.3") && l.Contains(";")));
+        }
+
+        [Fact]
+        public void TemplateDroppedOnTheElementPanelBringsBackItsElements()
+        {
+            var saved = new AnalysisParameter();
+            saved.AddTable();
+            saved.AddGraph();
+            saved.Levels[1].Parameters[0].Value = "Scan";
+            ((GarteniaOrdinalParameter)saved.Levels[1].Parameters[3]).SelectedIndex = 4;
+            Directory.CreateDirectory(_dir);
+            var template = Path.Combine(_dir, "analysis.itf");
+            // The layout of FileHelpers' Save Template: a version line, key=value lines, then the layout.
+            File.WriteAllLines(template, new[] { "Version=1" }.Concat(saved.GatherProperties().Select(p => p.Key + "=" + p.Value)).Append("Layout="));
+            var presenter = new AnalysisPresenter(new AnalysisViewControl());
+            var view = presenter.GetView();
+
+            view.GetType().GetMethod("ElementLayoutPanel_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[]
+                { view, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { template }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+
+            Assert.Equal(2, Field<FlowLayoutPanel>(view, "ElementLayoutPanel").Controls.Count);
+            Assert.Equal(saved.GatherProperties(), presenter.GetAnalysisProperties());
         }
     }
 }
