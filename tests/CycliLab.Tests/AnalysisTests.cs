@@ -1,9 +1,10 @@
 /*
  * Tests of the Analysis tab's jobs on measurement files the data-server stand-in writes from a CSV
  * (two CycliScan runs, read back through their index as Select data reads them): the graph
- * document plots the chosen axes of each measurement and its CSV export writes those values; the
- * table document lists the chosen data of each measurement and its export writes one file each;
- * a template file dropped on the element panel brings back the elements it was saved from.
+ * document plots the chosen axes of each measurement, its CSV export writes those values and
+ * Refresh redraws after a setting changed; the table document lists the chosen data of each
+ * measurement and its export writes one file each; a template file dropped on the element panel
+ * brings back the elements it was saved from.
  */
 using System.Data;
 using System.Data.SQLite;
@@ -73,9 +74,10 @@ namespace CycliLab.Tests
             var settings = new ExportSettings(false) { Delimiter = ";", DefaultSavePath = _dir };
 
             using var document = new GraphDocumentControl(graph, measurements, settings);
-
-            var series = Field<GarteniaPlotControl>(document, "FormsPlot").Plot.GetPlottables<ScottPlot.Plottables.Scatter>()
+            List<double[]> Series() => Field<GarteniaPlotControl>(document, "FormsPlot").Plot.GetPlottables<ScottPlot.Plottables.Scatter>()
                 .Select(s => s.Data.GetScatterPoints().Select(p => p.Y).ToArray()).Where(ys => ys.Length > 0).ToList();
+
+            var series = Series();
             Assert.Equal(2, series.Count);
             Assert.All(series, ys => Assert.Equal(Potentials, ys));
 
@@ -83,6 +85,11 @@ namespace CycliLab.Tests
             var potentials = File.ReadAllLines(csv).Where(l => l.Contains("3.3")).ToList();
             Assert.NotEmpty(potentials);
             Assert.Contains(";", potentials[0]);
+
+            // Refresh redraws with the tile's new Y axis (current).
+            ((GarteniaOrdinalParameter)graph.Parameters[3]).SelectedIndex = 2;
+            document.Refresh(graph, measurements);
+            Assert.All(Series(), ys => Assert.All(ys, y => Assert.Equal(0.01, y, 6)));
         }
 
         [Fact]
