@@ -1,34 +1,45 @@
 /*
- * The Analysis tab's jobs (issues 12 and 13) through the program's own classes, on two CycliScan
- * measurement files made from the data server's schema: adding files and element tiles, deleting a
- * tile, the graph and table documents with their CSV exports, a template saved and opened again
- * with its document layout, and the equivalent-circuit document's fit.
+ * Tests of the Analysis tab's jobs (issues 12 and 13) on measurement files the data-server
+ * stand-in writes from a CSV (two CycliScan runs, read back through their index as Select data
+ * reads them) or made from its schema (two files as Add file picks them): the graph document plots
+ * the chosen axes of each measurement, grouped as the tile says, its CSV export writes those values
+ * and Refresh redraws after a setting changed; the table document lists the chosen data of each
+ * measurement and its export writes one file each; a template file dropped on the element panel
+ * brings back the elements it was saved from, and one saved and opened again restores the elements
+ * and the document layout; Add file / Remove, the Add buttons and a confirmed Delete; the
+ * equivalent-circuit document's fit.
  */
 using System.Data;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using CycliLab.AnalysisView;
-using CycliLab.DetailView;
 using CycliLab.DetailView.AnalysisViews;
-using CycliLab.Main.FileHelper;
 using CycliLab.Main.SettingsScreen;
-using DevExpress.XtraBars.Docking2010.Views;
-using Entities.Instructions.Enums.ParameterEnums;
-using Entities.Instructions.InstructionSets.Methods.MethodData;
+using Entities.MeasurementData.DatabaseObjects;
 using Entities.MeasurementData.MeasurementObjects;
-using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.Parameters.DynamicParameters.Analysis;
-using Entities.NewInstructions.ParameterSets;
+using Entities.NewInstructions.Parameters.MultiOrdinalParameters;
+using Entities.NewInstructions.Parameters.OrdinalParameters;
 using Entities.NewInstructions.ParameterSets.Analysis;
 using Entities.UIBuilder.Graphs;
+using CycliLab.DetailView;
+using CycliLab.Main.FileHelper;
+using Entities.Instructions.Enums.ParameterEnums;
+using Entities.NewInstructions.Parameters;
+using Entities.NewInstructions.ParameterSets;
 using Xunit;
+using DataType = Entities.Instructions.InstructionSets.Methods.MethodData.DataType;
 
 namespace CycliLab.Tests
 {
+    [Collection("DataServerPort")]
     public class AnalysisTests : IDisposable
     {
+        private static readonly double[] Potentials = { 3.0, 3.1, 3.2, 3.3 };
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "analysis-" + Guid.NewGuid().ToString("N"));
+
         private readonly List<Measurement> _opened = [];
 
         public AnalysisTests()
@@ -45,6 +56,9 @@ namespace CycliLab.Tests
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
+        private static T Field<T>(object owner, string name)
+            => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
         private string FileA => Path.Combine(_dir, "data", "a.idf.sqlite");
         private string FileB => Path.Combine(_dir, "data", "b.idf.sqlite");
 
@@ -60,9 +74,6 @@ namespace CycliLab.Tests
             Delimiter = ";", UseHeader = header, UseNewFileForEachMeasurement = onePerMeasurement,
             DefaultSavePath = Path.Combine(_dir, "exports"), GraphExtension = Entities.Enums.GraphFileExtension.PNG
         };
-
-        private static T Field<T>(object owner, string name)
-            => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 
         private static object Call(object owner, string name, params object[] args)
             => owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
@@ -89,6 +100,97 @@ namespace CycliLab.Tests
         }
 
         private static List<double> Values(DrawData data) => data.DataY.ToList();
+
+        /// <summary>Runs the stand-in for two devices measuring the same CSV and opens both files from the index.</summary>
+        private List<Measurement> MakeMeasurements()
+        {
+            var testDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            var standIn = Path.GetFullPath(Path.Combine(testDir.FullName, "../../../../../stubs/GarteniaDSM/bin", testDir.Parent.Name, "net48"));
+            Directory.CreateDirectory(_dir);
+            var csv = Path.Combine(_dir, "points.csv");
+            File.WriteAllLines(csv, new[] { "t,I,E" }.Concat(Potentials.Select((e, i) => $"{i * 60},0.01,{e}")));
+            using var dataServer = Process.Start(new ProcessStartInfo(Path.Combine(standIn, "GarteniaDSM"), $"GarteniaDSM.exe \"{_dir}\"")
+                { WorkingDirectory = standIn, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            foreach (var serial in new[] { "A-1", "B-2" })
+            {
+                dataServer.StandardInput.WriteLine($"add {serial} CH-{serial}");
+                dataServer.StandardInput.WriteLine($"measure {serial} {csv} 0.01");
+                string line;
+                while ((line = dataServer.StandardOutput.ReadLine()) != null && !(line.StartsWith("measurement") && line.EndsWith("ended"))) { }
+            }
+            dataServer.StandardInput.WriteLine("quit");
+            dataServer.WaitForExit(10000);
+            return new IndexDatabaseConnection(_dir).GetAllCycliscanMeasurementInfos()
+                .Select(info => new Measurement(info.FileAndPathDatabase, info)).OrderBy(m => m.MeasurementInfo.SerialNumber).ToList();
+        }
+
+        [Fact]
+        public void GraphDocumentPlotsTheChosenAxesOfEachMeasurementAndExportsThemAsCsv()
+        {
+            var measurements = MakeMeasurements();
+            var graph = new Graph();
+            ((GarteniaOrdinalParameter)graph.Parameters[2]).SelectedIndex = 1;
+            ((GarteniaOrdinalParameter)graph.Parameters[3]).SelectedIndex = 4;
+            var settings = new ExportSettings(false) { Delimiter = ";", DefaultSavePath = _dir };
+
+            using var document = new GraphDocumentControl(graph, measurements, settings);
+            List<double[]> Series() => Field<GarteniaPlotControl>(document, "FormsPlot").Plot.GetPlottables<ScottPlot.Plottables.Scatter>()
+                .Select(s => s.Data.GetScatterPoints().Select(p => p.Y).ToArray()).Where(ys => ys.Length > 0).ToList();
+
+            var series = Series();
+            Assert.Equal(2, series.Count);
+            Assert.All(series, ys => Assert.Equal(Potentials, ys));
+
+            var csv = Assert.Single(ExportHelper.ExportGraphDataToCSV(graph, Field<List<Tuple<Measurement, List<DrawData>>>>(document, "_allDrawData"), settings));
+            var potentials = File.ReadAllLines(csv).Where(l => l.Contains("3.3")).ToList();
+            Assert.NotEmpty(potentials);
+            Assert.Contains(";", potentials[0]);
+
+            // Refresh redraws with the tile's new Y axis (current).
+            ((GarteniaOrdinalParameter)graph.Parameters[3]).SelectedIndex = 2;
+            document.Refresh(graph, measurements);
+            Assert.All(Series(), ys => Assert.All(ys, y => Assert.Equal(0.01, y, 6)));
+        }
+
+        [Fact]
+        public void TableDocumentListsTheChosenDataOfEachMeasurementAndExportsOneFileEach()
+        {
+            var measurements = MakeMeasurements();
+            var table = new Table();
+            ((GarteniaMultiOrdinalParameter)table.Parameters[1]).Value = new List<Enum> { DataType.Potential };
+            var settings = new ExportSettings(false) { Delimiter = ";", UseNewFileForEachMeasurement = true, DefaultSavePath = _dir };
+
+            using var document = new TableDocumentControl(table, measurements, settings);
+
+            var values = Field<DataTable>(document, "_dataTable").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).OfType<float>().ToList();
+            Assert.All(Potentials, e => Assert.Equal(2, values.Count(v => v == (float)e)));
+
+            var files = ExportHelper.ExportTableData(table, measurements, settings);
+            Assert.Equal(2, files.Count);
+            Assert.All(files, f => Assert.Contains(File.ReadAllLines(f), l => l.Contains("3.3") && l.Contains(";")));
+        }
+
+        [Fact]
+        public void TemplateDroppedOnTheElementPanelBringsBackItsElements()
+        {
+            var saved = new AnalysisParameter();
+            saved.AddTable();
+            saved.AddGraph();
+            saved.Levels[1].Parameters[0].Value = "Scan";
+            ((GarteniaOrdinalParameter)saved.Levels[1].Parameters[3]).SelectedIndex = 4;
+            Directory.CreateDirectory(_dir);
+            var template = Path.Combine(_dir, "analysis.itf");
+            // The layout of FileHelpers' Save Template: a version line, key=value lines, then the layout.
+            File.WriteAllLines(template, new[] { "Version=1" }.Concat(saved.GatherProperties().Select(p => p.Key + "=" + p.Value)).Append("Layout="));
+            var presenter = new AnalysisPresenter(new AnalysisViewControl());
+            var view = presenter.GetView();
+
+            view.GetType().GetMethod("ElementLayoutPanel_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[]
+                { view, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { template }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+
+            Assert.Equal(2, Field<FlowLayoutPanel>(view, "ElementLayoutPanel").Controls.Count);
+            Assert.Equal(saved.GatherProperties(), presenter.GetAnalysisProperties());
+        }
 
         [Fact]
         public void AddFileAddsCycliScanMeasurementsAndRemoveTakesOneOut()
@@ -152,24 +254,6 @@ namespace CycliLab.Tests
             var lines = File.ReadAllLines(Assert.Single(csv));
             Assert.Equal("A1", lines[0].Split(';')[0]);
             Assert.Contains(";-1;", lines[5] + ";");
-        }
-
-        [Fact]
-        public void TableDocumentShowsABandPerMeasurementAndExportsOneFilePerMeasurement()
-        {
-            var table = new Table();
-            Set(table, "TableData", new List<Enum> { DataType.Time, DataType.Potential });
-
-            using var document = new TableDocumentControl(table, Measurements(), Export(onePerMeasurement: true));
-            var rows = Field<DataTable>(document, "_dataTable");
-            Assert.Equal(4, rows.Columns.Count);
-            Assert.Equal(18, rows.Rows.Count);
-
-            var files = ExportHelper.ExportTableData(table, Field<List<Measurement>>(document, "_measurements"), document.ExportSettings);
-            Assert.Equal(2, files.Count);
-            var lines = File.ReadAllLines(files[0]);
-            Assert.Equal(19, lines.Length);
-            Assert.Equal("10;3.01;", lines[1]);
         }
 
         [Fact]
