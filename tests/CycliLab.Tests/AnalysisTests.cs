@@ -303,6 +303,17 @@ namespace CycliLab.Tests
         }
 
         [Fact]
+        public void AddNewInTheCircuitTileGrowsTheCircuitList()
+        {
+            var circuit = new EquivalentCircuit(_dir);
+            using var tile = new GridElementControl(circuit);
+
+            Call(tile, "AddNewEquivalentCircuitButton_Click", tile, EventArgs.Empty);
+
+            Assert.Equal("R1(C1R2) (2)", circuit.GetEquivalentCircuit(1).Description);
+        }
+
+        [Fact]
         public void EquivalentCircuitDocumentFitsEachMeasurementIntoTheParameterTableAndGraphs()
         {
             var circuit = new EquivalentCircuit(_dir);
