@@ -86,7 +86,10 @@ namespace CycliLab.Tests
         }
 
         // Answers the next message box with the given button once it shows.
-        private static void Answer(DialogResult result)
+        private static void Answer(DialogResult result) => Answer(box => box.DialogResult = result);
+
+        // Hands the next modal window to the given answer once it shows.
+        private static void Answer(Action<Form> answer)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (_, _) =>
@@ -94,7 +97,7 @@ namespace CycliLab.Tests
                 var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                 if (box == null) return;
                 timer.Dispose();
-                box.DialogResult = result;
+                answer(box);
             };
             timer.Start();
         }
@@ -190,6 +193,29 @@ namespace CycliLab.Tests
 
             Assert.Equal(2, Field<FlowLayoutPanel>(view, "ElementLayoutPanel").Controls.Count);
             Assert.Equal(saved.GatherProperties(), presenter.GetAnalysisProperties());
+        }
+
+        [Fact]
+        public void SelectDataListsTheIndexsCycliScanMeasurementsAndAddsTheTickedOnes()
+        {
+            using (var index = MeasurementFiles.Create(Path.Combine(_dir, "index.sqlite"), "index"))
+                foreach (var (file, serial) in new[] { ("a.idf.sqlite", "XXA1"), ("b.idf.sqlite", "XXB2") })
+                    MeasurementFiles.Run(index, "INSERT INTO measurements VALUES (@p0, 1, @p1, NULL, '2026-01-01 10:00:00', NULL, 'CycliScan', 'Transients', 'run', 'P', 'data', NULL, 7)", file, serial);
+            using var view = new AnalysisViewControl();
+            new AnalysisPresenter(view).UpdateIndexDatabaseFilePath(_dir);
+
+            Answer(form =>
+            {
+                Field<System.ComponentModel.BindingList<CycliLab.AnalysisView.SelectDatasetsScreen.SelectMeasurementInfo>>(form, "_measurements")
+                    .Single(m => m.MeasurementInfo.SerialNumber == "XXB2").IsSelected = true;
+                form.DialogResult = DialogResult.OK;
+            });
+            Call(view, "OpenDatasetScreen", view, EventArgs.Empty);
+
+            var selected = Assert.Single(Field<Dictionary<string, Measurement>>(view, "_selectedMeasurements").Values);
+            _opened.Add(selected);
+            Assert.Equal("XXB2", selected.MeasurementInfo.SerialNumber);
+            Assert.Equal(["XXB2"], Field<System.ComponentModel.BindingList<MeasurementInfo>>(view, "_selectedMeasurementInfos").Select(m => m.SerialNumber));
         }
 
         [Fact]
