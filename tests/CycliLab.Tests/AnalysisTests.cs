@@ -4,7 +4,7 @@
  * document plots the chosen axes of each measurement, its CSV export writes those values and
  * Refresh redraws after a setting changed; the table document lists the chosen data of each
  * measurement and its export writes one file each; a template file dropped on the element panel
- * brings back the elements it was saved from.
+ * brings back the elements it was saved from; deleting a tile, once confirmed, removes its element.
  */
 using System.Data;
 using System.Data.SQLite;
@@ -13,6 +13,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CycliLab.AnalysisView;
 using CycliLab.DetailView.AnalysisViews;
+using CycliLab.Events;
 using CycliLab.Main.SettingsScreen;
 using Entities.MeasurementData.DatabaseObjects;
 using Entities.MeasurementData.MeasurementObjects;
@@ -130,6 +131,38 @@ namespace CycliLab.Tests
 
             Assert.Equal(2, Field<FlowLayoutPanel>(view, "ElementLayoutPanel").Controls.Count);
             Assert.Equal(saved.GatherProperties(), presenter.GetAnalysisProperties());
+        }
+
+        [Fact]
+        public void DeletingATileOnceConfirmedRemovesItsElement()
+        {
+            var presenter = new AnalysisPresenter(new AnalysisViewControl());
+            var view = presenter.GetView();
+            using var form = new Form();
+            form.Controls.Add(view);
+            form.Show();
+            Field<Button>(view, "AddGraphButton").PerformClick();
+            Field<Button>(view, "AddTableButton").PerformClick();
+            var graph = Field<AnalysisParameter>(presenter, "_analysisParameter").Levels[0];
+            var deleted = Guid.Empty;
+            presenter.DeleteElement += (s, guid) => deleted = guid;
+            var panel = Field<FlowLayoutPanel>(view, "ElementLayoutPanel");
+            // Answers the confirmation with OK once it shows.
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
+                if (box == null) return;
+                answer.Stop();
+                box.DialogResult = DialogResult.OK;
+            };
+            answer.Start();
+
+            view.OnElementDeleted(panel.Controls[0], new ElementChangeEventArgs(graph.Level, graph.Guid));
+
+            Assert.Equal(graph.Guid, deleted);
+            Assert.Equal(1, panel.Controls.Count);
+            Assert.Equal("1", presenter.GetAnalysisProperties()["Analysis"]);
         }
     }
 }

@@ -358,9 +358,9 @@ internal partial class AnalysisViewControl : UserControl, IAnalysisView
     //EventHandlers
     public void OnElementDeleted(object sender, ElementChangeEventArgs e)
     {
-        // Nothing changes unless the user answers Yes; then the level leaves the parameter,
+        // Nothing changes unless the user answers OK; then the level leaves the parameter,
         // subscribers get the element's Guid, and the tile leaves the panel.
-        if (GarteniaMessageBox.WarningMessageBoxWithDialogResult("Are you sure you want to delete this element?") == DialogResult.Yes)
+        if (GarteniaMessageBox.WarningMessageBoxWithDialogResult("Are you sure you want to delete this element?") == DialogResult.OK)
         {
             _parameter?.DeleteLine(e.Level);
             DeleteElement?.Invoke(this, e.Guid);

@@ -233,7 +233,7 @@ namespace CycliLab.AnalysisView
 
                 var dialogResult = GarteniaMessageBox.WarningMessageBoxWithDialogResult("Are you sure you want to delete the selected equivalent circuit?");
 
-                if (dialogResult == DialogResult.Yes)
+                if (dialogResult == DialogResult.OK)
                 {
                     this._configConnection.DeleteEquivalentCircuitEntry(index);
 
