@@ -28,6 +28,8 @@ namespace GarteniaDSM
         {
             DataFolder = dataFolder;
             Directory.CreateDirectory(dataFolder);
+            // The folder's index is there from the start, as the program opens it when it registers.
+            SchemaFile.Create(Path.Combine(dataFolder, "index.sqlite"), "index").Dispose();
         }
 
         public string DataFolder { get; }
