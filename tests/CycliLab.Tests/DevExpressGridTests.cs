@@ -128,7 +128,7 @@ namespace CycliLab.Tests
         }
 
         [Fact]
-        public void DoubleClickOnACardOpensTheDetailViewOfThatDevice()
+        public void DoubleClickOnACardOpensItsDetailViewAndOnEmptySpaceNothing()
         {
             DashboardViewControl dashboard = new DashboardViewControl();
             using Form form = Show(dashboard);
@@ -139,12 +139,19 @@ namespace CycliLab.Tests
             Control panel = Field<GridControl>(dashboard, "LiveStatusGridControl").Controls[0];
             Application.DoEvents();
 
-            // The dashboard reads the cursor position, so the pointer is put on the first card (A).
-            Point onCard = new Point(40, 60);
-            Cursor.Position = panel.PointToScreen(onCard);
-            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 2, onCard.X, onCard.Y, 0) });
+            // The dashboard reads the cursor position, so the pointer is put where the double-click is.
+            void DoubleClickAt(Point point)
+            {
+                Cursor.Position = panel.PointToScreen(point);
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 2, point.X, point.Y, 0) });
+            }
 
+            // Empty space beside the cards has no card to open.
+            DoubleClickAt(new Point(panel.Width - 10, panel.Height - 10));
+            Assert.Null(opened);
+
+            DoubleClickAt(new Point(40, 60));
             Assert.NotNull(opened);
             Assert.Equal("SN-A", opened.SerialNumber);
             Assert.Equal("A", opened.ChannelID);

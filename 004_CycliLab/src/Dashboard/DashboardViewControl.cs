@@ -135,7 +135,6 @@ internal partial class DashboardViewControl : UserControl, IDashboardView
                 or DevExpress.XtraGrid.Views.Layout.ViewInfo.LayoutViewHitTest.CardCaption
                 or DevExpress.XtraGrid.Views.Layout.ViewInfo.LayoutViewHitTest.CardEmptySpace
                 or DevExpress.XtraGrid.Views.Layout.ViewInfo.LayoutViewHitTest.CardExpandButton
-                or DevExpress.XtraGrid.Views.Layout.ViewInfo.LayoutViewHitTest.ViewEmptySpace
                 or DevExpress.XtraGrid.Views.Layout.ViewInfo.LayoutViewHitTest.FieldValue)
             {
                 if (sender is LayoutView layoutView)

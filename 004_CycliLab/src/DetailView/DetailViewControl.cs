@@ -157,8 +157,8 @@ internal partial class DetailViewControl : UserControl
     {
         _logger.Debug("Starting live monitoring loop for " + this.SerialNumber);
 
-        // Ends only once the measurement is inactive and cancellation has also been requested.
-        while (measurement.IsActive || !cancellationToken.IsCancellationRequested)
+        // Ends once the measurement is inactive or cancellation has been requested (the tab closed).
+        while (measurement.IsActive && !cancellationToken.IsCancellationRequested)
         {
             // Each pass clears and redraws the full series rather than appending new points.
             CurrentFormsPlot.Plot.Clear();

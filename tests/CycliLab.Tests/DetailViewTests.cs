@@ -1,0 +1,74 @@
+/*
+ * Test of the live detail tab as the document manager opens and closes it: while the tab is open its
+ * loop redraws the measurement's plots; closing the tab ends the loop although the device measures
+ * on, and opening the tab again draws anew.
+ */
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.Reflection;
+using System.Windows.Forms;
+using CycliLab.DetailView;
+using DevExpress.XtraBars.Docking2010.Views.Tabbed;
+using Entities.MeasurementData.MeasurementObjects;
+using Entities.UIBuilder.Graphs;
+using Xunit;
+
+namespace CycliLab.Tests
+{
+    public class DetailViewTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "detail-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private static T Field<T>(object owner, string name)
+            => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        // Waits with the message loop running, as the loop auto-scales through Invoke on the UI thread.
+        private static void Pump(int milliseconds)
+        {
+            for (var watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < milliseconds; Thread.Sleep(20)) Application.DoEvents();
+        }
+
+        private static GarteniaPlotControl CurrentPlot(DocumentManagerControl documents)
+            => Field<GarteniaPlotControl>(Field<Dictionary<string, DetailViewControl>>(documents, "_tabsLive")["CH01"], "CurrentFormsPlot");
+
+        [Fact]
+        public void ClosingALiveTabEndsItsUpdatesWhileTheDeviceMeasuresOn()
+        {
+            string file = Path.Combine(_dir, "m.idf.sqlite");
+            MeasurementFiles.CycliScan(file);
+            var measurement = new Measurement(file);
+            var documents = new DocumentManagerControl { Dock = DockStyle.Fill };
+            using var form = new Form();
+            form.Controls.Add(documents);
+            form.Show();
+
+            documents.AddOrActivateLiveDocument("CH01", measurement);
+            GarteniaPlotControl plot = CurrentPlot(documents);
+            Pump(500);
+            Assert.NotEmpty(plot.Plot.GetPlottables());
+            // A left click on the plot keeps its limits, so the loop no longer auto-scales through Invoke.
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(plot, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+
+            var tabbedView = Field<TabbedView>(documents, "TabbedView");
+            tabbedView.Controller.CloseAll();
+            Pump(2500);
+            plot.Plot.Clear();
+            Pump(2500);
+            Assert.True(measurement.IsActive);
+            Assert.Empty(plot.Plot.GetPlottables());
+
+            documents.AddOrActivateLiveDocument("CH01", measurement);
+            Pump(500);
+            Assert.NotEmpty(CurrentPlot(documents).Plot.GetPlottables());
+            tabbedView.Controller.CloseAll();
+            measurement.CloseDatabases();
+        }
+    }
+}
