@@ -11,6 +11,13 @@ namespace CycliLab.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        /// <summary>Sets every setting to its value first: Mono's provider writes an empty value for one still at its default.</summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties) this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("True")]
         public bool Dashboard_ShowSerialNumber

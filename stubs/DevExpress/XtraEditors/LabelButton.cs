@@ -43,6 +43,18 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>
+        /// Keeps the designer's size when a form scales to its font: Mono draws no caption on a button
+        /// lower than 22 px, and its fonts (7×14) shrink the designers' 7×15 forms below that.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            Size size = Size;
+            base.ScaleControl(factor, specified);
+            Size = size;
+        }
+
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public IStyleController StyleController { get; set; }
 

@@ -64,8 +64,11 @@ namespace DevExpress.XtraEditors
                 AutoSizeMode = AutoSizeMode.GrowAndShrink;
                 Padding = new Padding(12);
 
-                var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, Dock = DockStyle.Fill };
-                layout.Controls.Add(new Label { Text = args.Text, AutoSize = true, MaximumSize = new Size(420, 0), Margin = new Padding(0, 0, 0, 12) });
+                var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, Location = new Point(12, 12) };
+                // Sized from the wrapped text: Mono's own size for a wrapping label is shorter than the label it draws.
+                var label = new Label { Text = args.Text, Margin = new Padding(0, 0, 0, 12) };
+                label.Size = TextRenderer.MeasureText(args.Text, label.Font, new Size(420, 0), TextFormatFlags.WordBreak);
+                layout.Controls.Add(label);
                 _checkBoxShown = args.DoNotShowAgainCheckBoxVisible;
                 _doNotShowAgain = new CheckBox { Text = "Do not show this message again", AutoSize = true, Visible = args.DoNotShowAgainCheckBoxVisible };
                 layout.Controls.Add(_doNotShowAgain);
