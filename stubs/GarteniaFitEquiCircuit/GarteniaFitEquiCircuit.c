@@ -8,8 +8,12 @@
  * It fits only the circuit the program seeds, R1+C1*R2 (R1 in series with C1 parallel to R2):
  * R1 is the real part at the highest frequency, R2 the real part at the lowest frequency less R1,
  * and C1 = 1/(2*pi*f*R2) at the frequency f of the largest -Z''. Each parameter's error (%) is
- * its standard error from the residuals of the model against the measured points. The circuit
- * editor and the fit window are plain stand-ins without a window.
+ * its standard error from the residuals of the model against the measured points. Beside the fit
+ * it writes the linear Kramers-Kronig check of the points: the model R0 + sum of Rk/(1+j*w*tk), one
+ * time constant tk per point, log-spaced from 1/w at the highest to 1/w at the lowest frequency,
+ * fitted by linear least squares weighted by 1/|Z|; it follows data that are Kramers-Kronig
+ * consistent and parts from data that are not. The circuit editor and the fit window are plain
+ * stand-ins without a window.
  *
  * Files: the measurement file (.idf) is read; the calc file is its path with ".idf" replaced by
  * ".calc" (as 002's MeasurementInfo.FileAndPathCalcDatabase), whose analysis tables 002 created;
@@ -234,6 +238,75 @@ static void Errors(const Points *points, const double *p, double *errors)
     }
 }
 
+/* Least squares by Householder QR: a holds cols columns of rows values, then the right-hand side;
+ * x gets the solution (0 for a column that adds nothing). a is overwritten. */
+static void LeastSquares(int rows, int cols, double *a, double *x)
+{
+    double diagonal[cols];
+    for (int j = 0; j < cols; j++)
+    {
+        double *v = a + j * rows, norm = 0, vv = 0;
+        for (int i = j; i < rows; i++) norm += v[i] * v[i];
+        diagonal[j] = v[j] > 0 ? -sqrt(norm) : sqrt(norm);
+        v[j] -= diagonal[j];
+        for (int i = j; i < rows; i++) vv += v[i] * v[i];
+        for (int k = j + 1; vv > 0 && k <= cols; k++)
+        {
+            double *y = a + k * rows, s = 0;
+            for (int i = j; i < rows; i++) s += v[i] * y[i];
+            for (int i = j; i < rows; i++) y[i] -= 2 * s / vv * v[i];
+        }
+    }
+    for (int j = cols - 1; j >= 0; j--)
+    {
+        double s = a[cols * rows + j];
+        for (int k = j + 1; k < cols; k++) s -= a[k * rows + j] * x[k];
+        x[j] = diagonal[j] != 0 ? s / diagonal[j] : 0;
+    }
+}
+
+/* The Kramers-Kronig-consistent Z' and Z'' at each point (linear KK test, see the top of this file). */
+static void KramersKronig(const Points *points, double *kk1, double *kk2)
+{
+    int n = points->count, rows = 2 * n;
+    double wMin = INFINITY, wMax = 0, r[n + 1], tau[n];
+    for (int i = 0; i < n; i++)
+    {
+        wMin = fmin(wMin, 2 * M_PI * points->f[i]);
+        wMax = fmax(wMax, 2 * M_PI * points->f[i]);
+    }
+    for (int k = 0; k < n; k++)
+        tau[k] = exp(-log(wMax) + (n > 1 ? k * log(wMax / wMin) / (n - 1) : 0));
+    double *a = malloc(rows * (n + 2) * sizeof(double));
+    for (int i = 0; i < n; i++)
+    {
+        double w = 2 * M_PI * points->f[i], weight = 1 / hypot(points->z1[i], points->z2[i]);
+        a[i] = weight;
+        a[n + i] = 0;
+        for (int k = 0; k < n; k++)
+        {
+            double wt = w * tau[k];
+            a[(k + 1) * rows + i] = weight / (1 + wt * wt);
+            a[(k + 1) * rows + n + i] = -weight * wt / (1 + wt * wt);
+        }
+        a[(n + 1) * rows + i] = weight * points->z1[i];
+        a[(n + 1) * rows + n + i] = weight * points->z2[i];
+    }
+    LeastSquares(rows, n + 1, a, r);
+    free(a);
+    for (int i = 0; i < n; i++)
+    {
+        kk1[i] = r[0];
+        kk2[i] = 0;
+        for (int k = 0; k < n; k++)
+        {
+            double wt = 2 * M_PI * points->f[i] * tau[k];
+            kk1[i] += r[k + 1] / (1 + wt * wt);
+            kk2[i] -= r[k + 1] * wt / (1 + wt * wt);
+        }
+    }
+}
+
 /* Runs one statement with its text and integer/real values bound in order ("t", "i", "d"). */
 static int Run(sqlite3 *db, const char *sql, const char *types, ...)
 {
@@ -275,7 +348,9 @@ static int ReadFitSettings(sqlite3 *calc, int fitId, char **circuit, char **desc
 }
 
 /* Writes one fit of a part: its analysis row (type 6), the parameters as 002 reads them from
- * analysis_data, and the model's Z' (fdn_1), Z'' (fdn_2) and frequency (fdn_3) in analysis_FitData. */
+ * analysis_data, the model's Z' (fdn_1), Z'' (fdn_2) and frequency (fdn_3) in analysis_FitData, and
+ * the Kramers-Kronig Z' (x), Z'' (y) and frequency (z) in analysis_FitKk, by rising frequency (004's
+ * KK export writes the measured columns so and the KK ones as stored). */
 static int WriteFit(sqlite3 *calc, int fitId, int measurementId, int measurementPartId, int pointIdStart, int pointIdEnd,
                     const char *description, const Points *points, const double *p, const double *errors)
 {
@@ -309,6 +384,19 @@ static int WriteFit(sqlite3 *calc, int fitId, int measurementId, int measurement
         rc = Run(calc, "INSERT INTO analysis_FitData (analysis_id, analysis_row, fdn_1, fdn_2, fdn_3) VALUES (?1, ?2, ?3, ?4, ?5)",
                  "iiddd", analysisId, k + 1, z1, z2, points->f[k]);
     }
+    double kk1[points->count], kk2[points->count];
+    int order[points->count];
+    KramersKronig(points, kk1, kk2);
+    for (int i = 0; i < points->count; i++)
+    {
+        int j = i;
+        for (; j > 0 && points->f[order[j - 1]] > points->f[i]; j--)
+            order[j] = order[j - 1];
+        order[j] = i;
+    }
+    for (int k = 0; rc == SQLITE_OK && k < points->count; k++)
+        rc = Run(calc, "INSERT INTO analysis_FitKk (analysis_id, analysis_row, x, y, z) VALUES (?1, ?2, ?3, ?4, ?5)",
+                 "iiddd", analysisId, k + 1, kk1[order[k]], kk2[order[k]], points->f[order[k]]);
     Run(calc, rc == SQLITE_OK ? "COMMIT" : "ROLLBACK", "");
     return rc;
 }

@@ -7,7 +7,7 @@
  * measurement and its export writes one file each; a template file dropped on the element panel
  * brings back the elements it was saved from, and one saved and opened again restores the elements
  * and the document layout; Add file / Remove, the Add buttons and a confirmed Delete; the
- * equivalent-circuit document's fit.
+ * equivalent-circuit document's fit and its Kramers-Kronig rows.
  */
 using System.Data;
 using System.Data.SQLite;
@@ -359,6 +359,15 @@ namespace CycliLab.Tests
             var csv = File.ReadAllLines(Directory.GetFiles(Path.Combine(_dir, "exports")).Single());
             Assert.Equal("#;ID;Parameter;Value;Unit;Error", csv[0]);
             Assert.Equal(13, csv.Length);
+
+            // The Kramers-Kronig plots' rows as their CSV export writes them: on each measured
+            // frequency the KK Z' lies close to the measured Z' (the data are consistent).
+            Answer(DialogResult.OK);
+            Call(document, "ExportKramersKronigAsCSV", document, EventArgs.Empty);
+            var kk = File.ReadAllLines(Directory.GetFiles(Path.Combine(_dir, "exports"), "*_KramersKronig.csv").Single())
+                .Skip(2).Select(l => l.Split(';')).ToList();
+            Assert.Equal(6, kk.Count);
+            Assert.All(kk, row => Assert.Equal(double.Parse(row[2]), double.Parse(row[4]), 0.1));
         }
     }
 }
