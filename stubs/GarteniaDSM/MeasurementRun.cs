@@ -1,7 +1,7 @@
 /*
  * Stand-in for the data server's measurement recording (GarteniaDSM): one running measurement of
  * one device. Create adds the measurement to the data folder's index.sqlite and creates its file
- * (<folder>/<serial>/<serial>_<start>.idf) from schema.sql through SchemaFile, with the method rows of a CycliScan
+ * (<folder>/<serial>/<serial>_<start>.idf.sqlite) from schema.sql through SchemaFile, with the method rows of a CycliScan
  * run; Start then appends one point per CSV row (time, current, potential; the charge summed from
  * the current) at a steady pace on its own thread, and Stop, or the last row, writes the end time.
  */
@@ -41,8 +41,9 @@ namespace GarteniaDSM
                 throw new ArgumentException("the CSV has no rows of time, current, potential");
             }
             var start = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-            var fileName = $"{serial}_{DateTime.Now:yyyyMMdd_HHmmss}.idf";
-            var title = "CSV " + Path.GetFileNameWithoutExtension(fileName);
+            var name = $"{serial}_{DateTime.Now:yyyyMMdd_HHmmss}";
+            var fileName = name + ".idf.sqlite";
+            var title = "CSV " + name;
             var indexFile = Path.Combine(dataFolder, "index.sqlite");
             int measurementId;
             using (var index = SchemaFile.Create(indexFile, "index"))

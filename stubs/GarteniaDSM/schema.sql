@@ -24,7 +24,7 @@ CREATE TABLE IF NOT EXISTS measurements (
 );
 
 -- @file measurement
--- One measurement file (.idf), opened with FailIfMissing.
+-- One measurement file (<serial>_<start>.idf.sqlite), opened with FailIfMissing.
 CREATE TABLE IF NOT EXISTS metadata (
     key TEXT,                -- 'DeviceAlias', 'DatabaseVersion' (an integer), 'SoftwareVersion', 'CreationDate', 'CreationTime'
     value TEXT
@@ -102,8 +102,9 @@ CREATE TABLE IF NOT EXISTS analog (
 );
 
 -- @file calc
--- The calc file (.calc, beside the .idf) holds what CycliLab derives; 002 creates it and every
--- table it reads (analysis*, cycledata, batterydata, calculated), so no table is needed up front.
+-- The calc file (.calc.sqlite, beside the .idf.sqlite) holds what CycliLab derives; 002 creates
+-- it and every table it reads (analysis*, cycledata, batterydata, calculated), so no table is
+-- needed up front.
 
 -- @file config
 -- config.sqlite (the equivalent-circuit library); 002 creates it with its analysis_FitSettings
