@@ -123,7 +123,9 @@ namespace GarteniaDSM
 
         /// <summary>
         /// Adds the measurement to the index and creates its file, reports the device measuring
-        /// and the measurement added, then lets the run append the CSV's points.
+        /// and the measurement added, then lets the run append the CSV's points. A running
+        /// measurement of the device stops only once the new one is made, so a CSV that can't be
+        /// read leaves it going.
         /// </summary>
         private void Measure(string serial, string csvFile, double secondsPerPoint)
         {
@@ -132,8 +134,8 @@ namespace GarteniaDSM
             lock (_lock)
             {
                 Known(serial);
-                StopRun(serial);
                 run = MeasurementRun.Create(DataFolder, serial, _devices[serial].DisplaySerialNumber, File.ReadAllLines(csvFile));
+                StopRun(serial);
                 _runs[serial] = run;
                 _status[serial] = status;
             }
