@@ -56,14 +56,17 @@ namespace GarteniaDSM
             SchemaFile.Run(file, "INSERT INTO metadata (key, value) VALUES ('DeviceAlias', @p0), ('DatabaseVersion', @p1)", deviceAlias, DatabaseVersion);
             SchemaFile.Run(file, "INSERT INTO devicerecord (measurement_id, k, v) VALUES (@p0, 'SerialNumber', @p1)", measurementId, "SN" + serial);
             SchemaFile.Run(file, "INSERT INTO measurement (measurement_id, start_time) VALUES (@p0, @p1)", measurementId, start);
-            // One charge task run once, no analog input transform, unit area; the keys 002 reads for a CycliScan run.
+            // One charge task run once, no analog input transform, unit area, mass, density and C-rate
+            // (unit index 1 keeps the value); the keys 002 and 006 read for a CycliScan run.
             foreach (var (k, v) in new[] { ("Method", "Transients"), ("Technique", "CycliScan"), ("Title", title), ("_Project", "Stand-in"),
                                            ("_Operator", "GarteniaDSM"), ("Tasks", "1"), ("Cycles", "1"), ("Tasks.Label[1]", "CH1:"),
                                            ("Tasks.Mode[1]", "CC"), ("Tasks.Tech[1]", "Galvanostatic"), ("Tasks.Loop[1]", "LoopStart"), ("Tasks.Cycles[1]", "1"),
                                            ("Data Options.A_A", "0"), ("Data Options.A_B", "1"), ("Data Options.A_C", "0"), ("Data Options.A_Transform", "none"),
                                            ("Data Options.A_A2", "0"), ("Data Options.A_B2", "1"), ("Data Options.A_C2", "0"), ("Data Options.A_Transform2", "none"),
                                            ("Data Options.Area", "1"), ("Data Options.Cap0", "0"), ("Data Options.E_correction", "0"),
-                                           ("BCcontrol", "1"), ("BCcontrol.Area", "1"), ("BCcontrol.AreaUnit", "1"), ("BCcontrol.pModule", "0") })
+                                           ("BCcontrol", "1"), ("BCcontrol.Area", "1"), ("BCcontrol.AreaUnit", "1"), ("BCcontrol.pModule", "0"),
+                                           ("BCcontrol.ActiveMass", "1"), ("BCcontrol.ActiveMassUnit", "1"), ("BCcontrol.Density", "1"),
+                                           ("BCcontrol.DensityUnit", "1"), ("BCcontrol.Crate", "1"), ("BCcontrol.CrateUnit", "1") })
             {
                 SchemaFile.Run(file, "INSERT INTO method (measurement_id, k, v) VALUES (@p0, @p1, @p2)", measurementId, k, v);
             }
