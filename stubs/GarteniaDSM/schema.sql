@@ -86,14 +86,24 @@ CREATE TABLE IF NOT EXISTS pointdata (
     i REAL,
     e REAL
 );
--- Impedance point: Z1 = Z', Z2 = Z'', f the frequency; THD and TLE are optional columns.
+-- Impedance point: Z1 = Z', Z2 = Z'', f the frequency; THD and TLE are optional columns. The
+-- columns after them are the analyser's raw values that 006 reads as numbers (FraDataRead, the
+-- FRA detail and signal-view reads); a point written without them reads 0.
 CREATE TABLE IF NOT EXISTS pointfra (
     point_id INTEGER,
     Z1 REAL,
     Z2 REAL,
     f REAL,
     THD REAL,
-    TLE REAL
+    TLE REAL,
+    cr REAL DEFAULT 0, devicestatus REAL DEFAULT 0, gainx REAL DEFAULT 0, gainy REAL DEFAULT 0,
+    config2 REAL DEFAULT 0, lastedc REAL DEFAULT 0, lastidc REAL DEFAULT 0, ocp REAL DEFAULT 0,
+    date1 REAL DEFAULT 0, date2 REAL DEFAULT 0, bcr REAL DEFAULT 0, f15 REAL DEFAULT 0,
+    f16 REAL DEFAULT 0, cosx REAL DEFAULT 0, sinx REAL DEFAULT 0, cosy REAL DEFAULT 0,
+    siny REAL DEFAULT 0, duration REAL DEFAULT 0, f22 REAL DEFAULT 0, f23 REAL DEFAULT 0,
+    cos3x REAL DEFAULT 0, sin3x REAL DEFAULT 0, cos3y REAL DEFAULT 0, sin3y REAL DEFAULT 0,
+    data1 REAL DEFAULT 0, data2 REAL DEFAULT 0, fraquality REAL DEFAULT 0, ohr REAL DEFAULT 0,
+    dummy REAL DEFAULT 0
 );
 CREATE TABLE IF NOT EXISTS analog (
     point_id INTEGER,

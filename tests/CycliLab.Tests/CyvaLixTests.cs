@@ -18,7 +18,7 @@ namespace CycliLab.Tests
             for (var i = 1; i <= 3; i++)
                 MeasurementFiles.Run(connection, "INSERT INTO point VALUES (@p0, 1, @p1, @p1, @p2, @p3, 0)", i, i * 10.0, 0.5 * i, 3.0 + i);
             MeasurementFiles.Run(connection, "INSERT INTO point VALUES (4, 2, 40, 40, 0, 0, 0), (5, 2, 41, 41, 0, 0, 0), (6, 2, 42, 42, 0, 0, 0)");
-            MeasurementFiles.Run(connection, "INSERT INTO pointfra VALUES (4, 10, -1, 1000, NULL, NULL), (5, 14, -4, 30, NULL, NULL), (6, 19, -1, 1, NULL, NULL)");
+            MeasurementFiles.Run(connection, "INSERT INTO pointfra (point_id, Z1, Z2, f) VALUES (4, 10, -1, 1000), (5, 14, -4, 30), (6, 19, -1, 1)");
             return file;
         }
 
@@ -64,6 +64,28 @@ namespace CycliLab.Tests
 
             foreach (var table in new[] { "cycledata", "analysis", "analysis_data", "analysis_FitData" })
                 Assert.Equal(1L, MeasurementFiles.Scalar(file.Replace(".idf", ".calc"), $"SELECT count(*) FROM sqlite_master WHERE name = '{table}'"));
+        }
+
+        [Fact]
+        public void BatteryDataFromTheMethodInItsUnitsIsSetAndRevertedAndAnImpedancePointsFraRowIsRead()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".idf.sqlite");
+            MeasurementFiles.CycliScan(file);
+            Assert.True(Database.OpenDBHash(file, out int dbHash));
+            (double, double, double, double) Battery() =>
+                Database.GetBatteryData(dbHash, 1, out var m, out var d, out var a, out var c) ? (m, d, a, c) : default;
+
+            Assert.True(Database.CreateCalcData(dbHash, 1));
+            Assert.Equal((1000.0, 1e6, 1.0, 1 / 3600.0), Battery());
+            Assert.True(Database.SetBatteryData(dbHash, 1, 0.5, 2.5, 3, 4));
+            Assert.Equal((0.5, 2.5, 3.0, 4.0), Battery());
+            Assert.True(Database.RevertBatteryData(dbHash, 1));
+            Assert.Equal((1000.0, 1e6, 1.0, 1 / 3600.0), Battery());
+            var fra = new Database.GarteniaFraData[32];
+            Assert.False(Database.FraDataRead(dbHash, 1, fra, 32));
+            Assert.True(Database.FraDataRead(dbHash, 7, fra, 32));
+            Assert.Equal((1000 / 7.0, 10.5, -3.5), (fra[0].Val, fra[12].Val, fra[13].Val));
+            Database.CloseDBHash(dbHash);
         }
 
         [Fact]

@@ -66,7 +66,7 @@ namespace CycliLab.Tests
                         point, part, point * 10.0, current, 3.0 + point / 100.0, point * 2.0);
                     Run(idf, "INSERT INTO pointdata VALUES (@p0, 0, 0)", point);
                     if (task == 3)
-                        Run(idf, "INSERT INTO pointfra VALUES (@p0, @p1, @p2, @p3, NULL, NULL)", point, point * 1.5 * scale, -point * 0.5 * scale, 1000.0 / point);
+                        Run(idf, "INSERT INTO pointfra (point_id, Z1, Z2, f) VALUES (@p0, @p1, @p2, @p3)", point, point * 1.5 * scale, -point * 0.5 * scale, 1000.0 / point);
                 }
             }
             rows.Commit();
