@@ -1,7 +1,7 @@
 /*
  * Stand-in for the data server's measurement recording (GarteniaDSM): one running measurement of
  * one device. Create adds the measurement to the data folder's index.sqlite and creates its file
- * (<folder>/<serial>/<serial>_<start>.idf) from schema.sql through SchemaFile, with the method rows of a CycliScan
+ * (<folder>/<serial>/<serial>_<start>.idf.sqlite) from schema.sql through SchemaFile, with the method rows of a CycliScan
  * run; Start then appends one point per CSV row (time, current, potential; the charge summed from
  * the current) at a steady pace on its own thread, and Stop, or the last row, writes the end time.
  */
@@ -41,8 +41,9 @@ namespace GarteniaDSM
                 throw new ArgumentException("the CSV has no rows of time, current, potential");
             }
             var start = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-            var fileName = $"{serial}_{DateTime.Now:yyyyMMdd_HHmmss}.idf";
-            var title = "CSV " + Path.GetFileNameWithoutExtension(fileName);
+            var name = $"{serial}_{DateTime.Now:yyyyMMdd_HHmmss}";
+            var fileName = name + ".idf.sqlite";
+            var title = "CSV " + name;
             var indexFile = Path.Combine(dataFolder, "index.sqlite");
             int measurementId;
             using (var index = SchemaFile.Create(indexFile, "index"))
@@ -55,14 +56,17 @@ namespace GarteniaDSM
             SchemaFile.Run(file, "INSERT INTO metadata (key, value) VALUES ('DeviceAlias', @p0), ('DatabaseVersion', @p1)", deviceAlias, DatabaseVersion);
             SchemaFile.Run(file, "INSERT INTO devicerecord (measurement_id, k, v) VALUES (@p0, 'SerialNumber', @p1)", measurementId, "SN" + serial);
             SchemaFile.Run(file, "INSERT INTO measurement (measurement_id, start_time) VALUES (@p0, @p1)", measurementId, start);
-            // One charge task run once, no analog input transform, unit area; the keys 002 reads for a CycliScan run.
+            // One charge task run once, no analog input transform, unit area, mass, density and C-rate
+            // (unit index 1 keeps the value); the keys 002 and 006 read for a CycliScan run.
             foreach (var (k, v) in new[] { ("Method", "Transients"), ("Technique", "CycliScan"), ("Title", title), ("_Project", "Stand-in"),
                                            ("_Operator", "GarteniaDSM"), ("Tasks", "1"), ("Cycles", "1"), ("Tasks.Label[1]", "CH1:"),
                                            ("Tasks.Mode[1]", "CC"), ("Tasks.Tech[1]", "Galvanostatic"), ("Tasks.Loop[1]", "LoopStart"), ("Tasks.Cycles[1]", "1"),
                                            ("Data Options.A_A", "0"), ("Data Options.A_B", "1"), ("Data Options.A_C", "0"), ("Data Options.A_Transform", "none"),
                                            ("Data Options.A_A2", "0"), ("Data Options.A_B2", "1"), ("Data Options.A_C2", "0"), ("Data Options.A_Transform2", "none"),
                                            ("Data Options.Area", "1"), ("Data Options.Cap0", "0"), ("Data Options.E_correction", "0"),
-                                           ("BCcontrol", "1"), ("BCcontrol.Area", "1"), ("BCcontrol.AreaUnit", "1"), ("BCcontrol.pModule", "0") })
+                                           ("BCcontrol", "1"), ("BCcontrol.Area", "1"), ("BCcontrol.AreaUnit", "1"), ("BCcontrol.pModule", "0"),
+                                           ("BCcontrol.ActiveMass", "1"), ("BCcontrol.ActiveMassUnit", "1"), ("BCcontrol.Density", "1"),
+                                           ("BCcontrol.DensityUnit", "1"), ("BCcontrol.Crate", "1"), ("BCcontrol.CrateUnit", "1") })
             {
                 SchemaFile.Run(file, "INSERT INTO method (measurement_id, k, v) VALUES (@p0, @p1, @p2)", measurementId, k, v);
             }
