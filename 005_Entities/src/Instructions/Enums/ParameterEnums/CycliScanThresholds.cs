@@ -22,41 +22,41 @@ namespace Entities.Instructions.Enums.ParameterEnums
         CSTH_Select,
         [Description("Duration")]
         CSTH_Duration,
-        [Description("Timer>")]
+        [Description("Timer B")]
         CSTH_TimerB,
-        [Description("I>")]
+        [Description("IB")]
         CSTH_IB,
-        [Description("I<")]
+        [Description("IS")]
         CSTH_IS,
-        [Description("E>")]
+        [Description("EB")]
         CSTH_EB,
-        [Description("E<")]
+        [Description("ES")]
         CSTH_ES,
-        [Description("Zabs>")]
+        [Description("ZabsB")]
         CSTH_ZabsB,
-        [Description("Zabs<")]
+        [Description("ZabsS")]
         CSTH_ZabsS,
-        [Description("An1>")]
+        [Description("An1B")]
         CSTH_An1B,
-        [Description("An1<")]
+        [Description("An1S")]
         CSTH_An1S,
-        [Description("|dE/dt|>")]
+        [Description("dEdtB")]
         CSTH_dEdtB,
-        [Description("|dE/dt|<")]
+        [Description("dEdtS")]
         CSTH_dEdtS,
-        [Description("|dI/dt|>")]
+        [Description("dIdtB")]
         CSTH_dIdtB,
-        [Description("|dI/dt|<")]
+        [Description("dIdtS")]
         CSTH_dIdtS,
-        [Description("An2>")]
+        [Description("An2B")]
         CSTH_An2B,
-        [Description("An2<")]
+        [Description("An2S")]
         CSTH_An2S,
-        [Description("Temp>")]
+        [Description("TemperatureB")]
         CSTH_TempB,
-        [Description("Q>")]
+        [Description("QB")]
         CSTH_QB,
-        [Description("Q<")]
+        [Description("QS")]
         CSTH_QS
     }
 

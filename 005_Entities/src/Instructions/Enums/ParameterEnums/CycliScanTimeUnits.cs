@@ -17,10 +17,10 @@ namespace Entities.Instructions.Enums.ParameterEnums
         [Description("min")]
         CSTU_Minutes,
 
-        [Description("hr")]
+        [Description("h")]
         CSTU_Hours,
 
-        [Description("days")]
+        [Description("d")]
         CSTU_Days
     }
 

@@ -1,6 +1,6 @@
 /*
  * Defines how many external peripheral channels an EIS method may use and converts the choice to
- * the device byte. Member Descriptions name the channel count, and EnumToByte gives MEP_NONE
+ * the device byte. Member Descriptions name the peripheral range, and EnumToByte gives MEP_NONE
  * the code 0 and the ranges up to 01-08 codes from 1 to 3.
  */
 using System.ComponentModel;
@@ -16,31 +16,31 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <summary>
         /// No external Device used or connected
         /// </summary>
-        [Description("none")]
+        [Description("No Peripheral selected")]
         MEP_NONE,
 
         /// <summary>
         /// Method may only use 1 channel
         /// </summary>
-        [Description("1 channel")]
+        [Description("Peripheral 01")]
         MEP_01,
 
         /// <summary>
         /// Measurement and analog control of peripheral 01 are active Method may only use channel 1 and 2
         /// </summary>
-        [Description("2 channel")]
+        [Description("Peripheral 01-02")]
         MEP_02,
 
         /// <summary>
         /// Measurement and analog control of peripheral 01-04 are active Method may only use channel 1 and 4
         /// </summary>
-        [Description("4 channel")]
+        [Description("Peripheral 01-04")]
         MEP_04,
 
         /// <summary>
         /// Measurement and analog control of peripheral 01-08 are active Method may only use channel 1 and 8
         /// </summary>
-        [Description("8 channel")]
+        [Description("Peripheral 01-08")]
         MEP_08,
     }
 

@@ -11,10 +11,10 @@ namespace Entities.Instructions.Enums.ParameterEnums
     /// </summary>
     public enum MethodFilter
     {
-        [Description("automatic")]
+        [Description("Automatic")]
         MF_AUTOMATIC,
 
-        [Description("1MHz")]
+        [Description("1MHz (Let-Go Card only)")]
         MF_1M,
 
         [Description("100kHz")]

@@ -1,7 +1,7 @@
 /*
  * Lists the measurement configurations a method can request and converts each one to the device
- * byte. MMC_STANDARD encodes as 0 and every MMC_nn member as nn. Each member's Description gives
- * a short label of the configuration.
+ * byte. MMC_STANDARD encodes as 0 and every MMC_nn member as nn. That number also starts each
+ * member's Description text, which gives a short label for most configurations.
  */
 using System.ComponentModel;
 
@@ -18,43 +18,46 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// MMC_STANDARD is the first member, so an unset MethodMeasConfig field holds it and
         /// encodes as 0.
         /// </summary>
-        [Description("standard")]
+        [Description("Standard")]
         MMC_STANDARD,
 
-        [Description("INT_ac")]
+        [Description("01 => High speed")]
         MMC_01,
 
-        [Description("INT_ac E")]
+        [Description("02 => Force Auto-Range")]
         MMC_02,
 
-        [Description("EXT_ac EI")]
+        /// <summary>
+        /// MMC_03 has no label beyond its number; its Description is only "03".
+        /// </summary>
+        [Description("03")]
         MMC_03,
 
-        [Description("EXT_ac I")]
+        [Description("04 => RDE Current Measurement")]
         MMC_04,
 
-        [Description("EXT_ac E")]
+        [Description("05 => APB Extern")]
         MMC_05,
 
-        [Description("EXT_I INT_E")]
+        [Description("06 => APB Extern + I-Average")]
         MMC_06,
 
-        [Description("EXT_E INT_I")]
+        [Description("07 => APB Extern + I-Average (3-Quadrant)")]
         MMC_07,
 
-        [Description("DirectE")]
+        [Description("08 => 3-Quadrant (>=32bit)")]
         MMC_08,
 
-        [Description("DirectE_INT_I")]
+        [Description("09 => Galvanostatic WE-CE")]
         MMC_09,
 
-        [Description("Rfb_INT_I")]
+        [Description("10 => Vmix with the filter")]
         MMC_10,
 
-        [Description("Bistat")]
+        [Description("11 => Mixed mode selection of the current measurement range")]
         MMC_11,
 
-        [Description("EXT_I BiStat")]
+        [Description("12 => EA IImax, Vmax Calculation with a variable Start")]
         MMC_12
     }
 

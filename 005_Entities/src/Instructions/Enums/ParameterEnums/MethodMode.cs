@@ -20,13 +20,13 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <summary>
         /// High Speed
         /// </summary>
-        [Description("HiSpeed")]
+        [Description("High Speed")]
         MM_HISPEED,
 
         /// <summary>
         /// Fast Scan, technique specific
         /// </summary>
-        [Description("FastScan")]
+        [Description("Fast-scan")]
         MM_FASTSCAN,
     }
 

@@ -20,25 +20,25 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// <summary>
         /// Automatically selects suitable Mode for Measurement
         /// </summary>
-        [Description("automatic")]
+        [Description("Automatic")]
         MS_AUTOMATIC,
 
         /// <summary>
         /// High Speed Mode, highest possible time resolution
         /// </summary>
-        [Description("high speed")]
+        [Description("High Speed")]
         MS_HIGHSPEED,
 
         /// <summary>
         /// Standard Mode, for Typically expected Noise on the cell
         /// </summary>
-        [Description("standard")]
+        [Description("Standard")]
         MS_STANDARD,
 
         /// <summary>
         /// High stability, for high noise / high capacitance cells 
         /// </summary>
-        [Description("high stability")]
+        [Description("High Stability")]
         MS_HIGHSTAB,
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// Used in measurements with a bandwidth up to 100kHz (e.g. voltage ramp > 1000 V/s), 
         /// limited to 1A
         /// </summary>
-        [Description("100k/300kHz")]
+        [Description("100 kHz")]
         MS_100K,
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// Used in measurements with a bandwidth up to 1 MHz (e.g. voltage ramp > 10 kV/s), 
         /// limited to 0.02A
         /// </summary>
-        [Description("1MHz")]
+        [Description("1 MHz")]
         MS_1M,
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// Used in measurements with a bandwidth up to 3MHz (e.g, voltage ramp > 30 kV/s)
         /// May not activate all diff. stability restrictions
         /// </summary>
-        [Description("3MHz")]
+        [Description("3 MHz")]
         MS_3M,
 
         /// <summary>
@@ -70,21 +70,21 @@ namespace Entities.Instructions.Enums.ParameterEnums
         /// Used in measurements with a bandwidth up to 8 MHz (e.g, voltage ramp > 30 kV/s)
         /// May not activate all diff. stability restrictions
         /// </summary>
-        [Description("8MHz")]
+        [Description("8 MHz")]
         MS_8M,
 
         /// <summary>
         /// SERVICE ONLY<br />
         /// Used in measurements with a bandwidth limit of 500 Hz
         /// </summary>
-        [Description("500Hz")]
+        [Description("500 Hz")]
         MS_500,
 
         /// <summary>
         /// SERVICE ONLY<br />
         /// Used with the IMpedance applet for low impedances above 50kHz
         /// </summary>
-        [Description("50kHz")]
+        [Description("50 kHz")]
         MS_50K,
 
     }
