@@ -55,8 +55,9 @@ namespace Entities.Instructions.Enums.ParameterEnums
         CSTF_10,
 
         /// <summary>
-        /// CSTF_11 through CSTF_30 are labelled Pulse P01 to P20, so the pulse index in the label
-        /// is the code minus 10. For example, CSTF_15 shows P05 and encodes as 15.
+        /// CSTF_01 to CSTF_22 scale their quantity by (a*Cnt+b), CSTF_03 aside, and CSTF_23 to
+        /// CSTF_43 add a*Cnt instead. For example, CSTF_16 scales the An2 > threshold and encodes
+        /// as 16.
         /// </summary>
         [Description("An1 < An1+0(a*Cnt+b)")]
         CSTF_11,
