@@ -2304,7 +2304,7 @@ namespace Entities.Devices.Info
 		}
 
 		/// <summary>
-		/// The two DC types listed cannot select a mode; every other type can.
+		/// The four DC or switch types listed cannot select a mode; every other type can.
 		/// </summary>
 		private bool GetModeHwSupported()
 		{
@@ -2312,6 +2312,8 @@ namespace Entities.Devices.Info
 			{
 				case DeviceType.OctoStat200DC:
 				case DeviceType.PocketStatDC:
+				case DeviceType.PocketSwitchDC:
+				case DeviceType.PocketSwitchCCCV:
 					return false;
 				default:
 					return true;

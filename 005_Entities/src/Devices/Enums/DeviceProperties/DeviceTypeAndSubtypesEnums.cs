@@ -12,11 +12,11 @@ using System.ComponentModel;
 namespace Entities.Devices.Enums.DeviceProperties
 {
     /// <summary>
-    /// Numbered 0 to 121 with no gaps, in declaration order, and Unknown (0) is the default value.
+    /// Numbered 0 to 123 with no gaps, in declaration order, and Unknown (0) is the default value.
     /// Every member has an explicit number, so moving lines does not renumber anything, while
     /// changing a number changes what an integer already cast to this enum means. The region names
     /// match the DeviceSuperType members, except that PipTestBoard sits in the xpStat region but
-    /// has its own super type.
+    /// has its own super type, and PocketSwitch has none.
     /// </summary>
     public enum DeviceType
     {
@@ -197,7 +197,7 @@ namespace Entities.Devices.Enums.DeviceProperties
 
         #region xpStat
         /// <summary>
-        /// PipTestBoard (121) is the highest DeviceType value, so 122 is the next free number.
+        /// PocketSwitchCCCV (123) is the highest DeviceType value, so 124 is the next free number.
         /// </summary>
         XP10 = 116,
         XP20 = 117,
@@ -206,6 +206,11 @@ namespace Entities.Devices.Enums.DeviceProperties
         XP5 = 120,
         PipTestBoard = 121,
         #endregion
+        #endregion
+
+        #region PocketSwitch devices
+        PocketSwitchDC = 122,
+        PocketSwitchCCCV = 123,
         #endregion
     }
 
