@@ -154,7 +154,14 @@ public class GarteniaOrdinalParameter : GarteniaParameter
             hi1 = 0,
             Value = GetCommArrayValue()
         };
-        return new List<CommArrayEntry> { entry };
+        int num = 1;
+        List<CommArrayEntry> list = new List<CommArrayEntry>(num);
+        // SetCount makes the list hold one default entry, so the span write that follows fills
+        // index 0.
+        CollectionsMarshal.SetCount(list, num);
+        Span<CommArrayEntry> span = CollectionsMarshal.AsSpan(list);
+        span[0] = entry;
+        return list;
     }
 
     public byte GetCommArrayValue()
