@@ -21,7 +21,10 @@ public abstract class GarteniaDataGridViewNumericCell : DataGridViewTextBoxCell
 
     public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
     {
-        base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+        // Mono's text-box cell puts a text box of its own in as the grid's editor, in place of the
+        // up-down box the grid made from EditType, so there the cell sets up that box itself.
+        if (Type.GetType("Mono.Runtime") == null)
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
         var control = (GarteniaNumericEditingControl)DataGridView.EditingControl;
         control.DecimalPlaces = DecimalPlaces;
         control.Minimum = Minimum;
