@@ -5,7 +5,7 @@
  * them as the settings say, and report a double-clicked row back through OpenDetailView; the
  * dataset dialog (DatasetSelectForm) ticks measurements through the grid's check-box editor, and
  * the library's GarteniaDataGrid shows the cells it writes and takes edits back through its spin
- * editor.
+ * editor, and a level value its editor rejects never reaches the Levels dialog's row.
  */
 using System.ComponentModel;
 using System.Drawing;
@@ -19,10 +19,16 @@ using CycliLab.ListView;
 using CycliLab.Main.SettingsScreen;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
+using DevExpress.XtraVerticalGrid;
+using Entities.Instructions.Enums;
+using Entities.Instructions.Enums.ParameterEnums;
+using Entities.Instructions.Procedures;
 using Entities.MeasurementData.Enums;
 using Entities.MeasurementData.MeasurementObjects;
 using Entities.NewInstructions.Parameters;
+using Entities.NewInstructions.Parameters.DynamicParameters;
 using Entities.UIBuilder.DataGridSystem;
+using Entities.UIBuilder.LevelsForm;
 using Xunit;
 
 namespace CycliLab.Tests
@@ -213,6 +219,38 @@ namespace CycliLab.Tests
 
             Assert.Equal(7.25f, floatParameter.GetProperty("Value", own).GetValue(parameter));
             Assert.Equal(7.25m, grid.GetRow(0, 3));
+        }
+
+        [Fact]
+        public void LevelsDialogWarnsOfARejectedLevelValueKeepsTheOldOneAndCloses()
+        {
+            var method = new ProcedureHandler().GetMethod(MethodType.MTP_TR, MethodTechnique.MT_TR_CHRONOAMP);
+            var levels = (GarteniaDynamicParameter)method.GetParameter(ParameterID.PID_PotentialLevels);
+            levels.Value = 1;
+            levels.Levels.Values.First()[0].Value = 0.5f;
+            using LevelsForm form = new LevelsForm(new VGridControl(), levels);
+            form.Show();
+            DataGridView table = Field<GridControl>(Field<GarteniaDataGrid>(form, "DataGrid"), "gridController").Controls.OfType<DataGridView>().Single();
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(table, new object[] { new DataGridViewCellEventArgs(ColumnOf(table, "ValueInput"), 0) });
+            table.Controls.OfType<SpinEdit>().Single().EditValue = 99m;
+
+            // The range warning is answered as soon as it shows.
+            bool warned = false;
+            using System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "IxnoRa Warning");
+                warned |= box != null;
+                box?.Close();
+            };
+            // Moving on to the time cell, as Enter or a click does, closes the editor.
+            table.CurrentCell = table[ColumnOf(table, "TimeValue"), 0];
+            Field<Button>(form, "CloseBtn").PerformClick();
+
+            Assert.True(warned);
+            Assert.Equal(0.5f, levels.Levels.Values.First()[0].Value);
+            Assert.False(form.Visible);
         }
 
         [Fact]

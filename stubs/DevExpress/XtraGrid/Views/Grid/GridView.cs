@@ -111,11 +111,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             column.Width = tableColumn.Width;
         }
 
-        /// <summary>Writes the open in-place editor's value into its cell.</summary>
+        /// <summary>Writes the open in-place editor's value into its cell when it validates; a rejected value is not written.</summary>
         public override bool PostEditor()
         {
-            if (_editor == null) return false;
-            _editor.CommitText();
+            if (_editor == null || !_editor.DoValidate()) return false;
             // The write makes the data source report a change; the editor stays open meanwhile.
             _posting = true;
             try
@@ -393,12 +392,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Focus();
         }
 
-        /// <summary>Closes the in-place editor, first writing its value into the cell when post is set.</summary>
+        /// <summary>
+        /// Closes the in-place editor, first writing its value into the cell when post is set and it
+        /// validates; a rejected value is dropped and the editor goes back to the cell's value, so the
+        /// validation its leaving raises does not warn again.
+        /// </summary>
         private void CloseEditor(bool post)
         {
             BaseEdit editor = _editor;
             if (editor == null) return;
-            if (post) PostEditor();
+            if (post && !PostEditor()) editor.LoadValue(GetRowCellValue(_editorRow, _editorColumn));
             _editor = null;
             _editorColumn = null;
             _editorRow = InvalidRowHandle;
