@@ -1,6 +1,8 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
 using Entities.Instructions.Enums;
+using Entities.Instructions.Enums.ParameterEnums;
+using Entities.Instructions.Procedures;
 using Entities.NewInstructions.Parameters.DynamicParameters.Analysis;
 using Entities.NewInstructions.Parameters.DynamicParameters.Batch;
 using Entities.NewInstructions.Parameters.Exceptions;
@@ -8,6 +10,7 @@ using Entities.NewInstructions.Parameters.IntParameters;
 using Entities.NewInstructions.Parameters.OrdinalParameters;
 using Entities.NewInstructions.ParameterSets;
 using Entities.NewInstructions.ParameterSets.Analysis;
+using Entities.NewInstructions.ParameterSets.Batch;
 using Xunit;
 
 namespace CycliLab.Tests
@@ -68,6 +71,10 @@ namespace CycliLab.Tests
             batch.ChangeLevel("Loop", 1);
             batch.ChangeLevel("Edit Method", 2);
             batch.ChangeLevel("Loop End", 3);
+            batch.ChangeLevel("Define Method", 4);
+            var method = new ProcedureHandler().GetMethod(MethodType.MTP_LS, MethodTechnique.MT_LS_STANDARD);
+            method.GetParameter(ParameterID.PID_Title).Value = "Scan 7";
+            ((DefineMethod)batch.GetLevelContent(4)).Method = method;
             ((GarteniaIntParameter)batch.GetLevelContent(1).GetParameter(ParameterID.PID_BM_LoopCycles)).Value = 5;
             batch.GetLevelContent(2).GetParameter(ParameterID.PID_BM_ValueText).Value = "0.250";
             var saved = batch.GatherProperties();
