@@ -11,7 +11,6 @@
  */
 using System.Data;
 using System.Data.SQLite;
-using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using CycliLab.AnalysisView;
@@ -107,13 +106,10 @@ namespace CycliLab.Tests
         /// <summary>Runs the stand-in for two devices measuring the same CSV and opens both files from the index.</summary>
         private List<Measurement> MakeMeasurements()
         {
-            var testDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            var standIn = Path.GetFullPath(Path.Combine(testDir.FullName, "../../../../../stubs/GarteniaDSM/bin", testDir.Parent.Name, "net48"));
             Directory.CreateDirectory(_dir);
             var csv = Path.Combine(_dir, "points.csv");
             File.WriteAllLines(csv, new[] { "t,I,E" }.Concat(Potentials.Select((e, i) => $"{i * 60},0.01,{e}")));
-            using var dataServer = Process.Start(new ProcessStartInfo(Path.Combine(standIn, "GarteniaDSM"), $"GarteniaDSM.exe \"{_dir}\"")
-                { WorkingDirectory = standIn, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            using var dataServer = MeasurementFiles.StartDataServer(_dir);
             foreach (var serial in new[] { "A-1", "B-2" })
             {
                 dataServer.StandardInput.WriteLine($"add {serial} CH-{serial}");
@@ -351,6 +347,8 @@ namespace CycliLab.Tests
             var table = Field<DataTable>(document, "_dataTable");
             Assert.Equal(["R1", "R2", "C1", "R1", "R2", "C1", "R1", "R2", "C1", "R1", "R2", "C1"],
                 table.Rows.Cast<DataRow>().Select(r => (string)r["Parameter"]));
+            // R1 is each part's high-frequency Z' (points 7 and 16 of cell A, twice that for B).
+            Assert.Equal([10.5, 24, 21, 48], table.Rows.Cast<DataRow>().Where(r => (string)r["Parameter"] == "R1").Select(r => (double)r["Value"]));
             Assert.Equal(3, Field<FlowLayoutPanel>(document, "flowLayoutPanel1").Controls.Count);
             Assert.NotEmpty(Field<List<Tuple<Measurement, List<DrawData>>>>(document, "_allDrawDataFitting")[0].Item2);
 

@@ -62,8 +62,8 @@ namespace CycliLab.Tests
             Database.CreateFittingTables(dbHash);
             Database.CloseDBHash(dbHash);
 
-            foreach (var table in new[] { "cycledata", "analysis", "analysis_data", "analysis_FitData" })
-                Assert.Equal(1L, MeasurementFiles.Scalar(file.Replace(".idf", ".calc"), $"SELECT count(*) FROM sqlite_master WHERE name = '{table}'"));
+            Assert.Equal(4L, MeasurementFiles.Scalar(file.Replace(".idf", ".calc"),
+                "SELECT count(*) FROM sqlite_master WHERE name IN ('cycledata', 'analysis', 'analysis_data', 'analysis_FitData')"));
         }
 
         [Fact]

@@ -1,9 +1,10 @@
 /*
  * Test helper: builds small index, measurement (.idf) files (among them a CycliScan measurement) from the data server's schema
  * (stubs/GarteniaDSM/schema.sql, copied beside the tests) through the data-server stand-in's
- * SchemaFile and fills them with rows.
+ * SchemaFile and fills them with rows; starts the data-server stand-in.
  */
 using System.Data.SQLite;
+using System.Diagnostics;
 
 namespace CycliLab.Tests
 {
@@ -70,6 +71,18 @@ namespace CycliLab.Tests
                 }
             }
             rows.Commit();
+        }
+
+        /// <summary>Starts the data-server stand-in on the data folder as the README starts it, once it serves.</summary>
+        public static Process StartDataServer(string dataFolder)
+        {
+            // tests/CycliLab.Tests/bin/<configuration>/net48 → stubs/GarteniaDSM/bin/<configuration>/net48
+            var testDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            var standIn = Path.GetFullPath(Path.Combine(testDir.FullName, "../../../../../stubs/GarteniaDSM/bin", testDir.Parent.Name, "net48"));
+            var dataServer = Process.Start(new ProcessStartInfo(Path.Combine(standIn, "GarteniaDSM"), $"GarteniaDSM.exe \"{dataFolder}\"")
+                { WorkingDirectory = standIn, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            dataServer.StandardOutput.ReadLine();
+            return dataServer;
         }
 
         public static object Scalar(string file, string sql)

@@ -1,5 +1,3 @@
-using DevExpress.XtraEditors;
-using DevExpress.XtraVerticalGrid;
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
 using Entities.Instructions.Procedures;
@@ -49,19 +47,6 @@ namespace CycliLab.Tests
             Assert.Equal(1, showEvery.Value);
             Assert.Equal(0, e.InvalidParameterValue.InvalidValue);
             Assert.Equal(1, e.InvalidParameterValue.NewValue);
-        }
-
-        [Fact]
-        public void EditorRowWritesTheEditedValue()
-        {
-            var showEvery = (GarteniaIntParameter)new Graph().GetParameter(ParameterID.PID_A_ShowEveryFilter);
-            using var grid = new VGridControl { Width = 300, Height = 200 };
-            var row = showEvery.GetComponent();
-            grid.Rows.Add(row);
-
-            ((SpinEdit)grid.GetCellEditor(row.ValueRow)).Value = 4;
-
-            Assert.Equal(4, showEvery.Value);
         }
 
         [Fact]

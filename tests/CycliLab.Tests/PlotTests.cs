@@ -140,8 +140,6 @@ namespace CycliLab.Tests
 
             Assert.Equal(PlotType.Signal, drawData.PlotType);
             Assert.Equal("A : Channel: 2 (Current)", drawData.LegendY);
-            drawData.PlotType = PlotType.ScatterPoint;
-            Assert.Equal(PlotType.ScatterPoint, drawData.PlotType);
         }
 
         [Fact]

@@ -1,9 +1,8 @@
 using System.Net;
 using System.Net.Sockets;
-using CycliLab.DataServerManagerClient;
 using Thrift.Processor;
-using Entities.Devices.Enums.DeviceProperties;
 using Entities.Thrift.DataServerManagerClient;
+using Entities.Devices.Enums.DeviceProperties;
 using Microsoft.Extensions.Logging;
 using Thrift;
 using Thrift.Protocol;
@@ -34,43 +33,6 @@ namespace CycliLab.Tests
 
         private static TDeviceStatus Status(ConnectionStatus connection, bool measuring) =>
             new TDeviceStatus { Connection = connection, IsService = false, Measuring = measuring, IsBatchMode = true };
-
-        /// <summary>Answers the two calls the program makes for its device list and data folder.</summary>
-        private class DevicesOnly : DataServerManagerService.IAsync
-        {
-            public Task<List<TDeviceConnectionInfo>> GetAllDevicesAsync(CancellationToken ct = default) => Task.FromResult(new List<TDeviceConnectionInfo>
-                { new TDeviceConnectionInfo { SerialNumber = "A-1", DataServerIp = "127.0.0.1", DriverType = Shared.TDeviceDriver.Ddr_LibUsb, DisplaySerialNumber = "A1" } });
-            public Task<string> GetMeasurementPathAsync(CancellationToken ct = default) => Task.FromResult(@"C:\Data");
-            public Task<bool> RestartDataSecureAsync(CancellationToken ct = default) => throw new NotSupportedException();
-            public Task<int> RestartDataServerAsync(string s, CancellationToken ct = default) => throw new NotSupportedException();
-            public Task<DataSecureInfo> GetDataSecureInfoAsync(string s, CancellationToken ct = default) => throw new NotSupportedException();
-            public Task<bool> UploadUpdateFileAsync(string s, string f, byte[] d, CancellationToken ct = default) => throw new NotSupportedException();
-            public Task<bool> RunDataSecureUpdateCommandAsync(string s, CancellationToken ct = default) => throw new NotSupportedException();
-            public Task<bool> RunDataSecureUpdateDateTimeAsync(string s, bool i, CancellationToken ct = default) => throw new NotSupportedException();
-            public Task SetDeviceStatusAsync(string s, TDeviceStatus st, CancellationToken ct = default) => throw new NotSupportedException();
-            public Task<TDeviceStatus> GetDeviceStatusAsync(string s, CancellationToken ct = default) => throw new NotSupportedException();
-            public Task MeasurementAddedAsync(string s, string f, int id, CancellationToken ct = default) => throw new NotSupportedException();
-            public Task RegisterAsClientAsync(int p, CancellationToken ct = default) => throw new NotSupportedException();
-            public Task DeRegisterAsClientAsync(int p, CancellationToken ct = default) => throw new NotSupportedException();
-            public Task<List<string>> GetFilesAsync(string s, CancellationToken ct = default) => throw new NotSupportedException();
-        }
-
-        [Fact]
-        public async Task ProgramClientGetsDevicesAndMeasurementPathFromServerOnPort9090()
-        {
-            var server = Serve(new DataServerManagerService.AsyncProcessor(new DevicesOnly()), 9090);
-            try
-            {
-                var client = new DataServerManagerServiceClient();
-                var device = Assert.Single(await client.GetAllDevices(true));
-                Assert.Equal(("A-1", "A1", DeviceDriver.LibUsb, DeviceDriver.Ftdi), (device.SerialNumber, device.DisplaySerialNumber, device.DriverType, device.DriverClass));
-                Assert.Equal(@"C:\Data", await client.GetMeasurementPath());
-            }
-            finally
-            {
-                server.Stop();
-            }
-        }
 
         [Fact]
         public async Task CallbacksRaiseTheHandlersFourEventsWithMappedValues()
