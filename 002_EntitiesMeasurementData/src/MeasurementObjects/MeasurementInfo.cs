@@ -389,7 +389,7 @@ public class MeasurementInfo
     public int GetTemperatureChannel()
     {
         if (AnalogInputModule.HasValue)
-            return AnalogInputModuleExtensions.GetTemperatureChannelForAnalogInputModule(AnalogInputModule.Value);
+            return AnalogInputModule.Value.GetTemperatureChannelForAnalogInputModule();
         // -1 signals that there is no analog module and so no temperature channel.
         return -1;
     }

@@ -240,7 +240,7 @@ namespace Entities.Devices.Enums.DeviceProperties
         UsbDummy = 5,
     }
     /// <summary>
-    /// Numbered 0 to 13, with one member for each DeviceType region and a separate PipTestBoard.
+    /// Numbered 0 to 13, with one member for each DeviceType region but PocketSwitch, and a separate PipTestBoard.
     /// </summary>
     public enum DeviceSuperType
     {

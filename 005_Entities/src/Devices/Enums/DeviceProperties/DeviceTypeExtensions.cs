@@ -3,8 +3,6 @@
  * ip010 variants, and GetDeviceSuperType folds every listed model into one DeviceSuperType. The
  * CompactStat model list appears twice, once in IsCompactStat and once in the CompactStat cases of
  * GetDeviceSuperType, so a new CompactStat model must be added to both or the two will disagree.
- * Unlike the predicates, GetDeviceSuperType is a plain static method and not an extension, so it
- * is called through the class name.
  */
 namespace Entities.Devices.Enums.DeviceProperties;
 

@@ -247,9 +247,7 @@ namespace Entities.Instructions.Enums.ParameterEnums
             // Each family is numbered from 0 in declaration order, so codes repeat across
             // families. For example, MT_LS_TRUELIN, MT_TR_MIXEDMODE, MT_EA_SQUAREWAVE,
             // MT_IM_POTENTIALSCAN and MT_CO_TAFELPLOT all give 2, and the byte alone cannot tell
-            // them apart; MethodType's own byte marks the family. Unlike most encoders in this
-            // namespace, this is a plain static method, not an extension, so it is called as
-            // MethodTechniqueExtensions.EnumToByte(technique).
+            // them apart; MethodType's own byte marks the family.
             switch (methodTechnique)
             {
                 // MT_LS_STANDARD gives 0, the same value as the default branch.

@@ -3,6 +3,7 @@
  * the transforms on offer and, for a chosen display and transform, the graph object, which also
  * depends on whether the bipotentiostat is enabled.
  */
+using DevExpress.Utils.Filtering;
 using Entities.Devices.Info;
 using Entities.Enums;
 using Entities.Instructions.Enums;

@@ -12,6 +12,8 @@ using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
 using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.ParameterHandlers;
+using DevExpress.XtraVerticalGrid.Rows;
+using DevExpress.Data;
 using Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOptions;
 using Entities.NewInstructions.Parameters;
 

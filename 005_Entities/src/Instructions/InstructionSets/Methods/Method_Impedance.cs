@@ -6,6 +6,7 @@
  * The run check tests access mode first and the device second, and a device must have impedance
  * activated before the general device check is consulted.
  */
+using DevExpress.Utils.Filtering;
 using Entities.Devices.Info;
 using Entities.Enums;
 using Entities.Instructions.Enums;

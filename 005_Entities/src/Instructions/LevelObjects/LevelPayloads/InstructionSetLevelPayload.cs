@@ -4,6 +4,8 @@
  * the subclass turn the parameters it found into an instruction set. The assignment goes through
  * the base setter, so the set's change events are forwarded.
  */
+using DevExpress.DataProcessing.InMemoryDataProcessor.GroupingAlgorithm;
+using DevExpress.XtraEditors.Filtering.Templates;
 using Entities.Instructions.Enums;
 using Entities.Instructions.InstructionSets;
 using Entities.Instructions.InstructionSets.Methods;

@@ -9,6 +9,7 @@
  */
 using System.Linq;
 using System.Runtime.InteropServices;
+using DevExpress.XtraVerticalGrid.Rows;
 using Entities.Instructions.Enums;
 using Entities.NewInstructions.Parameters.Exceptions;
 using Entities.UIBuilder.DevExpressGridControls.EditorRows;
