@@ -53,7 +53,6 @@ namespace DevExpress.XtraEditors
             UpdateCaptionPadding();
         }
 
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public GroupStyle GroupStyle { get; set; } = GroupStyle.Default;
 
         public bool ShowCaption

@@ -2,7 +2,7 @@
  * Stands in for the DevExpress XtraTabControl (with its XtraTabPageCollection, TabPageChangedEventArgs,
  * TabPageChangingEventArgs and TabPageChangingEventHandler), built on the WinForms TabControl.
  * Pages switch for real; a change from one page to another raises SelectedPageChanging, naming
- * the page being left and the page being shown, and a handler that sets Cancel keeps the old page.
+ * the page being shown, and a handler that sets Cancel keeps the old page.
  * Padding is the space between the control's edge and each page's content.
  */
 using System.ComponentModel;
@@ -15,20 +15,17 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
+        public TabPageChangedEventArgs(XtraTabPage page)
         {
-            PrevPage = prevPage;
             Page = page;
         }
-
-        public XtraTabPage PrevPage { get; }
 
         public XtraTabPage Page { get; }
     }
 
     public class TabPageChangingEventArgs : TabPageChangedEventArgs
     {
-        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page)
+        public TabPageChangingEventArgs(XtraTabPage page) : base(page)
         {
         }
 
@@ -129,7 +126,7 @@ namespace DevExpress.XtraTab
             var page = SelectedTab as XtraTabPage;
             if (_currentPage != null && page != _currentPage && base.TabPages.Contains(_currentPage))
             {
-                var args = new TabPageChangingEventArgs(_currentPage, page);
+                var args = new TabPageChangingEventArgs(page);
                 SelectedPageChanging?.Invoke(this, args);
                 if (args.Cancel)
                 {

@@ -60,9 +60,6 @@ namespace DevExpress.XtraVerticalGrid
         /// <summary>The row with that name at any depth (the very object added), or null.</summary>
         public BaseRow GetRowByName(string name) => AllRows(Rows).FirstOrDefault(r => r.Name == name);
 
-        /// <summary>The in-place editor holding the focus, or null.</summary>
-        public BaseEdit ActiveEditor => _editors.Values.FirstOrDefault(e => e.ContainsFocus);
-
         /// <summary>The in-place editor of a cell (created when the row is laid out), or null.</summary>
         public BaseEdit GetCellEditor(RowProperties cell) => _editors.TryGetValue(cell, out BaseEdit editor) ? editor : null;
 

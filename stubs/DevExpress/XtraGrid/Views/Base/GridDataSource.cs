@@ -51,15 +51,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRow(int index) => index >= 0 && index < _list.Count ? _list[index] : null;
 
-        /// <summary>Whether the rows have the field (a dotted path names a nested property).</summary>
-        public bool HasField(string fieldName) => GetPath(fieldName) != null;
-
-        public Type GetFieldType(string fieldName)
-        {
-            PropertyDescriptor[] path = GetPath(fieldName);
-            return path?[path.Length - 1].PropertyType;
-        }
-
         /// <summary>The field's value in the row, or null when the row or field does not exist.</summary>
         public object GetValue(int index, string fieldName)
         {
