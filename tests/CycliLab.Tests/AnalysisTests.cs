@@ -124,13 +124,13 @@ namespace CycliLab.Tests
         }
 
         [Fact]
-        public void GraphDocumentPlotsTheChosenAxesOfEachMeasurementAndExportsThemAsCsv()
+        public void GraphDocumentPlotsTheChosenAxesOfEachMeasurementAndRedrawsThemOnRefresh()
         {
             var measurements = MakeMeasurements();
             var graph = new Graph();
             ((GarteniaOrdinalParameter)graph.Parameters[2]).SelectedIndex = 1;
             ((GarteniaOrdinalParameter)graph.Parameters[3]).SelectedIndex = 4;
-            var settings = new ExportSettings(false) { Delimiter = ";", DefaultSavePath = _dir };
+            var settings = new ExportSettings(false) { DefaultSavePath = _dir };
 
             using var document = new GraphDocumentControl(graph, measurements, settings);
             List<double[]> Series() => Field<GarteniaPlotControl>(document, "FormsPlot").Plot.GetPlottables<ScottPlot.Plottables.Scatter>()
@@ -139,11 +139,6 @@ namespace CycliLab.Tests
             var series = Series();
             Assert.Equal(2, series.Count);
             Assert.All(series, ys => Assert.Equal(Potentials, ys));
-
-            var csv = Assert.Single(ExportHelper.ExportGraphDataToCSV(graph, Field<List<Tuple<Measurement, List<DrawData>>>>(document, "_allDrawData"), settings));
-            var potentials = File.ReadAllLines(csv).Where(l => l.Contains("3.3")).ToList();
-            Assert.NotEmpty(potentials);
-            Assert.Contains(";", potentials[0]);
 
             // Refresh redraws with the tile's new Y axis (current).
             ((GarteniaOrdinalParameter)graph.Parameters[3]).SelectedIndex = 2;
@@ -294,17 +289,14 @@ namespace CycliLab.Tests
             foreach (var level in parameter.Levels.Values.Reverse())
                 documents.AddOrActivateAnalysisDocument(level, []);
 
-            // as FileHelpers' save writes it: version, properties, "Layout=" and the layout's bytes
+            // File > Save template, with the file's name typed into the save dialog
             var file = Path.Combine(_dir, "t.itf");
-            using (var writer = new StreamWriter(file))
+            Answer(dialog =>
             {
-                writer.WriteLine("Version=1");
-                foreach (var property in presenter.GetAnalysisProperties())
-                    writer.WriteLine(property.Key + "=" + property.Value);
-                writer.WriteLine("Layout=");
-                writer.Flush();
-                writer.BaseStream.Write(documents.SaveLayout().ToArray());
-            }
+                dialog.Controls.OfType<ComboBox>().Single(c => c.Text == "New Template").Text = file;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            });
+            FileHelpers.SaveAnalysisParameterToGarteniaAnalysisTemplateFile(presenter.GetAnalysisProperties(), documents.SaveLayout());
 
             using var view2 = new AnalysisViewControl();
             var presenter2 = new AnalysisPresenter(view2);

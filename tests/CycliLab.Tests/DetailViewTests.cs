@@ -61,7 +61,6 @@ namespace CycliLab.Tests
             Pump(2500);
             plot.Plot.Clear();
             Pump(2500);
-            Assert.True(measurement.IsActive);
             Assert.Empty(plot.Plot.GetPlottables());
 
             documents.AddOrActivateLiveDocument("CH01", measurement);

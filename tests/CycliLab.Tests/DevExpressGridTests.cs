@@ -1,11 +1,11 @@
 /*
- * Tests of the DevExpress grid stand-in as the program uses it: the live list (ListViewControl,
- * a GridView table) and the dashboard (DashboardViewControl, a LayoutView card view) show the
- * device rows the program adds and updates, colour them by measurement status, sort and hide
- * them as the settings say, and report a double-clicked row back through OpenDetailView; the
- * dataset dialog (DatasetSelectForm) ticks measurements through the grid's check-box editor, and
- * the library's GarteniaDataGrid shows the cells it writes and takes edits back through its spin
- * editor, and a level value its editor rejects never reaches the Levels dialog's row.
+ * Tests of the program's grids: the live list (ListViewControl) and the dashboard
+ * (DashboardViewControl) show the device rows the program adds and updates, colour them by
+ * measurement status, sort and hide them as DeviceLiveStatusSettings says, and report a
+ * double-clicked row back through OpenDetailView; the dataset dialog (DatasetSelectForm) ticks
+ * measurements through its check-box column; the library's GarteniaDataGrid shows the cells it
+ * writes and takes edits back through its spin editor, and a level value its editor rejects never
+ * reaches the row of the Levels dialog (LevelsForm).
  */
 using System.ComponentModel;
 using System.Drawing;

@@ -1,8 +1,8 @@
 /*
- * Tests of the DevExpress vertical grid stand-in as the program uses it: VGridBuilder fills a grid
- * with a parameter set's editor rows, the rows' in-place editors show the parameters' values, and
- * a choice made in an editor comes back to the parameter through the row's EditValueChanged
- * handler; an on/off row shows its child rows only while switched on.
+ * Tests of the library's property grid: VGridBuilder fills a grid with a Graph's editor rows
+ * (GarteniaMultiEditorRow), the rows' in-place editors show the parameters' values, and a choice
+ * made in an editor comes back to the parameter through the row's EditValueChanged handler;
+ * VsOpenCellPotentialParameter's on/off row shows its child rows only while switched on.
  */
 using System.Windows.Forms;
 using DevExpress.XtraEditors;

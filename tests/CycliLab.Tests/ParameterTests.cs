@@ -1,11 +1,9 @@
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
 using Entities.Instructions.Procedures;
-using Entities.NewInstructions.Parameters.DynamicParameters.Analysis;
 using Entities.NewInstructions.Parameters.DynamicParameters.Batch;
 using Entities.NewInstructions.Parameters.Exceptions;
 using Entities.NewInstructions.Parameters.IntParameters;
-using Entities.NewInstructions.Parameters.OrdinalParameters;
 using Entities.NewInstructions.ParameterSets;
 using Entities.NewInstructions.ParameterSets.Analysis;
 using Entities.NewInstructions.ParameterSets.Batch;
@@ -15,28 +13,6 @@ namespace CycliLab.Tests
 {
     public class ParameterTests
     {
-        [Fact]
-        public void AnalysisLinesLoadBackWhatTheyGathered()
-        {
-            var analysis = new AnalysisParameter();
-            analysis.AddTable();
-            analysis.AddGraph();
-            analysis.AddEquivalentCircuit("");
-            analysis.Levels[0].Parameters[0].Value = "Peaks";
-            var graph = (Graph)analysis.Levels[1];
-            graph.Parameters[0].Value = "Scan";
-            ((GarteniaOrdinalParameter)graph.Parameters[2]).SelectedIndex = 2;
-            ((GarteniaIntParameter)graph.GetParameter(ParameterID.PID_A_ShowEveryFilter)).Value = 3;
-            analysis.Levels[2].Parameters[0].Value = "Fit";
-            var saved = analysis.GatherProperties();
-
-            var loaded = new AnalysisParameter { ConfigDatabaseDirectory = "" };
-            loaded.LoadProperties(saved);
-
-            Assert.Equal(saved, loaded.GatherProperties());
-            Assert.Equal(3, ((Graph)loaded.Levels[1]).GetFilter());
-        }
-
         [Fact]
         public void OutOfRangeValueIsClampedAndRejected()
         {

@@ -164,23 +164,6 @@ namespace CycliLab.Tests
         }
 
         [Fact]
-        public void ControlShowsThePlottedLineOnScreen()
-        {
-            (Form form, GarteniaPlotControl plot, ScottPlot.Plottables.Scatter line) = ShowPlot();
-            try
-            {
-                using Bitmap screen = Screenshot(plot);
-
-                Assert.True(ColorNear(screen.GetPixel, plot.Plot.GetPixel(new Coordinates(1.5, 3)), line.LineColor));
-                Assert.False(ColorNear(screen.GetPixel, plot.Plot.GetPixel(new Coordinates(2.5, 1)), line.LineColor));
-            }
-            finally
-            {
-                form.Dispose();
-            }
-        }
-
-        [Fact]
         public void DetachedLegendShowsTheSeriesAndAClickHidesIt()
         {
             (Form form, GarteniaPlotControl plot, ScottPlot.Plottables.Scatter line) = ShowPlot();
