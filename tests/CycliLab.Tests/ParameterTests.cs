@@ -9,6 +9,8 @@ using Entities.NewInstructions.Parameters.OrdinalParameters;
 using Entities.NewInstructions.ParameterSets;
 using Entities.NewInstructions.ParameterSets.Analysis;
 using Entities.NewInstructions.ParameterSets.Batch;
+using Entities.UIBuilder.DialogForms;
+using System.Windows.Forms;
 using Xunit;
 
 namespace CycliLab.Tests
@@ -38,15 +40,29 @@ namespace CycliLab.Tests
         }
 
         [Fact]
-        public void OutOfRangeValueIsClampedAndRejected()
+        public void OutOfRangeValueIsClampedRejectedAndReplaced()
         {
-            var showEvery = (GarteniaIntParameter)new Graph().GetParameter(ParameterID.PID_A_ShowEveryFilter);
+            var cycles = (GarteniaIntParameter)new ProcedureHandler().GetMethod(MethodType.MTP_TR, MethodTechnique.MT_TR_CHRONOAMP).GetParameter(ParameterID.PID_Cycles);
 
-            var e = Assert.Throws<InvalidIntValueException>(() => showEvery.Value = 0);
+            var e = Assert.Throws<InvalidIntValueException>(() => cycles.Value = -1);
 
-            Assert.Equal(1, showEvery.Value);
-            Assert.Equal(0, e.InvalidParameterValue.InvalidValue);
-            Assert.Equal(1, e.InvalidParameterValue.NewValue);
+            Assert.Equal(0, cycles.Value);
+            Assert.Equal(-1, e.InvalidParameterValue.InvalidValue);
+            Assert.Equal(0, e.InvalidParameterValue.NewValue);
+
+            // A one-digit replacement typed into the loading form is applied.
+            using var form = new MethodLoadingInvalidValuesForm();
+            form.Shown += (s, a) =>
+            {
+                var grid = form.Controls.OfType<DataGridView>().Single();
+                grid.CurrentCell = grid[3, 0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "4";
+                grid.EndEdit();
+                form.AcceptButton.PerformClick();
+            };
+            form.ShowDialog([e.InvalidParameterValue]);
+            Assert.Equal(4, cycles.Value);
         }
 
         [Fact]

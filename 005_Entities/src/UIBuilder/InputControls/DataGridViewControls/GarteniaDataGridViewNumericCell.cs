@@ -127,6 +127,17 @@ public class GarteniaNumericEditingControl : NumericUpDown, IDataGridViewEditing
         }
     }
 
+    /// <summary>
+    /// Mono's box stays marked as changing its text when the new text equals the old one, so it
+    /// would take the next typed character for its own change and leave it unparsed in Value;
+    /// the mark is cleared here, as .NET clears it once the text is set.
+    /// </summary>
+    protected override void UpdateEditText()
+    {
+        base.UpdateEditText();
+        ChangingText = false;
+    }
+
     protected override void OnValueChanged(EventArgs e)
     {
         EditingControlValueChanged = true;
