@@ -6,8 +6,8 @@
  * and Refresh redraws after a setting changed; the table document lists the chosen data of each
  * measurement and its export writes one file each; a template file dropped on the element panel
  * brings back the elements it was saved from, and one saved and opened again restores the elements
- * and the document layout; Add file / Remove, the Add buttons and a confirmed Delete; the
- * equivalent-circuit document's fit and its Kramers-Kronig rows.
+ * and the document layout; Add file / Remove, the Add buttons and a confirmed Delete that
+ * renumbers the tiles after it; the equivalent-circuit document's fit and its Kramers-Kronig rows.
  */
 using System.Data;
 using System.Data.SQLite;
@@ -254,6 +254,9 @@ namespace CycliLab.Tests
             Assert.Equal(graph.Guid, deleted);
             Assert.Equal(2, panel.Controls.Count);
             Assert.IsType<Table>(Field<AnalysisParameter>(view, "_parameter").Levels[0]);
+            // the tile after it is renumbered
+            var circuit = Field<DevExpress.XtraVerticalGrid.VGridControl>(panel.Controls[1], "VGridControl");
+            Assert.True(SpinWait.SpinUntil(() => circuit.Caption.StartsWith("2 "), 2000));
         }
 
         [Fact]

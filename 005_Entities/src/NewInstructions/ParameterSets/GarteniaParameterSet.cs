@@ -2,9 +2,10 @@
  * Base of the parameter sets that are not methods (the analysis Table, Graph and EquivalentCircuit,
  * and the batch Loop and LoopEnd). A derived constructor assigns Name, DisplayName, Guid and the
  * Parameters list; every value change of a listed parameter is passed on as ParameterChanged, and
- * a derived set routes its title changes to OnDescriptionChanged. Saving, loading, activeness,
- * updating and the communication array run over Parameters, each parameter with the prefix and
- * suffix the caller gives, so what GatherProperties writes LoadProperties reads back.
+ * a derived set routes its title changes to OnDescriptionChanged, as Level does its changes.
+ * Saving, loading, activeness, updating and the communication array run over Parameters, each
+ * parameter with the prefix and suffix the caller gives, so what GatherProperties writes
+ * LoadProperties reads back.
  */
 using Entities.Enums;
 using Entities.Instructions.Enums;
@@ -18,6 +19,7 @@ namespace Entities.NewInstructions.ParameterSets;
 public abstract class GarteniaParameterSet : IGarteniaParameterSet
 {
     private List<GarteniaParameter> _parameters = [];
+    private int _level;
 
     public Guid Guid { get; init; }
 
@@ -30,7 +32,15 @@ public abstract class GarteniaParameterSet : IGarteniaParameterSet
     /// </summary>
     public virtual string Description => DisplayName;
 
-    public int Level { get; set; }
+    public int Level
+    {
+        get => _level;
+        set
+        {
+            _level = value;
+            OnDescriptionChanged(this, null);
+        }
+    }
 
     public bool Enabled { get; set; }
 
@@ -60,7 +70,8 @@ public abstract class GarteniaParameterSet : IGarteniaParameterSet
     public event EventHandler<DescriptionChangedEventArgs> DescriptionChanged;
 
     /// <summary>
-    /// Subscribed to the title parameter, so a new title announces the new Description.
+    /// Subscribed to the title parameter and called by Level, so a new title or level announces
+    /// the new Description.
     /// </summary>
     protected void OnDescriptionChanged(object? sender, ValueChangedEventArgs e)
     {
