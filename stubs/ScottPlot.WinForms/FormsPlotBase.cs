@@ -16,7 +16,7 @@ namespace ScottPlot.WinForms
 
         protected FormsPlotBase()
         {
-            DisplayScale = 1f;
+            DisplayScale = DetectDisplayScale();
             UserInputProcessor = new UserInputProcessor(this);
             Reset();
         }
@@ -87,14 +87,11 @@ namespace ScottPlot.WinForms
         }
 
         /// <summary>
-        /// Before the control has a window there is no screen to ask, and 1 is returned.
+        /// Asks the screen through the control's window, creating it if need be: from its
+        /// constructor on, the control has a window and can be invoked on from another thread.
         /// </summary>
         public float DetectDisplayScale()
         {
-            if (!IsHandleCreated)
-            {
-                return 1f;
-            }
             using Graphics graphics = CreateGraphics();
             return graphics.DpiX / 96f;
         }
