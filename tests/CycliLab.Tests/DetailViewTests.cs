@@ -1,7 +1,7 @@
 /*
- * Test of the live detail tab as the document manager opens and closes it: while the tab is open its
- * loop redraws the measurement's plots; closing the tab ends the loop although the device measures
- * on, and opening the tab again draws anew.
+ * Tests of the live detail tab: its loop redraws the measurement's plots from its first pass on, before
+ * the tab is on a form, and after the measurement ends; closing the tab through the document manager
+ * ends the loop although the device measures on, and opening the tab again draws anew.
  */
 using System.Data.SQLite;
 using System.Diagnostics;
@@ -36,6 +36,24 @@ namespace CycliLab.Tests
 
         private static GarteniaPlotControl CurrentPlot(DocumentManagerControl documents)
             => Field<GarteniaPlotControl>(Field<Dictionary<string, DetailViewControl>>(documents, "_tabsLive")["CH01"], "CurrentFormsPlot");
+
+        [Fact]
+        public void ALiveTabDrawsFromItsFirstPassOnAndAfterItsMeasurementEnds()
+        {
+            string file = Path.Combine(_dir, "m.idf.sqlite");
+            MeasurementFiles.CycliScan(file);
+            var measurement = new Measurement(file);
+            // Not yet on a form, as the document manager makes the tab's control before adding it.
+            using var tab = new DetailViewControl(measurement);
+            Pump(500);
+            measurement.IsActive = false;
+            var plot = Field<GarteniaPlotControl>(tab, "CurrentFormsPlot");
+            plot.Plot.Clear();
+            Pump(2500);
+            Assert.NotEmpty(plot.Plot.GetPlottables());
+            tab.StopUpdates();
+            measurement.CloseDatabases();
+        }
 
         [Fact]
         public void ClosingALiveTabEndsItsUpdatesWhileTheDeviceMeasuresOn()

@@ -157,8 +157,9 @@ internal partial class DetailViewControl : UserControl
     {
         _logger.Debug("Starting live monitoring loop for " + this.SerialNumber);
 
-        // Ends once the measurement is inactive or cancellation has been requested (the tab closed).
-        while (measurement.IsActive && !cancellationToken.IsCancellationRequested)
+        // Ends only once cancellation has been requested (the tab closed), so an open tab draws on
+        // after its measurement ends.
+        while (!cancellationToken.IsCancellationRequested)
         {
             // Each pass clears and redraws the full series rather than appending new points.
             CurrentFormsPlot.Plot.Clear();
