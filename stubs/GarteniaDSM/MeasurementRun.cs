@@ -2,8 +2,9 @@
  * Stand-in for the data server's measurement recording (GarteniaDSM): one running measurement of
  * one device. Create adds the measurement to the data folder's index.sqlite and creates its file
  * (<folder>/<serial>/<serial>_<start>.idf.sqlite) from schema.sql through SchemaFile, with the method rows of a CycliScan
- * run; Start then appends one point per CSV row (time, current, potential; the charge summed from
- * the current) at a steady pace on its own thread, and Stop, or the last row, writes the end time.
+ * run; the file holds the one measurement, id 1, as the index row (file, measurement_id) names it.
+ * Start then appends one point per CSV row (time, current, potential; the charge summed from the
+ * current) at a steady pace on its own thread, and Stop, or the last row, writes the end time.
  */
 using System.Data.SQLite;
 using System.Globalization;
@@ -15,14 +16,16 @@ namespace GarteniaDSM
         private const int DatabaseVersion = 7;
         private readonly SQLiteConnection _file;
         private readonly string _indexFile;
+        private readonly string _fileName;
         private readonly List<double[]> _points;
         private readonly CancellationTokenSource _stop = new CancellationTokenSource();
         private Thread _thread;
 
-        private MeasurementRun(SQLiteConnection file, string indexFile, int measurementId, string relativeFile, List<double[]> points)
+        private MeasurementRun(SQLiteConnection file, string indexFile, string fileName, int measurementId, string relativeFile, List<double[]> points)
         {
             _file = file;
             _indexFile = indexFile;
+            _fileName = fileName;
             MeasurementId = measurementId;
             RelativeFile = relativeFile;
             _points = points;
@@ -45,11 +48,8 @@ namespace GarteniaDSM
             var fileName = name + ".idf.sqlite";
             var title = "CSV " + name;
             var indexFile = Path.Combine(dataFolder, "index.sqlite");
-            int measurementId;
-            using (var index = SchemaFile.Create(indexFile, "index"))
-            {
-                measurementId = Convert.ToInt32(Scalar(index, "SELECT IFNULL(MAX(measurement_id), 0) + 1 FROM measurements"));
-            }
+            // 006 reads a file's measurements from id 1.
+            const int measurementId = 1;
 
             Directory.CreateDirectory(Path.Combine(dataFolder, serial));
             var file = SchemaFile.Create(Path.Combine(dataFolder, serial, fileName), "measurement");
@@ -78,7 +78,7 @@ namespace GarteniaDSM
                 SchemaFile.Run(index, "INSERT INTO measurements (file, measurement_id, serialnumber, device_alias, start_time, end_time, technique, method, title, project, path, operator, dbver) VALUES (@p0, @p1, @p2, @p3, @p4, NULL, 'CycliScan', 'Transients', @p5, 'Stand-in', @p6, 'GarteniaDSM', @p7)",
                     fileName, measurementId, serial, deviceAlias, start, title, serial, DatabaseVersion);
             }
-            return new MeasurementRun(file, indexFile, measurementId, serial + "\\" + fileName, points);
+            return new MeasurementRun(file, indexFile, fileName, measurementId, serial + "\\" + fileName, points);
         }
 
         public void Start(TimeSpan pace)
@@ -115,7 +115,7 @@ namespace GarteniaDSM
             SchemaFile.Run(_file, "UPDATE measurement SET end_time = @p0 WHERE measurement_id = @p1", end, MeasurementId);
             _file.Close();
             using var index = SchemaFile.Create(_indexFile, "index");
-            SchemaFile.Run(index, "UPDATE measurements SET end_time = @p0 WHERE measurement_id = @p1", end, MeasurementId);
+            SchemaFile.Run(index, "UPDATE measurements SET end_time = @p0 WHERE file = @p1 AND measurement_id = @p2", end, _fileName, MeasurementId);
             Console.WriteLine($"measurement {RelativeFile} ended");
         }
 
@@ -132,12 +132,6 @@ namespace GarteniaDSM
                 }
             }
             return values;
-        }
-
-        private static object Scalar(SQLiteConnection connection, string sql)
-        {
-            using var command = new SQLiteCommand(sql, connection);
-            return command.ExecuteScalar();
         }
     }
 }
