@@ -123,25 +123,51 @@ namespace GarteniaDSM
 
         /// <summary>
         /// Adds the measurement to the index and creates its file, reports the device measuring
-        /// and the measurement added, then lets the run append the CSV's points. A running
-        /// measurement of the device stops only once the new one is made, so a CSV that can't be
-        /// read leaves it going.
+        /// and the measurement added, then lets the run append the CSV's points; at the CSV's end
+        /// the device is reported not measuring. A running measurement of the device stops only
+        /// once the new one is made, so a CSV that can't be read leaves it going; one that stops is
+        /// reported ended (the device not measuring) before the new one is reported measuring.
         /// </summary>
         private void Measure(string serial, string csvFile, double secondsPerPoint)
         {
             MeasurementRun run;
+            bool replaced;
             DeviceStatus status = NewStatus(ConnectionStatus.CONNECTED, true);
             lock (_lock)
             {
                 Known(serial);
                 run = MeasurementRun.Create(DataFolder, serial, _devices[serial].DisplaySerialNumber, File.ReadAllLines(csvFile));
+                replaced = _runs.ContainsKey(serial);
                 StopRun(serial);
                 _runs[serial] = run;
                 _status[serial] = status;
             }
+            if (replaced)
+            {
+                Report($"device {serial} idle", c => c.DeviceStatusChangedAsync(serial, NewStatus(ConnectionStatus.CONNECTED, false)));
+            }
             Report($"device {serial} measuring", c => c.DeviceStatusChangedAsync(serial, status));
             Report($"measurement {run.RelativeFile} (id {run.MeasurementId}) added", c => c.MeasurementAddedAsync(serial, run.RelativeFile, run.MeasurementId));
-            run.Start(TimeSpan.FromSeconds(secondsPerPoint));
+            run.Start(TimeSpan.FromSeconds(secondsPerPoint), () => Task.Run(() => Ended(serial, run)));
+        }
+
+        /// <summary>
+        /// A run that reached its CSV's end and is still the device's run is dropped and the device
+        /// reported not measuring. It runs off the run's thread, which StopRun waits for under the lock.
+        /// </summary>
+        private void Ended(string serial, MeasurementRun run)
+        {
+            DeviceStatus status = NewStatus(ConnectionStatus.CONNECTED, false);
+            lock (_lock)
+            {
+                if (!_runs.TryGetValue(serial, out var current) || current != run)
+                {
+                    return;
+                }
+                _runs.Remove(serial);
+                _status[serial] = status;
+            }
+            Report($"device {serial} idle", c => c.DeviceStatusChangedAsync(serial, status));
         }
 
         private void Known(string serial)

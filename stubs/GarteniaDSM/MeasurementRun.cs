@@ -4,7 +4,8 @@
  * (<folder>/<serial>/<serial>_<start>.idf.sqlite) from schema.sql through SchemaFile, with the method rows of a CycliScan
  * run; the file holds the one measurement, id 1, as the index row (file, measurement_id) names it.
  * Start then appends one point per CSV row (time, current, potential; the charge summed from the
- * current) at a steady pace on its own thread, and Stop, or the last row, writes the end time.
+ * current) at a steady pace on its own thread, and Stop, or the last row, writes the end time; after
+ * the last row the run calls back that it ended.
  */
 using System.Data.SQLite;
 using System.Globalization;
@@ -81,9 +82,10 @@ namespace GarteniaDSM
             return new MeasurementRun(file, indexFile, fileName, measurementId, serial + "\\" + fileName, points);
         }
 
-        public void Start(TimeSpan pace)
+        /// <summary>Records the points at <paramref name="pace"/>; <paramref name="ended"/> is called after the last one, unless stopped.</summary>
+        public void Start(TimeSpan pace, Action ended)
         {
-            _thread = new Thread(() => Record(pace)) { IsBackground = true, Name = "measurement " + RelativeFile };
+            _thread = new Thread(() => Record(pace, ended)) { IsBackground = true, Name = "measurement " + RelativeFile };
             _thread.Start();
         }
 
@@ -93,7 +95,7 @@ namespace GarteniaDSM
             _thread?.Join();
         }
 
-        private void Record(TimeSpan pace)
+        private void Record(TimeSpan pace, Action ended)
         {
             double charge = 0;
             for (var i = 0; i < _points.Count && !_stop.IsCancellationRequested; i++)
@@ -117,6 +119,10 @@ namespace GarteniaDSM
             using var index = SchemaFile.Create(_indexFile, "index");
             SchemaFile.Run(index, "UPDATE measurements SET end_time = @p0 WHERE file = @p1 AND measurement_id = @p2", end, _fileName, MeasurementId);
             Console.WriteLine($"measurement {RelativeFile} ended");
+            if (!_stop.IsCancellationRequested)
+            {
+                ended();
+            }
         }
 
         /// <summary>A row of three numbers split by comma, semicolon or blanks; anything else (a header) gives null.</summary>

@@ -7,7 +7,8 @@
  *   remove <serial>                     it goes away
  *   status <serial> connected|measuring|idle|disconnected
  *   measure <serial> <csv file> [seconds per point]   a measurement starts from a CSV of
- *                                       time, current, potential
+ *                                       time, current, potential (a running one ends first);
+ *                                       at the CSV's end the device is no longer measuring
  *   quit
  * Each change is sent to the program that registered through RegisterAsClient.
  */

@@ -3,7 +3,8 @@
  * the dashboard, list and analysis views into their tabs and, with no data server running and the
  * offline reminder turned off, goes on without it and shows the reconnect bar; with the data-server
  * stand-in running it registers, and a device the server adds, and the status of the measurement it
- * runs, show on the dashboard and in the list.
+ * runs, show on the dashboard and in the list; a second measurement of the device shows alone, and
+ * its end shows as the device not measuring.
  */
 using System.Data.SQLite;
 using System.Diagnostics;
@@ -39,9 +40,9 @@ namespace CycliLab.Tests
         }
 
         // Waits with the message loop running, as the presenters hand the callbacks to the UI thread.
-        private static bool PumpUntil(Func<bool> done)
+        private static bool PumpUntil(Func<bool> done, int milliseconds = 15000)
         {
-            for (var watch = Stopwatch.StartNew(); !done() && watch.ElapsedMilliseconds < 15000; Thread.Sleep(20)) Application.DoEvents();
+            for (var watch = Stopwatch.StartNew(); !done() && watch.ElapsedMilliseconds < milliseconds; Thread.Sleep(20)) Application.DoEvents();
             return done();
         }
 
@@ -78,6 +79,8 @@ namespace CycliLab.Tests
             Directory.CreateDirectory(dir);
             string csv = Path.Combine(dir, "points.csv");
             File.WriteAllLines(csv, new[] { "t,I,E" }.Concat(Enumerable.Range(0, 20).Select(i => $"{i},0.01,{3 + i / 100.0}")));
+            string discharge = Path.Combine(dir, "discharge.csv");
+            File.WriteAllLines(discharge, Enumerable.Range(0, 10).Select(i => $"{i},-0.01,{3 - i / 100.0}"));
             using Process dataServer = MeasurementFiles.StartDataServer(dir);
             try
             {
@@ -99,6 +102,13 @@ namespace CycliLab.Tests
                 string Status() => string.Join("; ", rows.Rows.Cast<DataGridViewRow>().Select(r => $"{Cell(r, "SerialNumber")} {Cell(r, "DeviceMeasurementStatus")}"));
                 Assert.True(PumpUntil(() => Status() == "A-1 Charging"), $"list: {Status()}");
                 Assert.Equal("A-1", cards.GetRowCellValue(0, "SerialNumber"));
+
+                // The stand-in names a measurement's file by the second it starts in.
+                Thread.Sleep(1000);
+                dataServer.StandardInput.WriteLine($"measure A-1 {discharge} 0.5");
+                Assert.True(PumpUntil(() => Status() == "A-1 Discharging"), $"list: {Status()}");
+                Assert.False(PumpUntil(() => Status() != "A-1 Discharging", 2500), $"list: {Status()}");
+                Assert.True(PumpUntil(() => Status() == "A-1 NotMeasuring"), $"list: {Status()}");
             }
             finally
             {
