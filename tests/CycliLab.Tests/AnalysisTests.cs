@@ -1,5 +1,5 @@
 /*
- * Tests of the Analysis tab's jobs (issues 12 and 13) on measurement files the data-server
+ * Tests of the Analysis tab's jobs on measurement files the data-server
  * stand-in writes from a CSV (two CycliScan runs, read back through their index as Select data
  * reads them) or made from its schema (two files as Add file picks them): the graph document plots
  * the chosen axes of each measurement, grouped as the tile says, its CSV export writes those values
@@ -292,7 +292,7 @@ namespace CycliLab.Tests
             foreach (var level in parameter.Levels.Values.Reverse())
                 documents.AddOrActivateAnalysisDocument(level, []);
 
-            // File > Save template, with the file's name typed into the save dialog
+            // File > Save template, the name typed into its dialog
             var file = Path.Combine(_dir, "t.itf");
             Answer(dialog =>
             {

@@ -1,7 +1,7 @@
 /*
- * Tests of the live detail tab: its loop redraws the measurement's plots from its first pass on, before
- * the tab is on a form, and after the measurement ends; closing the tab through the document manager
- * ends the loop although the device measures on, and opening the tab again draws anew.
+ * Test of the live detail tab: its loop redraws the measurement's plots from its first pass on, off a
+ * form, and after the measurement ends; closing the tab through the document manager ends the loop
+ * although the device measures on, and opening the tab again draws anew.
  */
 using System.Data.SQLite;
 using System.Diagnostics;
@@ -38,29 +38,23 @@ namespace CycliLab.Tests
             => Field<GarteniaPlotControl>(Field<Dictionary<string, DetailViewControl>>(documents, "_tabsLive")["CH01"], "CurrentFormsPlot");
 
         [Fact]
-        public void ALiveTabDrawsFromItsFirstPassOnAndAfterItsMeasurementEnds()
+        public void ALiveTabDrawsUntilItIsClosedWhileTheDeviceMeasuresOn()
         {
             string file = Path.Combine(_dir, "m.idf.sqlite");
             MeasurementFiles.CycliScan(file);
             var measurement = new Measurement(file);
-            // Not yet on a form, as the document manager makes the tab's control before adding it.
-            using var tab = new DetailViewControl(measurement);
-            Pump(500);
+            // Made off a form, as the document manager makes it, it draws after its measurement ends.
             measurement.IsActive = false;
-            var plot = Field<GarteniaPlotControl>(tab, "CurrentFormsPlot");
-            plot.Plot.Clear();
-            Pump(2500);
-            Assert.NotEmpty(plot.Plot.GetPlottables());
-            tab.StopUpdates();
-            measurement.CloseDatabases();
-        }
-
-        [Fact]
-        public void ClosingALiveTabEndsItsUpdatesWhileTheDeviceMeasuresOn()
-        {
-            string file = Path.Combine(_dir, "m.idf.sqlite");
-            MeasurementFiles.CycliScan(file);
-            var measurement = new Measurement(file);
+            using (var tab = new DetailViewControl(measurement))
+            {
+                var first = Field<GarteniaPlotControl>(tab, "CurrentFormsPlot");
+                Pump(500);
+                first.Plot.Clear();
+                Pump(2500);
+                Assert.NotEmpty(first.Plot.GetPlottables());
+                tab.StopUpdates();
+            }
+            measurement.IsActive = true;
             var documents = new DocumentManagerControl { Dock = DockStyle.Fill };
             using var form = new Form();
             form.Controls.Add(documents);

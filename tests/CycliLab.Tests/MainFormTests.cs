@@ -3,8 +3,8 @@
  * the dashboard, list and analysis views into their tabs and, with no data server running and the
  * offline reminder turned off, goes on without it and shows the reconnect bar; with the data-server
  * stand-in running it registers, and a device the server adds, and the status of the measurement it
- * runs, show on the dashboard and in the list; a second measurement of the device shows alone, and
- * its end shows as the device not measuring.
+ * runs, show on the dashboard and in the list; a second measurement shows alone, and its end as the
+ * device not measuring.
  */
 using System.Data.SQLite;
 using System.Diagnostics;
@@ -100,15 +100,15 @@ namespace CycliLab.Tests
                 string Cell(DataGridViewRow row, string field) => row.Cells.Cast<DataGridViewCell>()
                     .Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)rows.Columns[c.ColumnIndex].Tag).FieldName == field).FormattedValue?.ToString();
                 string Status() => string.Join("; ", rows.Rows.Cast<DataGridViewRow>().Select(r => $"{Cell(r, "SerialNumber")} {Cell(r, "DeviceMeasurementStatus")}"));
-                Assert.True(PumpUntil(() => Status() == "A-1 Charging"), $"list: {Status()}");
+                Assert.True(PumpUntil(() => Status() == "A-1 Charging"));
                 Assert.Equal("A-1", cards.GetRowCellValue(0, "SerialNumber"));
 
                 // The stand-in names a measurement's file by the second it starts in.
                 Thread.Sleep(1000);
                 dataServer.StandardInput.WriteLine($"measure A-1 {discharge} 0.5");
-                Assert.True(PumpUntil(() => Status() == "A-1 Discharging"), $"list: {Status()}");
-                Assert.False(PumpUntil(() => Status() != "A-1 Discharging", 2500), $"list: {Status()}");
-                Assert.True(PumpUntil(() => Status() == "A-1 NotMeasuring"), $"list: {Status()}");
+                Assert.True(PumpUntil(() => Status() == "A-1 Discharging"));
+                Assert.False(PumpUntil(() => Status() != "A-1 Discharging", 2500));
+                Assert.True(PumpUntil(() => Status() == "A-1 NotMeasuring"));
             }
             finally
             {

@@ -25,7 +25,7 @@ namespace CycliLab.Tests
             Assert.Equal(-1, e.InvalidParameterValue.InvalidValue);
             Assert.Equal(0, e.InvalidParameterValue.NewValue);
 
-            // A one-digit replacement typed into the loading form is applied.
+            // A one-digit entry typed into the loading form is applied.
             using var form = new MethodLoadingInvalidValuesForm();
             form.Shown += (s, a) =>
             {
