@@ -1,10 +1,12 @@
 /*
  * Test of the live detail tab: its loop redraws the measurement's plots from its first pass on, off a
  * form, and after the measurement ends; closing the tab through the document manager ends the loop
- * although the device measures on, and opening the tab again draws anew.
+ * although the device measures on, and opening the tab again draws anew; closing the selected first
+ * of two tabs shows the other at once.
  */
 using System.Data.SQLite;
 using System.Diagnostics;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using CycliLab.DetailView;
@@ -33,6 +35,10 @@ namespace CycliLab.Tests
         {
             for (var watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < milliseconds; Thread.Sleep(20)) Application.DoEvents();
         }
+
+        private static void MouseUp(Control control, MouseButtons button, Point at)
+            => typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(button, 1, at.X, at.Y, 0) });
 
         private static GarteniaPlotControl CurrentPlot(DocumentManagerControl documents)
             => Field<GarteniaPlotControl>(Field<Dictionary<string, DetailViewControl>>(documents, "_tabsLive")["CH01"], "CurrentFormsPlot");
@@ -65,8 +71,7 @@ namespace CycliLab.Tests
             Pump(500);
             Assert.NotEmpty(plot.Plot.GetPlottables());
             // A left click on the plot keeps its limits, so the loop no longer auto-scales through Invoke.
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(plot, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+            MouseUp(plot, MouseButtons.Left, new Point(10, 10));
 
             var tabbedView = Field<TabbedView>(documents, "TabbedView");
             tabbedView.Controller.CloseAll();
@@ -76,8 +81,14 @@ namespace CycliLab.Tests
             Assert.Empty(plot.Plot.GetPlottables());
 
             documents.AddOrActivateLiveDocument("CH01", measurement);
+            documents.AddOrActivateLiveDocument("CH02", measurement);
             Pump(500);
             Assert.NotEmpty(CurrentPlot(documents).Plot.GetPlottables());
+            // A middle click on the selected first tab closes it.
+            documents.AddOrActivateLiveDocument("CH01", measurement);
+            var tabs = Field<TabControl>(tabbedView, "_tabControl");
+            MouseUp(tabs, MouseButtons.Middle, tabs.GetTabRect(0).Location + new Size(2, 2));
+            Assert.True(tabs.SelectedTab.Visible);
             tabbedView.Controller.CloseAll();
             measurement.CloseDatabases();
         }

@@ -75,7 +75,13 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         {
             if (_pages.TryGetValue(document, out TabPage page))
             {
+                bool selected = _tabControl.SelectedTab == page;
                 _tabControl.TabPages.Remove(page);
+                // Mono keeps the first index selected when the selected first page goes, without showing the page now there.
+                if (selected)
+                {
+                    _tabControl.SelectedTab?.Show();
+                }
             }
         }
 
