@@ -17,8 +17,12 @@ namespace CyvaLixExample
                 Console.WriteLine("usage: CyvaLixExample <measurement file>");
                 return 1;
             }
-            if (!File.Exists(args[0]) || !Database.OpenDBHash(args[0], out int dbHash))
+            // OpenDBHash opens any SQLite file; one without a measurement row has no highest id.
+            int dbHash = -1;
+            uint id = 0;
+            if (!File.Exists(args[0]) || !Database.OpenDBHash(args[0], out dbHash) || !Database.GetHighestMeasurementid(dbHash, ref id))
             {
+                Database.CloseDBHash(dbHash);
                 Console.WriteLine($"{args[0]} could not be opened as a measurement file");
                 return 1;
             }
