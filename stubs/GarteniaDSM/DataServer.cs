@@ -88,14 +88,21 @@ namespace GarteniaDSM
             Report($"device {serial} added", c => c.DeviceAddedAsync(info, status));
         }
 
+        /// <summary>A measurement the removal stops is reported ended (the device not measuring) first.</summary>
         private void Remove(string serial)
         {
+            bool measuring;
             lock (_lock)
             {
                 Known(serial);
+                measuring = _runs.ContainsKey(serial);
                 StopRun(serial);
                 _devices.Remove(serial);
                 _status.Remove(serial);
+            }
+            if (measuring)
+            {
+                Report($"device {serial} idle", c => c.DeviceStatusChangedAsync(serial, NewStatus(ConnectionStatus.CONNECTED, false)));
             }
             Report($"device {serial} removed", c => c.DeviceRemovedAsync(serial));
         }
