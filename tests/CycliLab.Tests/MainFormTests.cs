@@ -80,7 +80,8 @@ namespace CycliLab.Tests
             string csv = Path.Combine(dir, "points.csv");
             File.WriteAllLines(csv, new[] { "t,I,E" }.Concat(Enumerable.Range(0, 20).Select(i => $"{i},0.01,{3 + i / 100.0}")));
             string discharge = Path.Combine(dir, "discharge.csv");
-            File.WriteAllLines(discharge, Enumerable.Range(0, 10).Select(i => $"{i},-0.01,{3 - i / 100.0}"));
+            // Its run ends 17.5 s on, after the 2.5 s check below even when the row turns "Discharging" 15 s late.
+            File.WriteAllLines(discharge, Enumerable.Range(0, 36).Select(i => $"{i},-0.01,{3 - i / 100.0}"));
             using Process dataServer = MeasurementFiles.StartDataServer(dir);
             try
             {
