@@ -4,7 +4,7 @@
  * 127.0.0.1:9090 (binary protocol, plain socket) through 003's AsyncProcessor and plays the
  * instruments' side from commands read on standard input, one per line (see DataServer.Command):
  *   add <serial> [display serial]       a device appears
- *   remove <serial>                     it goes away
+ *   remove <serial>                     it goes away (its running measurement ends first)
  *   status <serial> connected|measuring|idle|disconnected
  *   measure <serial> <csv file> [seconds per point]   a measurement starts from a CSV of
  *                                       time, current, potential (a running one ends first);
