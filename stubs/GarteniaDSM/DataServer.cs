@@ -91,18 +91,17 @@ namespace GarteniaDSM
         /// <summary>A measurement the removal stops is reported ended (the device not measuring) first.</summary>
         private void Remove(string serial)
         {
-            bool measuring;
+            bool stopped;
             lock (_lock)
             {
                 Known(serial);
-                measuring = _runs.ContainsKey(serial);
-                StopRun(serial);
+                stopped = StopRun(serial);
                 _devices.Remove(serial);
                 _status.Remove(serial);
             }
-            if (measuring)
+            if (stopped)
             {
-                Report($"device {serial} idle", c => c.DeviceStatusChangedAsync(serial, NewStatus(ConnectionStatus.CONNECTED, false)));
+                ReportStopped(serial);
             }
             Report($"device {serial} removed", c => c.DeviceRemovedAsync(serial));
         }
@@ -144,14 +143,13 @@ namespace GarteniaDSM
             {
                 Known(serial);
                 run = MeasurementRun.Create(DataFolder, serial, _devices[serial].DisplaySerialNumber, File.ReadAllLines(csvFile));
-                replaced = _runs.ContainsKey(serial);
-                StopRun(serial);
+                replaced = StopRun(serial);
                 _runs[serial] = run;
                 _status[serial] = status;
             }
             if (replaced)
             {
-                Report($"device {serial} idle", c => c.DeviceStatusChangedAsync(serial, NewStatus(ConnectionStatus.CONNECTED, false)));
+                ReportStopped(serial);
             }
             Report($"device {serial} measuring", c => c.DeviceStatusChangedAsync(serial, status));
             Report($"measurement {run.RelativeFile} (id {run.MeasurementId}) added", c => c.MeasurementAddedAsync(serial, run.RelativeFile, run.MeasurementId));
@@ -185,13 +183,22 @@ namespace GarteniaDSM
             }
         }
 
-        private void StopRun(string serial)
+        /// <returns>Whether the device had a run to stop.</returns>
+        private bool StopRun(string serial)
         {
-            if (_runs.TryGetValue(serial, out var run))
+            if (!_runs.TryGetValue(serial, out var run))
             {
-                run.Stop();
-                _runs.Remove(serial);
+                return false;
             }
+            run.Stop();
+            _runs.Remove(serial);
+            return true;
+        }
+
+        /// <summary>Reports a stopped run ended: the device not measuring.</summary>
+        private void ReportStopped(string serial)
+        {
+            Report($"device {serial} idle", c => c.DeviceStatusChangedAsync(serial, NewStatus(ConnectionStatus.CONNECTED, false)));
         }
 
         public void StopAll()
