@@ -117,7 +117,7 @@ namespace Entities.MeasurementData.DataHandlers
                 _columnsAnalogQuery.Contains(request.Y2))
             {
                 _processor = new AnalogQueryProcessor();
-                queryExecuted = _processor.RetrieveData(request, measurement, token);
+                queryExecuted |= _processor.RetrieveData(request, measurement, token);
             }
 
             // Example: Y = Energy matches the energy list and Y = ChargeCapacity matches the calc list, and
