@@ -243,12 +243,15 @@ namespace Entities.MeasurementData.DataHandlers.QueryProcessors
             }
 
             var cycleCapacitance = new Dictionary<int, double>();
-            // Each cycle that has a discharge entry gets the sum of its discharge and charge
-            // energy. The charge entry is looked up by the same key, and the sum is written to the
-            // U column.
+            // Each cycle that has both a discharge and a charge entry gets the sum of its discharge
+            // and charge energy. The charge entry is looked up by the same key, and the sum is
+            // written to the U column.
             foreach (var kvp in energyDischargeValues)
             {
-                cycleCapacitance.Add(kvp.Key, kvp.Value + energyChargeValues[kvp.Key]);
+                if (energyChargeValues.TryGetValue(kvp.Key, out double chargeEnergy))
+                {
+                    cycleCapacitance.Add(kvp.Key, kvp.Value + chargeEnergy);
+                }
             }
 
             // Battery parameters are written through their own command before the transaction
