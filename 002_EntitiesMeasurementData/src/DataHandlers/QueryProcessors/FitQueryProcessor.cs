@@ -30,7 +30,7 @@ internal class FitQueryProcessor : IQueryProcessor
     /// </summary>
     public bool RetrieveData(DataRequest request, Measurement measurement, CancellationToken token = default)
     {
-        if (!measurement.CalcDatabaseConnection.CheckTable("analysis_data") || !measurement.CalcDatabaseConnection.CheckTable("analysis")) return false;
+        if (!measurement.CalcDatabaseConnection.CheckTable("analysis_FitData") || !measurement.CalcDatabaseConnection.CheckTable("analysis")) return false;
         // Column mapping: fdn_3 becomes FitF, fdn_1 becomes FitZ1 and fdn_2 becomes FitZ2, with
         // all three from the same row.
         var sqlQuery = @$"SELECT a.measurementpart_id, af.fdn_3, af.fdn_1, af.fdn_2 " +
