@@ -82,6 +82,20 @@ namespace CycliLab.Tests
         }
 
         [Fact]
+        public void MeasurementReadsEveryChargeAndDischargeStep()
+        {
+            var info = CreateMeasurement();
+            var file = Path.Combine(_dir, "data", "m1.idf");
+            MeasurementFiles.Scalar(file, "UPDATE method SET v = 'CH2:' WHERE k = 'Tasks.Label[3]'");
+            MeasurementFiles.Scalar(file, "INSERT INTO method VALUES (1, 'Tasks.Label[4]', 'DCH2:')");
+            var measurement = new Measurement(file, info);
+
+            Assert.Equal([1, 3], measurement.ChargeTasks.OrderBy(t => t));
+            Assert.Equal([2, 4], measurement.DischargeTasks.OrderBy(t => t));
+            measurement.CloseDatabases();
+        }
+
+        [Fact]
         public void RetrieveDataReturnsStoredTimeCurrentPotentialAndImpedance()
         {
             var measurement = new Measurement(Path.Combine(_dir, "data", "m1.idf"), CreateMeasurement());

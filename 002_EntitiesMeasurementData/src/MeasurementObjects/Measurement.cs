@@ -325,7 +325,7 @@ namespace Entities.MeasurementData.MeasurementObjects
                 List<string> dischargeTasks = [];
                 RunQueryReader(querySql, reader =>
                 {
-                    if (reader.Read())
+                    while (reader.Read())
                         dischargeTasks.Add(Utility.ConvertObjectToString(reader.GetValue(0)));
                 });
                 _dischargeTasks = [];
@@ -390,7 +390,7 @@ namespace Entities.MeasurementData.MeasurementObjects
                 List<string> chargeTasks = [];
                 RunQueryReader(querySql, reader =>
                 {
-                    if (reader.Read())
+                    while (reader.Read())
                         chargeTasks.Add(Utility.ConvertObjectToString(reader.GetValue(0)));
                 });
                 _chargeTasks = [];
