@@ -137,6 +137,7 @@ namespace CycliLab.AnalysisView.SelectDatasetsScreen
             }
             else
             {
+                _measurements.Clear();
                 labelControl2.Show();
             }
         }
