@@ -391,12 +391,12 @@ namespace CycliLab.DetailView.AnalysisViews
                     measurement.CalcDatabaseConnection.ClearOldFittingAnalysis(measurement.MeasurementInfo.MeasurementID);
                     var cycles = ParameterSet.GetSelectedCycles(measurement.GetNumberOfCycles());
                     var impedanceParts = measurement.GetImpedanceParts();
-                    // A measurement without impedance parts shows a warning and ends the whole
-                    // fit. Later measurements are not fitted, and CheckFittingResult is skipped.
+                    // A measurement without impedance parts shows a warning and is skipped. Later
+                    // measurements are still fitted, and CheckFittingResult still runs.
                     if (impedanceParts.Count == 0)
                     {
                         GarteniaMessageBox.WarningMessageBox(measurement.MeasurementInfo.GetIdentifier(ParameterSet.GetIdentifier()) + " has no impedance data");
-                        return;
+                        continue;
                     }
 
                     foreach (var impedancePart in impedanceParts)
