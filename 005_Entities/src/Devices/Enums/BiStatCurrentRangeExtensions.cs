@@ -55,12 +55,10 @@ namespace Entities.Devices.Enums
         {
             CurrentRangeBiStat[] Arr = (CurrentRangeBiStat[])Enum.GetValues(src.GetType());
             int j = (Array.IndexOf<CurrentRangeBiStat>(Arr, src) - 1) % Arr.Length;
-            // As in PreviousCurrentRange, results at position 0 or 2 become position 1, so
-            // stepping back from position 3 lands on position 1.
-            if (j == 0)
-                j = 0 + 1;
-            else if (j == 2)
-                j = 0 + 1;
+            // Moves one position down in the Enum.GetValues order and stays on the first value when
+            // already there.
+            if (j < 0)
+                j = 0;
             return Arr[j];
         }
 
