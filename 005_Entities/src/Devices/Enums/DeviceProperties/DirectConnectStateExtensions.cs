@@ -128,9 +128,18 @@ public static class DirectConnectStateExtensions
                     list.Add(DirectConnectState.DCS_BiStat2);
 
                     //additional connectstates for pocketstat pro
-                    list.Add(DirectConnectState.DCS_Estat10kOhm);
-                    list.Add(DirectConnectState.DCS_Estat1MOhm);
-                    list.Add(DirectConnectState.DCS_Estat100Ohm);
+                    if (!list.Contains(DirectConnectState.DCS_Estat10kOhm))
+                    {
+                        list.Add(DirectConnectState.DCS_Estat10kOhm);
+                    }
+                    if (!list.Contains(DirectConnectState.DCS_Estat1MOhm))
+                    {
+                        list.Add(DirectConnectState.DCS_Estat1MOhm);
+                    }
+                    if (!list.Contains(DirectConnectState.DCS_Estat100Ohm))
+                    {
+                        list.Add(DirectConnectState.DCS_Estat100Ohm);
+                    }
                 }
                 //End of pocketstat pro additional connectstates
 
