@@ -58,7 +58,7 @@ namespace Entities.Devices.HardwareProperties.HE80
 			 true, //offset compensation
 			 true,
 			 AppliedPotential.AP_POS_20V, // WECE Potential Max Positive
-				 AppliedPotential.AP_POS_20V, // WECE Potential Max Negative
+				 AppliedPotential.AP_NEG_20V, // WECE Potential Max Negative
 			 true, // WE Gain Applied
 				PotentialRangeType.PRT_DEFAULT,
 			 false, // BipotSwitch1Channel
