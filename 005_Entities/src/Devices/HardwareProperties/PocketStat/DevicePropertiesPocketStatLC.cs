@@ -1,7 +1,7 @@
 /*
  * Returns a fixed capability profile labelled "pocketSTAT2.LC" for an Atmel controller. It has a
  * top range of 10 mA and all three lower ranges at 10 pA, the smallest value these profiles use.
- * Applied current is ±0.03 A and the second applied-potential pair is ±10 V. The pocketSTAT lookup
+ * Applied current is ±0.03 A and both applied-potential pairs are ±10 V. The pocketSTAT lookup
  * returns it for PocketStatLC.
  */
 using Entities.Devices.Enums;
@@ -19,8 +19,8 @@ namespace Entities.Devices.HardwareProperties.PocketStat
         /// </summary>
         internal static DeviceHardwareProperties GetDeviceProperties()
         {
-            // Apart from the label, the current ranges and the first applied-potential pair, its
-            // arguments match the pocketSTAT2 profile position for position. That includes the
+            // Apart from the label and the current ranges, its arguments match the pocketSTAT2
+            // profile position for position. That includes the
             // numeric 1, the flags after the potential-range type and the final flag set to false.
             // The numeric arguments are written as 1 rather than 1.0, which is the same value.
             return new DeviceHardwareProperties(
@@ -34,7 +34,7 @@ namespace Entities.Devices.HardwareProperties.PocketStat
                //-----------------------------------------------------------
                AppliedCurrent.AC_POS_0_03A,
                AppliedCurrent.AC_NEG_0_03A,
-               AppliedPotential.AP_NEG_10V,
+               AppliedPotential.AP_POS_10V,
                AppliedPotential.AP_NEG_10V,
                DirectConnectStateType.csd_0,
                true,
