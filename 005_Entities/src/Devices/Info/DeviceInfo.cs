@@ -2569,7 +2569,7 @@ namespace Entities.Devices.Info
         }
 		/// <summary>
 		/// Excludes the QModule type, the DemoStat super type and every MicroPC controller. Other
-		/// models report the stored StackAnalyser settings flag.
+		/// models report support.
 		/// </summary>
 		private bool GetStackAnalyserHwSupported()
         {
@@ -2577,7 +2577,7 @@ namespace Entities.Devices.Info
 				DeviceType.GetDeviceSuperType() == DeviceSuperType.DemoStat ||
 				DeviceHasMicroPCController)
 				return false;
-			return DeviceSettings.StackAnalyser;
+			return true;
         }
 
 		public bool PdaHwSupported
