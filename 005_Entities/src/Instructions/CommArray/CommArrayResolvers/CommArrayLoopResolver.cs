@@ -26,7 +26,7 @@ public class CommArrayLoopResolver : ICommArrayResolver
 
     public object Resolve(Procedure procedure, int level)
     {
-        return Resolve(procedure, 1, false);
+        return Resolve(procedure, level, false);
     }
 
     /// <summary>
