@@ -24,8 +24,8 @@ public abstract class CommArrayValue
     protected IGarteniaParameterSet? RetrieveInstructionSet(Procedure procedure, int level)
     {
         // A procedure that is not of the kind a type expects falls back to its own InstructionSet.
-        // LevelWrapper and PayLoad both read the payload of the requested level, and an absent
-        // level or payload gives null.
+        // LevelWrapper reads the requested level's own set and PayLoad reads its payload, and an
+        // absent level or payload gives null.
         return _instructionSetType switch
         {
             InstructionSetType.TopLevel => procedure.InstructionSet,
@@ -34,7 +34,7 @@ public abstract class CommArrayValue
                 : procedure.InstructionSet,
             InstructionSetType.TopLevelWrapper => GetInstructionSetFromTopLevelWrapper(procedure),
             InstructionSetType.TopLevelPayload => GetInstructionSetFromTopLevelPayload(procedure),
-            InstructionSetType.LevelWrapper => procedure is MultiProcedure procedure1 ? procedure1.GetLevel(level)?.Payload?.InstructionSet : procedure.InstructionSet,
+            InstructionSetType.LevelWrapper => procedure is MultiProcedure procedure1 ? procedure1.GetLevel(level)?.InstructionSet : procedure.InstructionSet,
             InstructionSetType.PayLoad => procedure is MultiProcedure procedure1 ? procedure1.GetLevel(level)?.Payload?.InstructionSet : procedure.InstructionSet,
             _ => null
         };
