@@ -164,7 +164,7 @@ namespace Entities.Instructions.InstructionSets
         {
             foreach (GarteniaParameter parameter in TopLevelParameters ?? [])
             {
-                parameter.SetActivenessVisibility(parameter);
+                parameter.SetActivenessVisibility(parameters);
             }
         }
 
