@@ -124,7 +124,7 @@ namespace Entities.Instructions.InstructionSets.Methods
 		        // propagates and ends the load part-way through.
 		        try
 		        {
-			        invalidParameterValues.AddRange(garteniaParameter.LoadProperties(properties));
+			        invalidParameterValues.AddRange(garteniaParameter.LoadProperties(properties, prefix, suffix));
 		        }
 		        catch (InvalidValueException ex)
 		        {
