@@ -99,7 +99,7 @@ public enum DataType
     [Description("Gravimetric charge capacity")] ChargeCapacityWeight = 63,
     [Description("Gravimetric discharge capacity")] DischargeCapacityWeight = 64,
     [Description("Charge capacity per volume")] ChargeCapacityVolume = 65,
-    [Description("Charge capacity per volume")] DischargeCapacityVolume = 66,
+    [Description("Discharge capacity per volume")] DischargeCapacityVolume = 66,
     /// <summary>
     /// Open-circuit voltage of a cycling measurement, which has a single cycle.
     /// </summary>
