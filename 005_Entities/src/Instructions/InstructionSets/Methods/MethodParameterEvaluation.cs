@@ -295,12 +295,12 @@ namespace Entities.Instructions.InstructionSets.Methods
 						parameter.IsActiveParameter = DeviceHasBiStat(speedMode, deviceInfo);
 						if (method.GetParameter(ParameterID.PID_DefinePotentialAc_RecordPotential) is GarteniaBoolParameter defPot)
 						{
-							parameter.IsActiveParameter = !defPot.Value;
+							parameter.IsActiveParameter = parameter.IsActiveParameter && !defPot.Value;
 						}
 
 						if (method.GetParameter(ParameterID.PID_DefineCurrentAc_RecordCurrent) is GarteniaBoolParameter defCur)
 						{
-							parameter.IsActiveParameter = !defCur.Value;
+							parameter.IsActiveParameter = parameter.IsActiveParameter && !defCur.Value;
 						}
 
 						parameter.ShowInGrid = parameter.IsActiveParameter;
