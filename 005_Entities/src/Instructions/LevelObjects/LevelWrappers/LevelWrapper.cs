@@ -62,12 +62,12 @@ namespace Entities.Instructions.LevelObjects.LevelWrappers
 
         protected LevelWrapper(LevelPayload payload)
         {
-            _payload = payload;
+            Payload = payload;
         }
 
         protected LevelWrapper(LevelPayload payload, List<GarteniaParameter> parameters)
         {
-            _payload = payload;
+            Payload = payload;
             // A null parameter list becomes an empty one, so this constructor always leaves the
             // wrapper with an instruction set under a fixed label.
             InstructionSet = new SimpleInstructionSet("LevelWrapper Parameters", parameters ?? []);
@@ -75,13 +75,13 @@ namespace Entities.Instructions.LevelObjects.LevelWrappers
 
         protected LevelWrapper(LevelPayload payload, InstructionSet instructionSet)
         {
-            _payload = payload;
+            Payload = payload;
             InstructionSet = instructionSet;
         }
 
         public void ChangePayload(LevelPayload payload)
         {
-            _payload = payload;
+            Payload = payload;
         }
 
         public virtual string GetHeader()
