@@ -28,7 +28,7 @@ namespace Entities.Instructions.Procedures
         }
         public bool AppendContent()
         {
-            return AppendContent(GetBaseContent(GetMaxKey()));
+            return AppendContent(GetBaseContent(GetMaxKey() + 1));
         }
         public bool AppendContent(LevelWrapper levelWrapper) 
         {
