@@ -291,6 +291,9 @@ public class EquivalentCircuit : GarteniaParameterSet
             }
         }
 
+        copy.Parameters[0].ValueChanged += copy.OnDescriptionChanged;
+        copy.Parameters[5].ValueChanged += copy.OnValueChanged;
+
         return copy;
     }
 }
