@@ -239,6 +239,9 @@ public class Graph : GarteniaParameterSet
                 copyGraph.Parameters.Add(copyParameter);
             }
         }
+        copyGraph.Parameters[0].ValueChanged += copyGraph.OnDescriptionChanged;
+        copyGraph.Parameters[5].ValueChanged += copyGraph.OnValueChanged;
+        copyGraph.Parameters[6].ValueChanged += copyGraph.OnValueChanged;
         return copyGraph;
     }
 }
