@@ -105,6 +105,8 @@ namespace Entities.NewInstructions.ParameterSets.Analysis
                 }
             }
 
+            table.Parameters[0].ValueChanged += table.OnDescriptionChanged;
+
             return table;
         }
     }
