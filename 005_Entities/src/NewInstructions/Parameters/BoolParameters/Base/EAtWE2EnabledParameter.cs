@@ -42,7 +42,7 @@ namespace Entities.NewInstructions.Parameters.BoolParameters.Base
             {
                 // Overwrites the stored value from the device report and raises the change
                 // notification; skipped when DeviceInfo is null.
-                Value = method.DeviceInfo.EAtWE2Supported;
+                Value = method.DeviceInfo.EAtWE2Activated is true;
             }
         }
     }
