@@ -34,6 +34,12 @@ namespace Entities.NewInstructions.Parameters.BoolParameters.Method
                 ShowInGrid = IsActiveParameter = method.DeviceInfo.AcHwSupported;
             }
         }
-        public override object DeepCopy() => new ContinuousACParameter();
+        public override object DeepCopy() => new ContinuousACParameter
+        {
+            Value = Value,
+            DisplayName = DisplayName,
+            ShowInGrid = ShowInGrid,
+            IsActiveParameter = IsActiveParameter,
+        };
     }
 }
