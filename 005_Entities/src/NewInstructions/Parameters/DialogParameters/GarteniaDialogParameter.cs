@@ -49,7 +49,7 @@ internal class GarteniaDialogParameter : GarteniaParameter
 
         // Passes this instance to the base constructor together with the copied children, so the
         // copy never shares child objects with the original.
-        return new GarteniaDialogParameter(copyList, this);
+        return new GarteniaDialogParameter(copyList, this) { TypeForm = TypeForm };
     }
 
     #region serialization
