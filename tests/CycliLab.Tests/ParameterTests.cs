@@ -60,6 +60,11 @@ namespace CycliLab.Tests
 
             Assert.Equal(saved, loaded.GatherProperties());
             Assert.Equal("LoopCycles=5", loaded.GetLevelContent(1).Description);
+
+            batch.DeleteLine(5);
+            var shorter = batch.GatherProperties();
+            loaded.LoadProperties(shorter);
+            Assert.Equal(shorter, loaded.GatherProperties());
         }
     }
 }

@@ -125,6 +125,9 @@ public class BatchParameter : GarteniaDynamicParameter
                     if (properties.TryGetValue($"{prefix}.Line[{i}]", out var actionlist))
                         ChangeLevel(actionlist, i);
                 }
+
+                foreach (var key in _levels.Keys.Where(k => k > intCount).ToList())
+                    _levels.Remove(key);
             }
         }
 
