@@ -45,6 +45,6 @@ internal class StartPotentialParameter : GarteniaFloatParameter
 
     public override object DeepCopy()
     {
-        return new StartPotentialParameter();
+        return new StartPotentialParameter { Value = Value };
     }
 }
