@@ -52,7 +52,9 @@ internal class RepeatIntervalParameter : GarteniaIntParameter {
     }
 
     public override object DeepCopy() {
-        // Returns constructor defaults rather than this instance's current value.
-        return new RepeatIntervalParameter();
+        // Returns constructor defaults with this instance's current value.
+        var copy = new RepeatIntervalParameter();
+        copy.Value = this.Value;
+        return copy;
     }
 }
