@@ -65,7 +65,7 @@ public class BipotentiostatCurrentRangeParameter : GarteniaOrdinalParameter
             currentRangeEnums.Add(t);
         }
         OrdinalList = currentRangeEnums;
-        Value = currentValue;
+        Value = currentRangeEnums.Contains(currentValue) ? currentValue : currentRangeEnums[0];
     }
 
     public override byte GetCommArrayValue(Enum SelectedValue)
