@@ -4,9 +4,13 @@ using Entities.Instructions.Procedures;
 using Entities.NewInstructions.Parameters.DynamicParameters.Batch;
 using Entities.NewInstructions.Parameters.Exceptions;
 using Entities.NewInstructions.Parameters.IntParameters;
+using Entities.NewInstructions.Parameters.OrdinalStringParameters;
+using Entities.NewInstructions.Parameters.OrdinalStringParameters.Analysis;
 using Entities.NewInstructions.ParameterSets;
+using Entities.NewInstructions.ParameterSets.Analysis;
 using Entities.NewInstructions.ParameterSets.Batch;
 using Entities.UIBuilder.DialogForms;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -65,6 +69,20 @@ namespace CycliLab.Tests
             var shorter = batch.GatherProperties();
             loaded.LoadProperties(shorter);
             Assert.Equal(shorter, loaded.GatherProperties());
+        }
+
+        [Fact]
+        public void CircuitTileKeepsItsChosenCircuitThroughSaveLoadAndCopy()
+        {
+            var data = Encoding.UTF8.GetBytes("R1(C1R2) \u00b5");
+            var circuit = new EquivalentCircuit(null);
+            circuit.UpdateEquivalentCircuitParameter([new EquivalentCircuitDefinition(4, "RC", data), new EquivalentCircuitDefinition(5, "RCR", [1])]);
+            ((GarteniaOrdinalStringParameter)circuit.GetParameter(ParameterID.PID_A_EquivalentCircuit)).SelectedIndex = 0;
+
+            var loaded = new EquivalentCircuit(null);
+            Assert.Empty(loaded.LoadProperties(circuit.GatherProperties()));
+            Assert.Equal(data, loaded.GetEquivalentCircuit().Data);
+            Assert.Equal(data, ((EquivalentCircuit)circuit.DeepCopy()).GetEquivalentCircuit().Data);
         }
     }
 }

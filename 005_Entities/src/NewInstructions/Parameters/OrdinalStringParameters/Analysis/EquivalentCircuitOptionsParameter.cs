@@ -123,7 +123,7 @@ namespace Entities.NewInstructions.Parameters.OrdinalStringParameters.Analysis
                 // non-numeric ID throws, and that failure is reported below.
                 var id = int.Parse(properties[this.GetKey(prefix, suffix) + ".Id"]);
                 var des = properties[this.GetKey(prefix, suffix) + ".Description"];
-                var data = Encoding.ASCII.GetBytes(properties[this.GetKey(prefix, suffix) + ".Data"]);
+                var data = Encoding.Default.GetBytes(properties[this.GetKey(prefix, suffix) + ".Data"]);
                 var def = new EquivalentCircuitDefinition(id, des, data);
                 // The whole list is replaced by the saved circuit alone. Because it is the only
                 // entry, it ends up selected whichever matching step applies.
@@ -147,7 +147,7 @@ namespace Entities.NewInstructions.Parameters.OrdinalStringParameters.Analysis
 
         public override object DeepCopy()
         {
-            var resp =  new EquivalentCircuitOptionsParameter() { SelectedIndex = this.SelectedIndex, OrdinalList = this.OrdinalList};
+            var resp =  new EquivalentCircuitOptionsParameter() { SelectedIndex = this.SelectedIndex, OrdinalList = this.OrdinalList, _equivalentCircuitOptions = this._equivalentCircuitOptions};
             // The definitions list is passed by reference, so the copy and the original share it.
             resp.UpdateAvailableEquivalentCircuitOptions(_equivalentCircuitOptions);
             return resp;
