@@ -19,10 +19,9 @@ namespace Entities.NewInstructions.Parameters.OrdinalStringParameters.Analysis;
 internal partial class EquivalentCircuitPopupEditControl : UserControl
 {
     /// <summary>
-    /// Static, so every instance reads the parameter handed to the most recently constructed
-    /// control.
+    /// The parameter handed to this control's constructor.
     /// </summary>
-    private static EquivalentCircuitOptionsParameter _parameter;
+    private EquivalentCircuitOptionsParameter _parameter;
     public event EventHandler<int> DeleteExisting;
 
     public event EventHandler<int> EditExisting;
