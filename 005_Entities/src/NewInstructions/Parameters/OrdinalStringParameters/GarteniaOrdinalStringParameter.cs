@@ -61,7 +61,7 @@ public class GarteniaOrdinalStringParameter : GarteniaParameter
     {
         get
         {
-            if (SelectedList != null)
+            if (SelectedList != null && SelectedList.Count > 0)
             {
                 // A position past the end, for example 5 on a three-entry list, returns the last
                 // entry instead of throwing.
