@@ -51,10 +51,10 @@ public class PotentialRangeParameter : GarteniaOrdinalStringParameter
         {
             // The current text is captured before the lists are swapped, so the same range stays
             // chosen even if the device orders its ranges differently. If the device lacks that
-            // range, the Value setter throws.
+            // range, its first range is chosen.
             var currentValue = this.Value;
             OrdinalList = method.DeviceInfo.PotentialRangeTypes;
-            Value = currentValue;
+            Value = OrdinalList.Contains(currentValue) ? currentValue : OrdinalList[0];
         }
     }
 
@@ -71,6 +71,9 @@ public class PotentialRangeParameter : GarteniaOrdinalStringParameter
 
     public override object DeepCopy()
     {
-        return new PotentialRangeParameter();
+        var copy = new PotentialRangeParameter();
+        copy.OrdinalList = OrdinalList;
+        copy.SelectedIndex = SelectedIndex;
+        return copy;
     }
 }
