@@ -24,7 +24,7 @@ internal class WaitForAnalogInput1BatchParameter : GarteniaSubListParameter {
         UnitText = "";
         Parameters = new List<GarteniaParameter> {
             new UntilAnalogInputGreaterThanBatchParameter(ParameterID.PID_BM_WaitForAnalogInput1_UntilAn1, "Until An1>", "Until Analog Input 1 >"),
-                new TimeOutBatchParameter(ParameterID.PID_BM_WaitForAnalogInput2_TimeOut)
+                new TimeOutBatchParameter(ParameterID.PID_BM_WaitForAnalogInput1_TimeOut)
             };
     }
 }
