@@ -215,5 +215,10 @@ internal class VsOpenCellPotentialParameter : GarteniaSubListParameter {
         return commArray;
     }
 
-    public override object DeepCopy() { return new VsOpenCellPotentialParameter(); }
+    public override object DeepCopy() {
+        return new VsOpenCellPotentialParameter {
+            Value = Value,
+            Parameters = Parameters.ConvertAll(p => (GarteniaParameter)p.DeepCopy())
+        };
+    }
 }
