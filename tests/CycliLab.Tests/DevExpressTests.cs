@@ -1,7 +1,7 @@
 /*
  * Tests of the library's property grid: VGridBuilder fills a grid with a Graph's editor rows
  * (GarteniaMultiEditorRow), the rows' in-place editors show the parameters' values, and a choice
- * made in an editor comes back to the parameter through the row's EditValueChanged handler;
+ * made in an editor (an enum, a check box, a text choice) comes back to the parameter through the row's handler;
  * VsOpenCellPotentialParameter's on/off row shows its child rows only while switched on.
  */
 using System.Windows.Forms;
@@ -12,7 +12,9 @@ using Entities.Instructions.Enums;
 using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.ParameterSets;
 using Entities.NewInstructions.ParameterSets.Analysis;
+using Entities.NewInstructions.Parameters.BoolParameters;
 using Entities.NewInstructions.Parameters.OrdinalParameters;
+using Entities.NewInstructions.Parameters.OrdinalStringParameters;
 using Entities.UIBuilder.DevExpressGridControls;
 using Entities.UIBuilder.DevExpressGridControls.EditorRows;
 using Xunit;
@@ -38,6 +40,23 @@ namespace CycliLab.Tests
             editor.SelectedIndex = 2;
             Assert.Equal(editor.EditValue, yAxis.Value);
             Assert.Equal(2, yAxis.SelectedIndex);
+        }
+
+        [Fact]
+        public void CheckAndTextChoiceRowsTakeBackTheUsersChoice()
+        {
+            var flag = new GarteniaBoolParameter { Name = "Flag", Value = false };
+            var choice = new GarteniaOrdinalStringParameter(["low", "high"]) { Name = "Choice" };
+            using var grid = new VGridControl { Width = 400, Height = 300 };
+            var flagRow = flag.GetComponent();
+            var choiceRow = choice.GetComponent();
+            grid.Rows.Add(flagRow);
+            grid.Rows.Add(choiceRow);
+
+            ((CheckEdit)grid.GetCellEditor(flagRow.ValueRow)).Checked = true;
+            ((ComboBoxEdit)grid.GetCellEditor(choiceRow.ValueRow)).SelectedIndex = 1;
+            Assert.True((bool)flag.Value);
+            Assert.Equal("high", choice.Value);
         }
 
         [Fact]

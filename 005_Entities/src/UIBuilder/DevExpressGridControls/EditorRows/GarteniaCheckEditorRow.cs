@@ -48,14 +48,14 @@ public class GarteniaCheckEditorRow:GarteniaMultiEditorRow
     }
     
     /// <summary>
-    /// Acts only when the arguments are ChangingEventArgs; NewValue is then cast to bool and
-    /// stored, so the parameter follows each toggle as it happens.
+    /// Reads the checked state from the sending check editor and stores it, so the parameter
+    /// follows each toggle as it happens.
     /// </summary>
     private void ValueChanged(object sender, EventArgs e)
     {
-        if (e is ChangingEventArgs changingEventArgs)
+        if (sender is DevExpress.XtraEditors.CheckEdit checkEdit)
         {
-            _boolParameter.Value = (bool)changingEventArgs.NewValue;
+            _boolParameter.Value = checkEdit.Checked;
         }
     }
     
