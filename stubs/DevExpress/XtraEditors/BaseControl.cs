@@ -1,7 +1,8 @@
 // Stands in for DevExpress.XtraEditors.BaseControl, BaseEdit and IStyleController: the common base
 // of the editors. An editor holds an EditValue, shows it in an inner WinForms control, and raises
-// EditValueChanged (on itself and on its repository item, with a ChangingEventArgs and itself as
-// sender) and Validating (on its repository item) as the user edits.
+// EditValueChanging (on its repository item, with a ChangingEventArgs), EditValueChanged (on itself
+// and on its repository item, with itself as sender) and Validating (on its repository item) as the
+// user edits.
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -32,7 +33,7 @@ namespace DevExpress.XtraEditors
                 if (Equals(_editValue, value)) return;
                 object old = _editValue;
                 _editValue = value;
-                OnEditValueChanged(new ChangingEventArgs(old, value));
+                OnEditValueChanged(EventArgs.Empty);
             }
         }
 
@@ -72,15 +73,17 @@ namespace DevExpress.XtraEditors
         /// <summary>True while the inner controls are being filled from the value (their change events are then ignored).</summary>
         protected bool Updating => _updating;
 
-        /// <summary>Stores a value; with updateDisplay the inner controls show it. Raises the change events when it differs.</summary>
+        /// <summary>Stores a value unless a Changing handler cancels it; with updateDisplay the inner controls show it. Raises the change events when it differs.</summary>
         protected void SetEditValue(object value, bool updateDisplay)
         {
             value = NormalizeValue(value);
             if (Equals(_value, value)) return;
-            object old = _value;
+            var changing = new ChangingEventArgs(_value, value);
+            _properties.RaiseEditValueChanging(this, changing);
+            if (changing.Cancel) { RefreshDisplay(); return; }
             _value = value;
             if (updateDisplay) RefreshDisplay();
-            OnEditValueChanged(new ChangingEventArgs(old, value));
+            OnEditValueChanged(EventArgs.Empty);
         }
 
         /// <summary>Sets the value without raising events (a grid loading a cell into its in-place editor).</summary>

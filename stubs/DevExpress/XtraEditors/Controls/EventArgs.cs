@@ -1,5 +1,5 @@
 // Stands in for the DevExpress.XtraEditors.Controls event arguments and handlers: ChangingEventArgs
-// (old/new value of an edit), ButtonPressedEventArgs, QueryResultValueEventArgs and the DevExpress
+// and its handler (old/new value of an edit), ButtonPressedEventArgs, QueryResultValueEventArgs and the DevExpress
 // ItemCheckEventArgs of check lists.
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -18,6 +18,8 @@ namespace DevExpress.XtraEditors.Controls
         public object OldValue { get; }
         public object NewValue { get; set; }
     }
+
+    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
     /// <summary>The editor button that was pressed.</summary>
     public class ButtonPressedEventArgs : EventArgs

@@ -4,6 +4,7 @@
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
@@ -16,7 +17,10 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public bool ReadOnly { get; set; }
 
-        /// <summary>Raised after an editor's value changed; e is a ChangingEventArgs (old and new value).</summary>
+        /// <summary>Raised before an editor's value changes (old and new value); setting e.Cancel keeps the old one.</summary>
+        public event ChangingEventHandler EditValueChanging;
+
+        /// <summary>Raised after an editor's value changed.</summary>
         public event EventHandler EditValueChanged;
 
         /// <summary>Raised when an editor validates its value; setting e.Cancel keeps the edit open.</summary>
@@ -31,6 +35,8 @@ namespace DevExpress.XtraEditors.Repository
         public virtual void BeginInit() { }
 
         public virtual void EndInit() => OnPropertiesChanged();
+
+        internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
 
         internal void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);
 

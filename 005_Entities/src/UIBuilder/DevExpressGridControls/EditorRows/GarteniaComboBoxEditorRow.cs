@@ -45,7 +45,7 @@ public class GarteniaComboBoxEditorRow:GarteniaMultiEditorRow
         ValueRow.RowEdit = repositoryItemComboBox1;
         
         // Link events value change
-        repositoryItemComboBox1.EditValueChanged += ValueChanged;
+        repositoryItemComboBox1.EditValueChanging += ValueChanged;
         
         InitializeComponent();
     }
@@ -60,7 +60,7 @@ public class GarteniaComboBoxEditorRow:GarteniaMultiEditorRow
         {
             // ToString can return null, and the empty-string fallback keeps the string parameter
             // from receiving null.
-            _ordinalStringParameter.Value = changingEventArgs.NewValue.ToString() ?? "";
+            _ordinalStringParameter.Value = changingEventArgs.NewValue?.ToString() ?? "";
         }
     }
     /// <summary>
