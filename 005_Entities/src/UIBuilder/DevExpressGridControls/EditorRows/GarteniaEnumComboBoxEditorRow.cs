@@ -75,17 +75,16 @@ public class GarteniaEnumComboBoxEditorRow:GarteniaMultiEditorRow
     }
     
     /// <summary>
-    /// Ignores arguments that are not ChangingEventArgs.
+    /// Ignores senders that are not editors holding an Enum value.
     /// </summary>
     private void ValueChanged(object sender, EventArgs e)
     {
-        if (e is ChangingEventArgs changingEventArgs)
+        if (sender is BaseEdit edit && edit.EditValue is Enum newValue)
         {
             // Ensures that the value is posted
             ((sender as ImageComboBoxEdit)?.Parent as VGridControl)?.PostEditor();
-            // Items come from AddEnum, so NewValue holds an enum member and the cast to Enum
-            // applies to it.
-            _ordinalParameter.Value = (Enum)changingEventArgs.NewValue; 
+            // Items come from AddEnum, so EditValue holds an enum member.
+            _ordinalParameter.Value = newValue; 
         }
     }
     
