@@ -5,6 +5,7 @@
  * parameter's whole list is replaced.
  */
 using System.ComponentModel;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid.Rows;
@@ -79,9 +80,10 @@ public class GarteniaMultiEnumComboBoxEdit:GarteniaMultiEditorRow
     /// </summary>
     private void ValueChanged(object sender, EventArgs e)
     {
-        if (e is ChangingEventArgs changingEventArgs)
+        if (e is ChangingEventArgs || sender is BaseEdit)
         {
-            var text = changingEventArgs.NewValue?.ToString() ?? "";
+            var newValue = e is ChangingEventArgs changingEventArgs ? changingEventArgs.NewValue : ((BaseEdit)sender).EditValue;
+            var text = newValue?.ToString() ?? "";
             // The text is split on comma plus space; for example "A, B" gives "A" and "B".
             string[] densityValues = text.Split(", ");
             
