@@ -59,7 +59,14 @@ public class VGridBuilder
     public void CreateMethodGrid(VGridControl gridControl, List<GarteniaParameter> parameters, AccessMode accessMode)
     {
         // Clear the grid; to ensure there is no duplicate overlap
-        gridControl.Rows.Clear();
+        if (gridControl.InvokeRequired)
+        {
+            gridControl.Invoke(() => gridControl.Rows.Clear());
+        }
+        else
+        {
+            gridControl.Rows.Clear();
+        }
         
         // A fresh map is built because the old one must stay readable while the new categories
         // take their expanded state from it.
