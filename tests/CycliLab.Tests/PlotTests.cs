@@ -26,13 +26,14 @@ namespace CycliLab.Tests
             return screen;
         }
 
-        private static (Form form, GarteniaPlotControl plot, ScottPlot.Plottables.Scatter line) ShowPlot()
+        private static (Form form, GarteniaPlotControl plot, ScottPlot.Plottables.Scatter line) ShowPlot(bool crosshairs = false)
         {
             Form form = new() { ClientSize = new System.Drawing.Size(500, 400), StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(0, 0) };
             GarteniaPlotControl plot = new() { Dock = DockStyle.Fill };
             form.Controls.Add(plot);
             form.Show();
             plot.SetAxes(DataType.Potential, DataType.Current, DataType.Undefined);
+            if (crosshairs) plot.AddCrosshairs();
             DrawData drawData = new(1, _x, _y, []) { DataTypeX = DataType.Potential, DataTypeY = DataType.Current, Channel = 1 };
             List<IPlottable> plottables = plot.PlotDrawData(drawData);
             plot.AutoScale();
@@ -104,6 +105,24 @@ namespace CycliLab.Tests
                 Assert.Equal(1.5, plot.Plot.Axes.Bottom.Max, 1);
                 Assert.Equal(1, plot.Plot.Axes.Left.Min, 1);
                 Assert.Equal(3, plot.Plot.Axes.Left.Max, 1);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CrosshairAddedBeforeTheDataSnapsToTheSeriesInItsColour()
+        {
+            (Form form, GarteniaPlotControl plot, ScottPlot.Plottables.Scatter line) = ShowPlot(crosshairs: true);
+            try
+            {
+                Mouse(plot, "OnMouseMove", MouseButtons.None, plot.Plot.GetPixel(new Coordinates(1, 2)));
+
+                var crosshair = plot.Plot.PlottableList.OfType<ScottPlot.Plottables.Crosshair>().Single();
+                Assert.True(crosshair.IsVisible);
+                Assert.Equal(line.MarkerColor, crosshair.HorizontalLine.LineColor);
             }
             finally
             {

@@ -558,10 +558,10 @@ namespace Entities.UIBuilder.Graphs
                 if (_dataTypeY != Instructions.InstructionSets.Methods.MethodData.DataType.Undefined)
                 {
                     ScottPlot.Coordinates mouseLocationLeft = Plot.GetCoordinates(mouseLocation, Plot.Axes.Bottom, Plot.Axes.Left);
-                    // The candidate search covers every series in the plot, and
+                    // The candidate search covers the series on the left axis, and
                     // DetermineClosestPointInList then keeps the candidate nearest to the mouse
                     // position in left-axis coordinates.
-                    nearestPointLeft = DetermineClosestPointInList(GetNearestPoints(mouseLocationLeft), mouseLocationLeft);
+                    nearestPointLeft = DetermineClosestPointInList(GetNearestPoints(mouseLocationLeft).Where(p => Plot.PlottableList[p.Item1].Axes.YAxis == Plot.Axes.Left).ToList(), mouseLocationLeft);
                 }
 
                 // Right axis
@@ -569,7 +569,7 @@ namespace Entities.UIBuilder.Graphs
                 if (_dataTypeY2 != Instructions.InstructionSets.Methods.MethodData.DataType.Undefined)
                 {
                     ScottPlot.Coordinates mouseLocationRight = Plot.GetCoordinates(mouseLocation, Plot.Axes.Bottom, Plot.Axes.Right);
-                    nearestPointRight = DetermineClosestPointInList(GetNearestPoints(mouseLocationRight), mouseLocationRight);
+                    nearestPointRight = DetermineClosestPointInList(GetNearestPoints(mouseLocationRight).Where(p => Plot.PlottableList[p.Item1].Axes.YAxis == Plot.Axes.Right).ToList(), mouseLocationRight);
                 }
 
                 // Item3 is true when the left-axis candidate won. That flag decides which axis
@@ -632,7 +632,7 @@ namespace Entities.UIBuilder.Graphs
         /// <summary>
         /// For every Scatter and SignalXY, asks for the nearest real point within 15 of the mouse,
         /// using the last render's layout. Nothing is searched before the first render, when
-        /// AxisLimitsByAxis is null. Crosshair and Marker entries are skipped without advancing
+        /// AxisLimitsByAxis is null. Crosshair and Marker entries are skipped but still advance
         /// plotCounter. Any other plottable type is logged as an error but still counted.
         /// </summary>
         private List<Tuple<int, ScottPlot.DataPoint>> GetNearestPoints(ScottPlot.Coordinates mouseLocation)
@@ -661,6 +661,7 @@ namespace Entities.UIBuilder.Graphs
                 {
                     if (plot is ScottPlot.Plottables.Crosshair || plot is ScottPlot.Plottables.Marker)
                     {
+                        plotCounter++;
                         continue;
                     }
                     _logger.Error($"Unknown plottype while determining nearest points {plot.GetType()}");
