@@ -197,7 +197,7 @@ namespace Entities.UIBuilder.PulseDefinitionWindow
             // The header duration counts toward the 2500 total but not toward the 600 levels
             // limit.
             float methodDuration = (Convert.ToSingle(DataGridHeader.GetRow(0, (int)RowAttributes.Duration)));
-            for (int i = 1; i < DataGrid.GetRowCount(); i++)
+            for (int i = 0; i < DataGrid.GetRowCount(); i++)
             {
                 var value = DataGrid.GetRow(i, (int)RowAttributes.Duration);
                 levelsDuration += Convert.ToSingle(value);
