@@ -110,10 +110,10 @@ namespace CyvaLix
 
            { Database.Column.Qc, new Database.SQLInfo("cycledata","IFNULL(cd.Qc,0)/3600","Ah") },
            { Database.Column.Qd, new Database.SQLInfo("cycledata","IFNULL(cd.Qd,0)/3600","Ah") },
-           { Database.Column.QcG, new Database.SQLInfo("cycledata","IFNULL((IFNULL(cd.Qc,0)/3600)/bd.activemass,0)","C/g") },
-           { Database.Column.QdG, new Database.SQLInfo("cycledata","IFNULL((IFNULL(cd.Qd,0)/3600)/bd.activemass,0)","C/g")},
-           { Database.Column.QcV, new Database.SQLInfo("cycledata","IFNULL((IFNULL(cd.Qc,0)/3600)/(bd.activemass/bd.density),0)","C/cm^3") },
-           { Database.Column.QdV, new Database.SQLInfo("cycledata","IFNULL((IFNULL(cd.Qd,0)/3600)/(bd.activemass/bd.density),0)","C/cm^3") },
+           { Database.Column.QcG, new Database.SQLInfo("cycledata","IFNULL((IFNULL(cd.Qc,0)/3600)/bd.activemass,0)","Ah/g") },
+           { Database.Column.QdG, new Database.SQLInfo("cycledata","IFNULL((IFNULL(cd.Qd,0)/3600)/bd.activemass,0)","Ah/g")},
+           { Database.Column.QcV, new Database.SQLInfo("cycledata","IFNULL((IFNULL(cd.Qc,0)/3600)/(bd.activemass/bd.density),0)","Ah/cm^3") },
+           { Database.Column.QdV, new Database.SQLInfo("cycledata","IFNULL((IFNULL(cd.Qd,0)/3600)/(bd.activemass/bd.density),0)","Ah/cm^3") },
 
            { Database.Column.Capacity, new Database.SQLInfo("point","IFNULL(p.q, 0)/3600","Ah") },
            { Database.Column.CapacityWeight, new Database.SQLInfo("point","IFNULL(p.q, 0)/3600","Ah/g") },
