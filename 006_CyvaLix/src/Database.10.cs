@@ -134,7 +134,7 @@ INNER JOIN measurementpart AS part ON p.measurementpart_id = part.measurementpar
                           ON c1.point_id = p.point_id
                           LEFT JOIN --only ch2
                             (SELECT point_id, e AS An2 FROM analog WHERE channel = 2) AS c2
-                          ON c1.point_id = c2.point_id ";
+                          ON c2.point_id = p.point_id ";
             }
 
             // The branches from here on form an else-if chain, so cycledata, pointdata, fit and
@@ -300,7 +300,7 @@ WHERE a.measurement_id = {measurementId} AND k = 'Fit.Value[{dCycle}]'";
                             // SELECT column list or its spacing changes what the Replace matches.
                             db_string += $" WHERE level={dSelect}";
                             //for each cycle only the last measuring
-                            db_string = db_string.Replace(s_z + pointId_part + " FROM", s_z + pointId_part + ",p.measurementpart_id FROM");
+                            db_string = db_string.Replace(s_z + pointId_part + part_part + t_pointfra + " FROM", s_z + pointId_part + part_part + t_pointfra + ",p.measurementpart_id FROM");
                             // The inner query lists newest points first and the outer one groups
                             // by measurementpart_id, aiming at one row per part.
                             db_string = "SELECT * FROM (" + db_string + " ORDER BY p.point_id DESC) GROUP BY measurementpart_id";
@@ -356,7 +356,7 @@ WHERE a.measurement_id = {measurementId} AND k = 'Fit.Value[{dCycle}]'";
                         else if (dCycle == -2)
                         {
                             //for each cycle only the last measuring
-                            db_string = db_string.Replace(s_z + pointId_part + " FROM", s_z + pointId_part + ",p.measurementpart_id FROM");
+                            db_string = db_string.Replace(s_z + pointId_part + part_part + t_pointfra + " FROM", s_z + pointId_part + part_part + t_pointfra + ",p.measurementpart_id FROM");
                             db_string = "SELECT * FROM (" + db_string + " ORDER BY p.point_id DESC) GROUP BY measurementpart_id";
                         }
                         break;
@@ -370,7 +370,7 @@ WHERE a.measurement_id = {measurementId} AND k = 'Fit.Value[{dCycle}]'";
                         else if (dCycle == -2)
                         {
                             //for each cycle only the last measuring
-                            db_string = db_string.Replace(s_z + pointId_part + " FROM", s_z + pointId_part + ",p.measurementpart_id FROM");
+                            db_string = db_string.Replace(s_z + pointId_part + part_part + t_pointfra + " FROM", s_z + pointId_part + part_part + t_pointfra + ",p.measurementpart_id FROM");
                             db_string = "SELECT * FROM (" + db_string + " ORDER BY p.point_id DESC) GROUP BY measurementpart_id";
                         }
                         break;
@@ -378,9 +378,10 @@ WHERE a.measurement_id = {measurementId} AND k = 'Fit.Value[{dCycle}]'";
             }
 
             // The fit and analysis queries have no table with the alias p, so ordering by
-            // p.point_id is appended only to the point queries.
+            // p.point_id is appended only to the point queries; wrapped point queries order by
+            // measurementpart_id instead.
             if (!(b_fitData || b_analysisData)) //because otherwise it can't compile the query, can't debug why
-                db_string += " ORDER BY p.point_id";
+                db_string += db_string.StartsWith("SELECT * FROM (") ? " ORDER BY measurementpart_id" : " ORDER BY p.point_id";
             return db_string;
         }
 

@@ -42,6 +42,17 @@ namespace CycliLab.Tests
         }
 
         [Fact]
+        public void LevelWithTheLastMeasuringOfEachCycleGivesOneRowPerPart()
+        {
+            Assert.True(Database.OpenDBHash(MakeMeasurementFile(), out int dbHash));
+
+            Assert.True(Database.GetDataXYZNew(dbHash, 1, Database.Column.Time, Database.Column.Current, Database.Column.Potential,
+                                               Database.DataPart.Level, 1, -2, out _, out int count, out _));
+            Assert.Equal(1, count);
+            Database.CloseDBHash(dbHash);
+        }
+
+        [Fact]
         public void AnalogTransformAppliesItsFormula()
         {
             var transform = Database.CreateAnalogDatatransform();
