@@ -696,7 +696,7 @@ namespace CyvaLix
                                 unmanagedArray[recordcount].X = read.GetDouble(0);
                                 unmanagedArray[recordcount].Y = read.GetDouble(1);
                                 unmanagedArray[recordcount].Z = read.GetDouble(2);
-                                ApplyTransforms(unmanagedArray[recordcount], transformList, columns);
+                                unmanagedArray[recordcount] = ApplyTransforms(unmanagedArray[recordcount], transformList, columns);
                                 unmanagedArrayPointIDs[recordcount] = read.GetInt32(3);
                                 recordcount++;
                             }
