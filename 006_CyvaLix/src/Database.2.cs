@@ -242,7 +242,7 @@ namespace CyvaLix
 							{
 								case 1:
 									dataArray[length].Xaxis1 = Z_re;
-									dataArray[length].Xaxis2 = mu_Z_re;
+									dataArray[length].Xaxis2 = mu_H_re;
 									dataArray[length].YAxis1 = -Z_im;
 									dataArray[length].YAxis2 = -mu_H_im;
 									break;
