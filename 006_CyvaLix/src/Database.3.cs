@@ -529,7 +529,7 @@ namespace CyvaLix
                         myProc.StartInfo = myStartInfo;
                         if (!showCmd) myProc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         myProc.StartInfo.FileName = GetDrtExePath();
-                        myProc.StartInfo.Arguments = targetFileToCreate + " " + drtParams;
+                        myProc.StartInfo.Arguments = "\"" + targetFileToCreate + "\" " + drtParams;
                         myProc.Start();
 
                         logger.ConditionalTrace("  DtrAnalyseProcess = " + myProc.StartInfo.Arguments);
