@@ -161,9 +161,22 @@ namespace CyvaLix
                             {
                                 // IDs are compared as doubles, both sides coming from point_id
                                 // read with GetDouble.
-                                while (unmanagedArray[arrayIndex].ID != reader.GetDouble(0))
+                                while (arrayIndex < recordcount && unmanagedArray[arrayIndex].ID != reader.GetDouble(0))
                                 {
                                     ++arrayIndex;
+                                }
+                                if (arrayIndex >= recordcount)
+                                {
+                                    arrayIndex = 0;
+                                    while (arrayIndex < recordcount && unmanagedArray[arrayIndex].ID != reader.GetDouble(0))
+                                    {
+                                        ++arrayIndex;
+                                    }
+                                    if (arrayIndex >= recordcount)
+                                    {
+                                        arrayIndex = 0;
+                                        continue;
+                                    }
                                 }
                                 unmanagedArray[arrayIndex].Y = reader.GetDouble(1);
                                 unmanagedArray[arrayIndex].Z = reader.GetDouble(2);
@@ -282,8 +295,8 @@ namespace CyvaLix
 
         /// <summary>
         /// Counts a measurement's impedance parts. Method "Impedance" gives 1. The CycliScan or
-        /// Mixed Mode technique gives the number of measurementpart rows whose level is one of the
-        /// EIS scan keys. Anything else gives 0 and still returns true. The Method test runs first,
+        /// Mixed Mode technique gives the number of this measurement's parts that have points and
+        /// whose level is one of the EIS scan keys. Anything else gives 0 and still returns true. The Method test runs first,
         /// so it wins over Technique.
         /// </summary>
         [return: MarshalAs(UnmanagedType.Bool)]
@@ -308,7 +321,7 @@ namespace CyvaLix
                 var inStatement = String.Join(",", eisScans);
 
                 UInt32 value = 0;
-                retval = ExecuteScalar(dbHash, "SELECT count(*) FROM measurementpart WHERE level IN (" + inStatement + ")", ref value);
+                retval = ExecuteScalar(dbHash, "SELECT count(DISTINCT part.measurementpart_id) FROM measurementpart AS part INNER JOIN point AS p ON p.measurementpart_id = part.measurementpart_id WHERE part.measurement_id = " + measurementId + " AND part.level IN (" + inStatement + ")", ref value);
                 if (retval)
                 {
                     // The unsigned scalar is cast to int only after the query succeeded, so count
@@ -328,7 +341,7 @@ namespace CyvaLix
                 var inStatement = String.Join(",", eisScans);
 
                 UInt32 value = 0;
-                retval = ExecuteScalar(dbHash, "SELECT count(*) FROM measurementpart WHERE level IN (" + inStatement + ")", ref value);
+                retval = ExecuteScalar(dbHash, "SELECT count(DISTINCT part.measurementpart_id) FROM measurementpart AS part INNER JOIN point AS p ON p.measurementpart_id = part.measurementpart_id WHERE part.measurement_id = " + measurementId + " AND part.level IN (" + inStatement + ")", ref value);
                 if (retval)
                 {
                     count = (int)value;
@@ -410,8 +423,9 @@ namespace CyvaLix
                         var query = String.Format(
                             @"SELECT p.measurementpart_id, MIN(point_id) AS start, MAX(point_id) AS end FROM point AS p
 INNER JOIN measurementpart AS part ON p.measurementpart_id = part.measurementpart_id AND part.level = {0}
+WHERE part.measurement_id = {1}
 GROUP BY p.measurementpart_id"
-                            , item);
+                            , item, measurementId);
 
                         using (SQLiteCommand command = new SQLiteCommand(query, m_dbConnection))
                         {
@@ -449,8 +463,9 @@ GROUP BY p.measurementpart_id"
                         var query = String.Format(
                             @"SELECT p.measurementpart_id, MIN(point_id) AS start, MAX(point_id) AS end FROM point AS p
 INNER JOIN measurementpart AS part ON p.measurementpart_id = part.measurementpart_id AND part.level = {0}
+WHERE part.measurement_id = {1}
 GROUP BY p.measurementpart_id"
-                            , item);
+                            , item, measurementId);
 
                         using (SQLiteCommand command = new SQLiteCommand(query, m_dbConnection))
                         {

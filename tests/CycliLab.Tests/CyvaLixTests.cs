@@ -53,6 +53,22 @@ namespace CycliLab.Tests
         }
 
         [Fact]
+        public void ImpedancePartsCountOnlyPartsWithPoints()
+        {
+            var file = MakeMeasurementFile();
+            // A second EIS part (task 2 of cycle 2) that got no points.
+            MeasurementFiles.Run(MeasurementFiles.Create(file, "measurement"), "INSERT INTO measurementpart VALUES (3, 1, 2, 2, 0, 0, 0, 2, 0, 0)");
+            Assert.True(Database.OpenDBHash(file, out int dbHash));
+
+            Assert.True(Database.GetNumberOfImpedanceParts(dbHash, 1, out int parts));
+            Assert.Equal(1, parts);
+            var impedanceParts = new Database.ImpedancePart[parts];
+            Assert.True(Database.GetImpedanceParts(dbHash, 1, impedanceParts, parts));
+            Assert.Equal((2, 4, 6), (impedanceParts[0].MeasurementPartId, impedanceParts[0].PointIdStart, impedanceParts[0].PointIdEnd));
+            Database.CloseDBHash(dbHash);
+        }
+
+        [Fact]
         public void AnalogTransformAppliesItsFormula()
         {
             var transform = Database.CreateAnalogDatatransform();
