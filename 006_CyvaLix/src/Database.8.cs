@@ -230,17 +230,17 @@ namespace CyvaLix
 
 									int index;
 
-									// Checks the transform list against the expanded columns
+									// Checks the transform list against the user columns
 									// before any row is read, so the per-row loop only uses
 									// transforms whose applied flag this check leaves set.
-									transferService.CheckTransformListApplicable(transformlist, columns);
+									transferService.CheckTransformListApplicable(transformlist, userColumns);
 									
 									// Precision is forced to at least 1 for the exponent format,
 									// so precision 0 still prints one decimal in the mantissa.
 									var precisionstr = string.Format("E{0}", Math.Max(precision, 1));
 									while (dr.Read())
 									{
-										string[] rowData = new string[columnsCount];
+										string[] rowData = new string[sourceColumnsCountIndex];
 										double[] values = new double[columnsCount];
 										
 										//read all the data including source column data
@@ -297,9 +297,9 @@ namespace CyvaLix
 												{
 
 													// The transform result replaces the slot at its
-													// target column's position in the expanded column
+													// target column's position in the user column
 													// list.
-													index = Array.IndexOf(columns, utransf.targetColumn);
+													index = Array.IndexOf(userColumns, utransf.targetColumn);
 													calculatedValues[index] = transferService.ApplyTransForm(utransf, calculatedValues, userColumns);
 												}
 											}
@@ -307,14 +307,11 @@ namespace CyvaLix
 
 										for (int i = 0; i < sourceColumnsCountIndex; i++)
 										{
-											// Values are rounded to precision decimals and then
-											// written in exponent form using the current culture's
-											// decimal separator. With precision 3, 0.0123456
-											// becomes 0.012 and is written as 1.200E-002 under the
-											// invariant culture. Math.Round accepts only 0 to 15
-											// digits, so a precision outside that range throws and
-											// the export fails.
-											rowData[i] = Math.Round(calculatedValues[i], precision).ToString(precisionstr, CultureInfo.CurrentCulture);
+											// Values are written in exponent form with precision
+											// digits using the invariant culture's decimal
+											// separator. With precision 3, 0.0123456 is written as
+											// 1.235E-002.
+											rowData[i] = calculatedValues[i].ToString(precisionstr, CultureInfo.InvariantCulture);
 										}
 
 										writer.WriteLine(string.Join(delimeter, rowData));
@@ -624,7 +621,7 @@ namespace CyvaLix
 			// Analog channels 1 and 2 are left-joined as An1 and An2, so points without analog
 			// rows still appear, with NULL in those columns.
 			if (analogInQuery)
-				sqlStmt += " LEFT JOIN --only ch1\r\n                            (SELECT point_id, e AS An1 FROM analog WHERE channel = 1) AS c1\r\n                          ON c1.point_id = p.point_id\r\n                          LEFT JOIN --only ch2\r\n                            (SELECT point_id, e AS An2 FROM analog WHERE channel = 2) AS c2\r\n                          ON c1.point_id = c2.point_id ";
+				sqlStmt += " LEFT JOIN --only ch1\r\n                            (SELECT point_id, e AS An1 FROM analog WHERE channel = 1) AS c1\r\n                          ON c1.point_id = p.point_id\r\n                          LEFT JOIN --only ch2\r\n                            (SELECT point_id, e AS An2 FROM analog WHERE channel = 2) AS c2\r\n                          ON c2.point_id = p.point_id ";
 
 			//if we have datameaning cycle filter it by cycle
 			if (cycledataInQuery)
@@ -1103,7 +1100,7 @@ namespace CyvaLix
 
 									if (header)
 									{
-										string cyctaskheaders = ismethod ? "Cycle,Task," : string.Empty;
+										string cyctaskheaders = ismethod ? "Cycle" + delimeter + "Task" + delimeter : string.Empty;
 
 										// When all three columns are Default they are resolved to
 										// the real columns, so the header shows real names and
