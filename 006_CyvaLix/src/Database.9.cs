@@ -95,17 +95,16 @@ namespace CyvaLix
 					RunQueryReader(conn, query, reader =>
 					{
 						// All fields arrive as text. Fixed must parse as a bool. The four numbers
-						// are parsed and rounded to precision decimals here, before OutputFitData
-						// formats them again.
+						// are parsed here, and OutputFitData formats them with precision digits.
 						while (reader.Read())
 							result.Add(new FitDataResult
 							{
 								Par = reader.GetString(0),
 								Fixed = bool.Parse(reader.GetString(1)),
-								Value = Math.Round(Double.Parse(reader.GetString(2)), precision),
-								Error = Math.Round(Double.Parse(reader.GetString(3)), precision),
-								Min = Math.Round(Double.Parse(reader.GetString(4)), precision),
-								Max = Math.Round(Double.Parse(reader.GetString(5)), precision),
+								Value = Double.Parse(reader.GetString(2)),
+								Error = Double.Parse(reader.GetString(3)),
+								Min = Double.Parse(reader.GetString(4)),
+								Max = Double.Parse(reader.GetString(5)),
 								Unit = reader.GetString(6)
 							});
 					});
@@ -634,15 +633,15 @@ namespace CyvaLix
 					fitQualityY.PopulationStandardError = GoodnessOfFit.PopulationStandardError(vectFitY, vectY);
 					fitQualityY.R = GoodnessOfFit.R(vectFitY, vectY);
 					fitQualityY.RSquared = GoodnessOfFit.RSquared(vectFitY, vectY);
-					// Unlike GetPolynomialOfXYZ, this also fills StandardError, passing countQuery
-					// − 1 as the degrees of freedom.
-					fitQualityY.StandardError = GoodnessOfFit.StandardError(vectFitY, vectY, countQuery - 1);
+					// Unlike GetPolynomialOfXYZ, this also fills StandardError, passing the number
+					// of fitted coefficients as the degrees of freedom.
+					fitQualityY.StandardError = GoodnessOfFit.StandardError(vectFitY, vectY, Math.Min(order + 1, countQuery - 1));
 
 					fitQualityZ.CoefficientOfDetermination = GoodnessOfFit.CoefficientOfDetermination(vectFitZ, vectZ);
 					fitQualityZ.PopulationStandardError = GoodnessOfFit.PopulationStandardError(vectFitZ, vectZ);
 					fitQualityZ.R = GoodnessOfFit.R(vectFitZ, vectZ);
 					fitQualityZ.RSquared = GoodnessOfFit.RSquared(vectFitZ, vectZ);
-					fitQualityZ.StandardError = GoodnessOfFit.StandardError(vectFitZ, vectZ, countQuery - 1);
+					fitQualityZ.StandardError = GoodnessOfFit.StandardError(vectFitZ, vectZ, Math.Min(order + 1, countQuery - 1));
 
 					// A successful fit always leaves through this return. It carries the
 					// coefficients, the fitted points and both quality results.
