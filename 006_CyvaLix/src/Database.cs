@@ -276,7 +276,7 @@ namespace CyvaLix
                         cmd.ExecuteNonQuery();
                     }
                     if (anaId == -1)
-                        ExecuteScalarCalc(dbHash, "SELECT MAX(analysis_id) FROM analysis", ref result);
+                        ExecuteScalar(dbHash, "SELECT MAX(analysis_id) FROM analysis", ref result);
                     else
                         result = Convert.ToUInt32(anaId);
                 }
@@ -464,7 +464,7 @@ namespace CyvaLix
         #region Analysis Peaks
 
         /// <summary>
-        /// Counts the rows that AnalysisPeakRead will return for this measurement: its type-5
+        /// Counts the rows that AnalysisPeakRead reads for this measurement: its type-5
         /// analyses joined to their data. Because the join is a left outer join, an analysis with
         /// three data rows counts three times, and one with no data rows still counts once.
         /// </summary>
@@ -507,6 +507,9 @@ namespace CyvaLix
                             valV = string.Empty;
                             while (rdr.Read())
                             {
+                                // An analysis without data rows yields NULL k and v from the join.
+                                if (rdr.IsDBNull(0) && rdr.IsDBNull(1))
+                                    continue;
                                 valK += rdr.GetString(0);
                                 valK += ";";
                                 valV += rdr.GetString(1);
