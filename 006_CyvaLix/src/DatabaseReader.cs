@@ -351,6 +351,7 @@ namespace CyvaLix
                     catch (Exception ex)
                     {
                         logger.Fatal(ex, "Exception in FraDataRead_THD");
+                        result = false;
                     }
                 }
             }
