@@ -109,10 +109,10 @@ namespace Entities.Devices.Enums
         {
             CurrentRange[] Arr = (CurrentRange[])Enum.GetValues(src.GetType());
             int j = (Array.IndexOf<CurrentRange>(Arr, src) - 1) % Arr.Length;
-            // Steps back one position, except that results of 0 and 2 both become position 1. From
-            // position 1 the result stays at 1, from position 3 it jumps to 1, and from position 5
-            // it goes to 4.
-            if (j == 0)
+            // Steps back one position, except that results of 0 or below and 2 become position 1.
+            // From positions 0 and 1 the result is 1, from position 3 it jumps to 1, and from
+            // position 5 it goes to 4.
+            if (j <= 0)
                 j = 0 + 1;
             else if (j == 2) // Leapt over the booster element
                 j = 0 + 1;
