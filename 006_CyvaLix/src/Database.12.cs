@@ -296,7 +296,7 @@ namespace CyvaLix
                                     pointlist[length].Z = reader.GetDouble(2);
 
 
-                                    ApplyTransforms(pointlist[length], transformList, columns);
+                                    pointlist[length] = ApplyTransforms(pointlist[length], transformList, columns);
                                     length++;
 
                                 }
