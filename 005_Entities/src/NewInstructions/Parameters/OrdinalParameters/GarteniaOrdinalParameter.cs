@@ -82,7 +82,7 @@ public class GarteniaOrdinalParameter : GarteniaParameter
     {
         get
         {
-            if (SelectedList != null)
+            if (SelectedList != null && SelectedList.Count > 0)
             {
                 // An index past the end, for example 7 in a list of 5, returns the last element,
                 // list[4], instead of throwing.
