@@ -897,12 +897,12 @@ namespace Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOpti
         }
         #endregion
 
-        #region Impedance (Y1_LogF_Z2)
+        #region Impedance (Y1_LogF_Y2)
         /// <summary>
         /// LogFrequency horizontal, Y1 main vertical, and Y2 on the second vertical axis; returned
         /// for DGD_Y1_Y2_LogF.
         /// </summary>
-        public static DataGraphOptionsSet.DataGraphObject GetDataGraphObject_Y1_LogF_Z2()
+        public static DataGraphOptionsSet.DataGraphObject GetDataGraphObject_Y1_LogF_Y2()
         {
             DataGraphOptionsSet.DataGraphObject dataGraphObject;
 

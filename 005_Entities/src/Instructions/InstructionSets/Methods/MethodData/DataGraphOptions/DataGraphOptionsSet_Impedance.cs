@@ -82,7 +82,7 @@ namespace Entities.Instructions.InstructionSets.Methods.MethodData.DataGraphOpti
                 case DataGraphDisplay.DGD_Y1_Y2_LogF:
                     // This returns LogFrequency, Y1 and Y2 as the horizontal, main vertical and
                     // second vertical quantities.
-                    dataGraphObject = DataGraphObjectOptions.GetDataGraphObject_Y1_LogF_Z2();
+                    dataGraphObject = DataGraphObjectOptions.GetDataGraphObject_Y1_LogF_Y2();
                     break;
                 case DataGraphDisplay.DGD_LogEpsilon1_LogEpsilon2_LogF:
                     dataGraphObject = DataGraphObjectOptions.GetDataGraphObject_LogEpsilon1_LogF_LogEpsilon2();
