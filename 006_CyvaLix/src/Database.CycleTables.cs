@@ -389,10 +389,10 @@ WHERE a.measurement_id = {measurementId} AND k = 'Fit.Value[{dCycle}]'";
         /// Takes the maximum of the named column over every measurement in measurementpart. The
         /// name is put into the SQL as it is, and res stays 0 unless ExecuteScalar sets it.
         /// </summary>
-        private static uint GetMax(int dBHash, string v)
+        private static uint GetMax(int dBHash, string column)
         {
             uint res = 0;
-            ExecuteScalar(dBHash, $"SELECT MAX({v}) FROM measurementpart", ref res);
+            ExecuteScalar(dBHash, $"SELECT MAX({column}) FROM measurementpart", ref res);
             return res;
         }
 

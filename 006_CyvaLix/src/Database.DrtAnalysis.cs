@@ -197,7 +197,7 @@ namespace CyvaLix
             }
             try
             {
-                measData.MultiChannel = GetChannelCount(dbHash, measData, measurement_ID);
+                measData.MultiChannel = HasMultipleChannels(dbHash, measData, measurement_ID);
             }
             catch (Exception ex)
             {
@@ -219,7 +219,7 @@ namespace CyvaLix
             return RunQuery(GetConnection(dbHash), query) != null;
         }
 
-        private static bool GetChannelCount(int dbHash, MeasurementData measurement, int measurementID)
+        private static bool HasMultipleChannels(int dbHash, MeasurementData measurement, int measurementID)
         {
             try
             {

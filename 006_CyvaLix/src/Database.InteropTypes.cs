@@ -391,9 +391,9 @@ namespace CyvaLix
 		/// Gives a zero-padded 24-hour text, so strings in this format sort in time order. In .NET
 		/// custom formats ':' is the culture's time separator, while '-' is literal.
 		/// </summary>
-		public static string ConvertDateTime(DateTime dtString)
+		public static string ConvertDateTime(DateTime dateTime)
 		{
-			return dtString.ToString("yyyy-MM-dd HH:mm:ss");
+			return dateTime.ToString("yyyy-MM-dd HH:mm:ss");
 		}
 		
 		#region PointRead

@@ -65,8 +65,8 @@ namespace CyvaLix
                     logger.ConditionalTrace("> FtacV_GetHarmonicData DataDoesNOtExists Start");
                     List<double> i_Data = new List<double>();
                     List<double> t_Data = new List<double>();
-                    result = GetData(conn, dbHash, (int)measurementId, ref t_Data, ref i_Data);
-                    fft = CalculateFft_MathNetNumerics(t_Data.ToArray()).ToList();
+                    result = GetData(conn, dbHash, (int)measurementId, ref i_Data, ref t_Data);
+                    fft = CalculateFft_MathNetNumerics(i_Data.ToArray()).ToList();
                     // FrequencyScale lists DC first, then the positive frequencies in ascending
                     // order, then the negative ones. The FindIndex searches below therefore land
                     // in the positive half.

@@ -805,9 +805,9 @@ namespace CyvaLix
                 }
                 try
                 {
-                    // GetChannelCount errors are caught per measurement so the loop continues;
+                    // HasMultipleChannels errors are caught per measurement so the loop continues;
                     // MultiChannel is then false.
-                    info.Value.MultiChannel = GetChannelCount(dbHash, info.Value, info.Key);
+                    info.Value.MultiChannel = HasMultipleChannels(dbHash, info.Value, info.Key);
                 }
                 catch (Exception ex)
                 {

@@ -66,12 +66,12 @@ namespace Entities.MeasurementData.DataContainerObjects.DataTransformations
         public static List<double> CalculateRelativeValues(List<double> inputs)
         {
             List<double> result = [];
-            // Despite its name, this reference is the first element, not the minimum, e.g. [5, 7,
-            // 3] gives [0, 2, −2]; an empty list gives an empty result.
-            double minValue = inputs.FirstOrDefault();
+            // The reference is the first element, not the minimum, e.g. [5, 7, 3] gives [0, 2,
+            // −2]; an empty list gives an empty result.
+            double firstValue = inputs.FirstOrDefault();
             foreach (var value in inputs)
             {
-                result.Add(value - minValue);
+                result.Add(value - firstValue);
             }
             return result;
         }
