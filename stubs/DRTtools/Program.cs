@@ -1,12 +1,12 @@
 /*
- * Stand-in for DRTtools.exe, the outside program that 006_CyvaLix runs for a distribution of
+ * Stand-in for DRTtools.exe, the outside program that CyvaLix runs for a distribution of
  * relaxation times (DRT) analysis. Called as `DRTtools <input> <params>`, it reads the input lines
  * "f Z' Z''" that Database.DtrAnalyseProcess writes and fits
  * Z(f) = R + i·2πf·L + Σ γk·Δ / (1 + i·2πf·τk) on a log grid of τ (one per decade-spaced point
  * between the smallest and largest 1/(2πf)) by Tikhonov-regularised least squares,
  * negative γ fixed at zero. It writes, beside the input, <input>_EIS.csv (a label row, then f,
  * Z', Z'', model Z', model Z'', residual Z', residual Z'') and <input>_DRT.csv (L, R, a widths row, a label row, then
- * τ, γ), the files 006 reads back for a "--run Simple" analysis. Other run types write nothing.
+ * τ, γ), the files CyvaLix reads back for a "--run Simple" analysis. Other run types write nothing.
  */
 using System.Globalization;
 

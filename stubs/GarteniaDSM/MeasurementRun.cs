@@ -49,7 +49,7 @@ namespace GarteniaDSM
             var fileName = name + ".idf.sqlite";
             var title = "CSV " + name;
             var indexFile = Path.Combine(dataFolder, "index.sqlite");
-            // 006 reads a file's measurements from id 1.
+            // CyvaLix reads a file's measurements from id 1.
             const int measurementId = 1;
 
             Directory.CreateDirectory(Path.Combine(dataFolder, serial));
@@ -58,7 +58,7 @@ namespace GarteniaDSM
             SchemaFile.Run(file, "INSERT INTO devicerecord (measurement_id, k, v) VALUES (@p0, 'SerialNumber', @p1)", measurementId, "SN" + serial);
             SchemaFile.Run(file, "INSERT INTO measurement (measurement_id, start_time) VALUES (@p0, @p1)", measurementId, start);
             // One charge task run once, no analog input transform, unit area, mass, density and C-rate
-            // (unit index 1 keeps the value); the keys 002 and 006 read for a CycliScan run.
+            // (unit index 1 keeps the value); the keys Entities.MeasurementData and CyvaLix read for a CycliScan run.
             foreach (var (k, v) in new[] { ("Method", "Transients"), ("Technique", "CycliScan"), ("Title", title), ("_Project", "Stand-in"),
                                            ("_Operator", "GarteniaDSM"), ("Tasks", "1"), ("Cycles", "1"), ("Tasks.Label[1]", "CH1:"),
                                            ("Tasks.Mode[1]", "CC"), ("Tasks.Tech[1]", "Galvanostatic"), ("Tasks.Loop[1]", "LoopStart"), ("Tasks.Cycles[1]", "1"),

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the local data server GarteniaDSM, which commands the instruments and writes their
  * measurements. Started as `GarteniaDSM <data folder>`, it serves DataServerManagerService on
- * 127.0.0.1:9090 (binary protocol, plain socket) through 003's AsyncProcessor and plays the
+ * 127.0.0.1:9090 (binary protocol, plain socket) through Entities.Thrift's AsyncProcessor and plays the
  * instruments' side from commands read on standard input, one per line (see DataServer.Command):
  *   add <serial> [display serial]       a device appears
  *   remove <serial>                     it goes away (its running measurement ends first)

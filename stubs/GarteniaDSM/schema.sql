@@ -4,7 +4,7 @@
 -- Each file's tables follow a line "-- @file <name>"; a reader runs only that section on a new file.
 
 -- @file index
--- <measurement folder>\index.sqlite: one row per measurement file. 002 opens it with
+-- <measurement folder>\index.sqlite: one row per measurement file. Entities.MeasurementData opens it with
 -- FailIfMissing and skips a row whose file, serialnumber, method, project, technique, title, path,
 -- start_time or dbver is NULL. The measurement file is <folder>\<path>\<file>.
 CREATE TABLE IF NOT EXISTS measurements (
@@ -40,7 +40,7 @@ CREATE TABLE IF NOT EXISTS measurement (
     end_time TEXT NULL,      -- NULL while the measurement runs
     mt BLOB NULL
 );
--- The method's parameters as key/value rows. Keys read by 002:
+-- The method's parameters as key/value rows. Keys read by Entities.MeasurementData:
 --   Method, Technique, Dconfig, Title, _Project, _Operator, BiStat ('true'/'false'),
 --   Tasks (count n), Cycles, and per task i = 1..n: Tasks.Label[i] ('CH1:', 'CH2:' charge,
 --   'DCH1:', 'DCH2:' discharge), Tasks.Mode[i] ('OCP' ...), Tasks.Tech[i] ('EIS' ...),
@@ -80,14 +80,14 @@ CREATE TABLE IF NOT EXISTS point (
     q REAL
 );
 CREATE INDEX IF NOT EXISTS Idx_point_measurementpart_id ON point (measurementpart_id);
--- Raw samples of a point; a point enters 002's lookup table only when it has pointdata rows.
+-- Raw samples of a point; a point enters Entities.MeasurementData's lookup table only when it has pointdata rows.
 CREATE TABLE IF NOT EXISTS pointdata (
     point_id INTEGER,
     i REAL,
     e REAL
 );
 -- Impedance point: Z1 = Z', Z2 = Z'', f the frequency; THD and TLE are optional columns. The
--- columns after them are the analyser's raw values that 006 reads as numbers (FraDataRead, the
+-- columns after them are the analyser's raw values that CyvaLix reads as numbers (FraDataRead, the
 -- FRA detail and signal-view reads); a point written without them reads 0.
 CREATE TABLE IF NOT EXISTS pointfra (
     point_id INTEGER,
@@ -112,10 +112,10 @@ CREATE TABLE IF NOT EXISTS analog (
 );
 
 -- @file calc
--- The calc file (.calc.sqlite, beside the .idf.sqlite) holds what CycliLab derives; 002 creates
+-- The calc file (.calc.sqlite, beside the .idf.sqlite) holds what CycliLab derives; Entities.MeasurementData creates
 -- it and every table it reads (analysis*, cycledata, batterydata, calculated), so no table is
 -- needed up front.
 
 -- @file config
--- config.sqlite (the equivalent-circuit library); 002 creates it with its analysis_FitSettings
+-- config.sqlite (the equivalent-circuit library); Entities.MeasurementData creates it with its analysis_FitSettings
 -- table when it is missing, so no table is needed up front.

@@ -3,7 +3,7 @@
  * 004_CycliLab calls through src/InterfaceDll/EquivalentCircuitDll.cs (stdcall, ANSI strings).
  * Written from those callers and from the tables 002_EntitiesMeasurementData reads back; built
  * with gcc against Debian's libsqlite3 into libGarteniaFitEquiCircuit.so, which Mono finds
- * through the dllmap in 004's App.config.
+ * through the dllmap in CycliLab's App.config.
  *
  * It fits only the circuit the program seeds, R1+C1*R2 (R1 in series with C1 parallel to R2):
  * R1 is the real part at the highest frequency, R2 the real part at the lowest frequency less R1,
@@ -16,9 +16,9 @@
  * stand-ins without a window.
  *
  * Files: the measurement file (.idf) is read; the calc file is its path with ".idf" replaced by
- * ".calc" (as 002's MeasurementInfo.FileAndPathCalcDatabase), whose analysis tables 002 created;
+ * ".calc" (as Entities.MeasurementData's MeasurementInfo.FileAndPathCalcDatabase), whose analysis tables Entities.MeasurementData created;
  * temp/<name>_output.ini beside this library (beside the program) tells the result, its third
- * line being "ok" or "error: ...". Backslashes in paths are read as '/', as 002's SQLite
+ * line being "ok" or "error: ...". Backslashes in paths are read as '/', as Entities.MeasurementData's SQLite
  * connections read them.
  * Other connections of the program keep these WAL files open, so no connection here checkpoints
  * on close. Values go into the SQL as parameters.
@@ -52,7 +52,7 @@ typedef struct
 } Points;
 
 /* Opens a file that must exist; NULL when it can't. Backslashes in the path are read as '/',
- * as 002's SQLite connections (System.Data.SQLite) read them on Linux. */
+ * as Entities.MeasurementData's SQLite connections (System.Data.SQLite) read them on Linux. */
 static sqlite3 *OpenFile(const char *file, int flags)
 {
     sqlite3 *db = NULL;
@@ -347,9 +347,9 @@ static int ReadFitSettings(sqlite3 *calc, int fitId, char **circuit, char **desc
     return found;
 }
 
-/* Writes one fit of a part: its analysis row (type 6), the parameters as 002 reads them from
+/* Writes one fit of a part: its analysis row (type 6), the parameters as Entities.MeasurementData reads them from
  * analysis_data, the model's Z' (fdn_1), Z'' (fdn_2) and frequency (fdn_3) in analysis_FitData, and
- * the Kramers-Kronig Z' (x), Z'' (y) and frequency (z) in analysis_FitKk, by rising frequency (004's
+ * the Kramers-Kronig Z' (x), Z'' (y) and frequency (z) in analysis_FitKk, by rising frequency (CycliLab's
  * KK export writes the measured columns so and the KK ones as stored). */
 static int WriteFit(sqlite3 *calc, int fitId, int measurementId, int measurementPartId, int pointIdStart, int pointIdEnd,
                     const char *description, const Points *points, const double *p, const double *errors)

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace CycliLab.Tests
 {
-    // 005 devices, communication, enums and instructions, through the library's own entry points.
+    // Entities devices, communication, enums and instructions, through the library's own entry points.
     public class DevicesInstructionsTests
     {
         // DeviceInfo looks up the hardware profile through DevicePropertiesHelperMethods.GetDeviceProperties.

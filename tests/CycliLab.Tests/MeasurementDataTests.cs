@@ -10,7 +10,7 @@ using Xunit;
 namespace CycliLab.Tests
 {
     /// <summary>
-    /// 002 reading an index and a CycliScan measurement file: two charge cycles of three tasks
+    /// Entities.MeasurementData reading an index and a CycliScan measurement file: two charge cycles of three tasks
     /// (charge, discharge, EIS), three points per task.
     /// </summary>
     public class MeasurementDataTests : IDisposable

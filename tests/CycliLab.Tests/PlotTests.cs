@@ -9,7 +9,7 @@ using Xunit;
 namespace CycliLab.Tests
 {
     /// <summary>
-    /// The graph control of 005 drawn for real: through ScottPlot and the ScottPlot.WinForms /
+    /// The graph control of Entities drawn for real: through ScottPlot and the ScottPlot.WinForms /
     /// SkiaSharp.Views stand-ins onto a WinForms form under Xvfb, and saved to an image file.
     /// </summary>
     public class PlotTests
