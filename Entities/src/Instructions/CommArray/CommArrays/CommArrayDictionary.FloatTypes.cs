@@ -1,7 +1,7 @@
 /*
  * Registers, for each measurement parameter in this group, the list of command items that carry
  * its value to the device, keyed by ParameterID in the shared _commArrays collection of this
- * partial class. Each item pairs a command id, cast from a number, with a word index and a value
+ * partial class. Each item pairs a command id with a word index and a value
  * expression. Most items send the parameter through the Float2Words resolver. Others feed the raw
  * value or a custom or timing-resolved value into a lambda or resolver that scales, rounds or
  * splits it. A few items also carry a CommArrayCondition, so they apply only when device info,
@@ -34,54 +34,54 @@ namespace Entities.Instructions.CommArray.CommArrays
             // The potential and current variants of a setting share one command id and index, here
             // 144 at index 0, so both fill the same device word.
             _commArrays.Add(ParameterID.PID_StartPotential, [
-                new CommArrayItem((CommArrayID)144, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_StartPotential, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_EStart, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_StartPotential, ParameterFloatValueResolverType.Float2Words)))
             ]);
 
             _commArrays.Add(ParameterID.PID_CurrentStart, [
-                new CommArrayItem((CommArrayID)144, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_CurrentStart, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_EStart, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_CurrentStart, ParameterFloatValueResolverType.Float2Words)))
             ]);
 
             // End potential and current end share command 146 at index 0, following the same
             // pattern as the start values.
             _commArrays.Add(ParameterID.PID_EndPotential, [
-                new CommArrayItem((CommArrayID)146, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_EndPotential, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_EEnd, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_EndPotential, ParameterFloatValueResolverType.Float2Words)))
             ]);
 
             _commArrays.Add(ParameterID.PID_CurrentEnd, [
-                new CommArrayItem((CommArrayID)146, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_CurrentEnd, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_EEnd, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_CurrentEnd, ParameterFloatValueResolverType.Float2Words)))
             ]);
 
             // The potential step and the current step both go to command 142, and the two scan
             // rates below both go to command 140.
             _commArrays.Add(ParameterID.PID_PotentialStep, [
-                new CommArrayItem((CommArrayID)142, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_PotentialStep, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_EStep, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_PotentialStep, ParameterFloatValueResolverType.Float2Words)))
             ]);
 
             _commArrays.Add(ParameterID.PID_CurrentStep, [
-                new CommArrayItem((CommArrayID)142, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_CurrentStep, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_EStep, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_CurrentStep, ParameterFloatValueResolverType.Float2Words)))
             ]);
 
             _commArrays.Add(ParameterID.PID_ScanRatePotential, [
-                new CommArrayItem((CommArrayID)140, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_ScanRatePotential, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_ScanRate, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_ScanRatePotential, ParameterFloatValueResolverType.Float2Words)))
             ]);
 
             _commArrays.Add(ParameterID.PID_ScanRateCurrent, [
-                new CommArrayItem((CommArrayID)140, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_ScanRateCurrent, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_ScanRate, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_ScanRateCurrent, ParameterFloatValueResolverType.Float2Words)))
             ]);
             #endregion
             #region NPV Wave
             // Pulse amplitude and amplitude each occupy their own command, 170 and 176, sent as
             // float words.
             _commArrays.Add(ParameterID.PID_PulseAmplitude, [
-                new CommArrayItem((CommArrayID)170, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_PulseAmplitude, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_PulseAmplitude, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_PulseAmplitude, ParameterFloatValueResolverType.Float2Words)))
             ]);
             _commArrays.Add(ParameterID.PID_Amplitude, [
-                new CommArrayItem((CommArrayID)176, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_Amplitude, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_Amplitude, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_Amplitude, ParameterFloatValueResolverType.Float2Words)))
             ]);
             // The raw value is read with the Value resolver instead of being split into words, so
             // the lambda can scale it first.
             _commArrays.Add(ParameterID.PID_PulseTime, [
-                new CommArrayItem((CommArrayID)80, 0, new CommArrayValueExpression(new CommArrayFunctionValue([new CommArrayParameterFloatValue(ParameterID.PID_PulseTime, ParameterFloatValueResolverType.Value)], (input) =>
+                new CommArrayItem(CommArrayID.CID_PulseTime, 0, new CommArrayValueExpression(new CommArrayFunctionValue([new CommArrayParameterFloatValue(ParameterID.PID_PulseTime, ParameterFloatValueResolverType.Value)], (input) =>
                 {
                     // Scales by 100000; for example 0.05 becomes 5000, and the result type follows
                     // the runtime type of the input.
@@ -93,16 +93,16 @@ namespace Entities.Instructions.CommArray.CommArrays
             // Vertex current and vertex potential 1 share command 148, and the second vertex
             // values share command 150.
             _commArrays.Add(ParameterID.PID_VertexCurrent1, [
-                new CommArrayItem((CommArrayID)148, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_VertexCurrent1, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_IVertex1, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_VertexCurrent1, ParameterFloatValueResolverType.Float2Words)))
             ]);
             _commArrays.Add(ParameterID.PID_VertexCurrent2, [
-                new CommArrayItem((CommArrayID)150, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_VertexCurrent2, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_IVertex2, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_VertexCurrent2, ParameterFloatValueResolverType.Float2Words)))
             ]);
             _commArrays.Add(ParameterID.PID_VertexPotential1, [
-                new CommArrayItem((CommArrayID)148, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_VertexPotential1, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_IVertex1, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_VertexPotential1, ParameterFloatValueResolverType.Float2Words)))
             ]);
             _commArrays.Add(ParameterID.PID_VertexPotential2, [
-                new CommArrayItem((CommArrayID)150, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_VertexPotential2, ParameterFloatValueResolverType.Float2Words)))
+                new CommArrayItem(CommArrayID.CID_IVertex2, 0, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_VertexPotential2, ParameterFloatValueResolverType.Float2Words)))
             ]);
             #endregion
             #region Current
@@ -110,14 +110,14 @@ namespace Entities.Instructions.CommArray.CommArrays
             // the Float2WordsAbsPositive result at index 1 and the Float2WordsAbsNegative result
             // at index 2.
             _commArrays.Add(ParameterID.PID_VertexCurrent, [
-                new CommArrayItem((CommArrayID)51, 0, new CommArrayValueExpression(new CommArrayIntValue(1))),
+                new CommArrayItem(CommArrayID.CID_Threshold, 0, new CommArrayValueExpression(new CommArrayIntValue(1))),
                 new CommArrayItem((CommArrayID)158, 1, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_VertexCurrent, ParameterFloatValueResolverType.Float2WordsAbsPositive))),
                 new CommArrayItem((CommArrayID)158, 2, new CommArrayValueExpression(new CommArrayParameterFloatValue(ParameterID.PID_VertexCurrent, ParameterFloatValueResolverType.Float2WordsAbsNegative)))
             ]);
             #endregion
             #region SuccEOC Interval
             _commArrays.Add(ParameterID.PID_StopWhenDedt, [
-                new CommArrayItem((CommArrayID)208, 0, new CommArrayValueExpression(new CommArrayFunctionValue([new CommArrayParameterFloatValue(ParameterID.PID_StopWhenDedt, ParameterFloatValueResolverType.Value)], (input) =>
+                new CommArrayItem(CommArrayID.CID_ApplyWrtOCP, 0, new CommArrayValueExpression(new CommArrayFunctionValue([new CommArrayParameterFloatValue(ParameterID.PID_StopWhenDedt, ParameterFloatValueResolverType.Value)], (input) =>
                 {
                     // Only values strictly above 0.001 are scaled; 0.001 itself, zero and negative
                     // values fall through to 0.
@@ -137,8 +137,8 @@ namespace Entities.Instructions.CommArray.CommArrays
             // Command 71 takes two words from the same single-element input, index 0 from
             // CalculatedFrequencyWord1 and index 1 from CalculatedFrequencyWord2.
             _commArrays.Add(ParameterID.PID_Frequency, [
-                new CommArrayItem((CommArrayID)71, 0, new CommArrayValueExpression(new CommArrayFunctionValue([new CommArrayParameterFloatValue(ParameterID.PID_Frequency, ParameterFloatValueResolverType.Value)], (input) => { return FreqCalculations.CalculatedFrequencyWord1(input); }))),
-                new CommArrayItem((CommArrayID)71, 1, new CommArrayValueExpression(new CommArrayFunctionValue([new CommArrayParameterFloatValue(ParameterID.PID_Frequency, ParameterFloatValueResolverType.Value)], (input) => { return FreqCalculations.CalculatedFrequencyWord2(input); })))
+                new CommArrayItem(CommArrayID.CID_Frequency, 0, new CommArrayValueExpression(new CommArrayFunctionValue([new CommArrayParameterFloatValue(ParameterID.PID_Frequency, ParameterFloatValueResolverType.Value)], (input) => { return FreqCalculations.CalculatedFrequencyWord1(input); }))),
+                new CommArrayItem(CommArrayID.CID_Frequency, 1, new CommArrayValueExpression(new CommArrayFunctionValue([new CommArrayParameterFloatValue(ParameterID.PID_Frequency, ParameterFloatValueResolverType.Value)], (input) => { return FreqCalculations.CalculatedFrequencyWord2(input); })))
             ]);
 
             // Square-wave frequency, EOC interval and interval time all write command 31, with the
@@ -170,7 +170,7 @@ namespace Entities.Instructions.CommArray.CommArrays
             // sent is resolved by ProcessInterval_threshOff rather than taken from the raw
             // parameter.
             _commArrays.Add(ParameterID.PID_ThresholdHoldDelay, [
-                new CommArrayItem((CommArrayID)89, 0, new CommArrayCondition(new List<(CommArrayValue, CommArrayValue, ComparisonType)>{
+                new CommArrayItem(CommArrayID.CID_ThresholdOff, 0, new CommArrayCondition(new List<(CommArrayValue, CommArrayValue, ComparisonType)>{
                     (new CommArrayParameterValue(ParameterID.PID_ThresholdHoldDelay,ParameterValueResolverType.Value), new CommArrayFloatValue(0.001f),ComparisonType.GreaterThan)
                 }), new CommArrayValueExpression(new CommArrayCustomParameterValue(ParameterID.PID_ThresholdHoldDelay, CustomResolverType.ProcessInterval_threshOff))),
             ]);
@@ -178,7 +178,7 @@ namespace Entities.Instructions.CommArray.CommArrays
             // Run time is split across two commands, both fed by the ProcessInterval_runtime
             // custom resolver, with 38 carrying the low part and 39 the high part.
             _commArrays.Add(ParameterID.PID_RunTime, [
-                new CommArrayItem((CommArrayID)38, 0, new CommArrayValueExpression(new CommArrayFunctionValue([new CommArrayCustomParameterValue(ParameterID.PID_RunTime, CustomResolverType.ProcessInterval_runtime)],(input) =>
+                new CommArrayItem(CommArrayID.CID_NSAMPLES, 0, new CommArrayValueExpression(new CommArrayFunctionValue([new CommArrayCustomParameterValue(ParameterID.PID_RunTime, CustomResolverType.ProcessInterval_runtime)],(input) =>
                 {
                      // Low part is the rounded value modulo 65536; for example 70000 gives 4464.
                      return Math.Round((dynamic)input[0]) % 65536;
