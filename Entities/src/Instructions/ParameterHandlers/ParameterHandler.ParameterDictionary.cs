@@ -80,10 +80,7 @@ public partial class ParameterHandler
                         IsActiveParameter=true,
                         ShowInGrid = true,
                         UnitText = "",
-                        Value="0.015625\r\n0.03125\r\n0.046875\r\n0.0625\r\n0.078125\r\n0.09375\r\n0.109375\r\n0.1250\r\n0.140625" +
-                        "\r\n0.15625\r\n0.171875\r\n0.1875\r\n0.203125\r\n0.21875\r\n0.234375\r\n0.2500\r\n0.265625\r\n0.28125\r\n0.296875" +
-                        "\r\n0.3125\r\n0.328125\r\n0.34375\r\n0.359375\r\n0.3750\r\n0.390625\r\n0.40625\r\n0.421875\r\n0.4375\r\n0.453125" +
-                        "\r\n0.46875\r\n0.484375\r\n0.5000"
+                        Value=Constants.PROFILE
                     }
                 },
                 {
