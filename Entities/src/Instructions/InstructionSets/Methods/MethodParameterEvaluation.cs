@@ -864,9 +864,9 @@ namespace Entities.Instructions.InstructionSets.Methods
 		/// <returns> <c>Real potential applied minimum considering all platforms</c>.</returns>
 		private static double MethodPotentialMin(DeviceInfo? deviceInfo)
 		{
-			// With no device, -20.92267 is returned; the float literal is widened to double and
+			// With no device, -20.92267 is returned; the float constant is widened to double and
 			// later narrowed back to float by the caller.
-			return deviceInfo?.PotentialAppliedMin ?? -20.92267f;
+			return deviceInfo?.PotentialAppliedMin ?? Constants.MIN_POTENTIAL;
 		}
 
 		/// <summary>
@@ -876,7 +876,7 @@ namespace Entities.Instructions.InstructionSets.Methods
 		private static double MethodPotentialMax(DeviceInfo? deviceInfo)
 		{
 			// With no device, 20.92267 is returned, mirroring the minimum.
-			return deviceInfo?.PotentialAppliedMax ?? 20.92267f;
+			return deviceInfo?.PotentialAppliedMax ?? Constants.MAX_POTENTIAL;
 		}
 
 		/// <summary>

@@ -21,8 +21,8 @@ internal class StartPotentialParameter : GarteniaFloatParameter
         UnitText = "V";
         // The bounds are set before Value, and each bound passes because the other one is still at
         // its wide default.
-        LowerBound = -20.92267f;
-        UpperBound = 20.92267f;
+        LowerBound = Constants.MIN_POTENTIAL;
+        UpperBound = Constants.MAX_POTENTIAL;
         Value = 0;
 
         ParameterGroup = ParameterGroup.ApplyAndMeasure;
