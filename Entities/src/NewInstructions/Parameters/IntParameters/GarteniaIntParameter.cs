@@ -59,8 +59,8 @@ namespace Entities.NewInstructions.Parameters.IntParameters {
         /// The defaults span the full int range, so a subclass can assign Value before its bounds
         /// without a throw.
         /// </summary>
-        private int _lowerBound = -2147483648;
-        private int _upperBound = 2147483647;
+        private int _lowerBound = int.MinValue;
+        private int _upperBound = int.MaxValue;
 
         public GarteniaIntParameter() {
         }

@@ -67,7 +67,7 @@ namespace Entities.NewInstructions.Parameters.DynamicParameters.Method
                     UnitText = "s",
                     NumberFormat = "0.0#####",
                     LowerBound = 1,
-                    UpperBound = 2147483647,
+                    UpperBound = int.MaxValue,
                     Value = 1
                 },
             ];
