@@ -19,6 +19,6 @@ internal class LoopCyclesBatchParameter : GarteniaIntParameter
         // zero count would be clamped to 1.
         Value = 8;
         LowerBound = 1; //go from 1 to 65535
-        UpperBound = 65535;
+        UpperBound = Constants.MAX_VALUE_UINT16;
     }
 }

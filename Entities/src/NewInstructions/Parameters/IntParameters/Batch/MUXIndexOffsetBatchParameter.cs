@@ -21,7 +21,7 @@ internal class MUXIndexOffsetBatchParameter : GarteniaIntParameter
         IsActiveParameter = true;
         Value = 0;
         LowerBound = 0; //from 0 to 65535
-        UpperBound = 65535;
+        UpperBound = Constants.MAX_VALUE_UINT16;
     }
 
     public override void SetActivenessVisibility(IGarteniaGeneral parameters) {

@@ -20,6 +20,6 @@ internal class StatusParValueBatchParameter : GarteniaIntParameter
         Value = 0;
         UnitText = "";
         LowerBound = 0; //from 0 to 65535
-        UpperBound = 65535;
+        UpperBound = Constants.MAX_VALUE_UINT16;
     }
 }

@@ -20,6 +20,6 @@ internal class TimeOutBatchParameter : GarteniaIntParameter
         Value = 60;
         UnitText = "s";
         LowerBound = 0; //from 0 to 65535
-        UpperBound = 65535;
+        UpperBound = Constants.MAX_VALUE_UINT16;
     }
 }

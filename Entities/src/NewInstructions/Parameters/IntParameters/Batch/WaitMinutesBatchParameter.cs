@@ -19,6 +19,6 @@ internal class WaitMinutesBatchParameter : GarteniaIntParameter
         Value = 0;
         UnitText = "min";
         LowerBound = 0; //from 0 to 65535
-        UpperBound = 65535;
+        UpperBound = Constants.MAX_VALUE_UINT16;
     }
 }

@@ -18,6 +18,6 @@ internal class WaitSecondsBatchParameter : GarteniaIntParameter {
         Value = 0;
         UnitText = "s";
         LowerBound = 0; //from 0 to 65535
-        UpperBound = 65535;
+        UpperBound = Constants.MAX_VALUE_UINT16;
     }
 }

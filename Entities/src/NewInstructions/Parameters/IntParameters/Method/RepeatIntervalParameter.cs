@@ -20,7 +20,7 @@ internal class RepeatIntervalParameter : GarteniaIntParameter {
         ShowInGrid = true;
         UnitText = "s";
         LowerBound = 2; //≥2s, according to docs
-        UpperBound = 65535;
+        UpperBound = Constants.MAX_VALUE_UINT16;
         Value = 60;
         ParameterGroup = ParameterGroup.ApplyAndMeasure;
     }
