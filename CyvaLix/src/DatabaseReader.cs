@@ -650,12 +650,12 @@ namespace CyvaLix
             Tsin = new double[noFraItems];
             Tcos = new double[noFraItems];
 
-            double scale = (2.0 * 3.141592653589793238) / (double)noFraItems;
+            double scale = 2.0 * Math.PI / noFraItems;
 
             for (int i = 0; i < noFraItems; i++)
             {
-                Tsin[i] = Math.Sin((double)i * scale);
-                Tcos[i] = Math.Cos((double)i * scale);
+                Tsin[i] = Math.Sin(i * scale);
+                Tcos[i] = Math.Cos(i * scale);
             }
 
             // force interger values, just in case if any of the values are not 0.0 or 1.0
