@@ -395,9 +395,9 @@ namespace CyvaLix
                         {
                             if (reader.Read())
                             {
-                                parts[0].MeasurementPartId = (int)reader.GetInt32(0);
-                                parts[0].PointIdStart = (int)reader.GetInt32(1);
-                                parts[0].PointIdEnd = (int)reader.GetInt32(2);
+                                parts[0].MeasurementPartId = reader.GetInt32(0);
+                                parts[0].PointIdStart = reader.GetInt32(1);
+                                parts[0].PointIdEnd = reader.GetInt32(2);
                                 // The Impedance branch does not compare against length.
                                 retval = true;
                             }

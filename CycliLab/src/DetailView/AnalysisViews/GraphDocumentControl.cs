@@ -420,9 +420,9 @@ namespace CycliLab.DetailView.AnalysisViews
             {
                 foreach (var c in ParameterSet.GetSelectedCycles(numberOfCycles))
                 {
-                    // Each selected cycle is cast to int and gets its own request, so each cycle
+                    // Each selected cycle gets its own request, so each cycle
                     // becomes a separate series.
-                    dataRequests.Add(new DataRequest(x, y1, y2) { ChargeCycles = new() { (int)c } });
+                    dataRequests.Add(new DataRequest(x, y1, y2) { ChargeCycles = new() { c } });
                 }
             }
             return dataRequests;

@@ -19,7 +19,7 @@ namespace CyvaLix.DataTransform.Class
         {
             T item = new T();
             items.Add(item);
-            return (IDataTransform)item;
+            return item;
         }
 
         public int Count()
@@ -29,7 +29,7 @@ namespace CyvaLix.DataTransform.Class
 
         public IDataTransform Item(int index)
         {
-            return (IDataTransform)items[index];
+            return items[index];
         }
     }
 }

@@ -101,7 +101,7 @@ internal class OscQueryProcessor : IQueryProcessor
 		// A fundamental of 50 gives the frequencies 50, 100, ..., 750.
 		for (int k = 0; k < 15; k++)
 		{
-			frequencies.Add(frequency * (double)(k + 1));
+			frequencies.Add(frequency * (k + 1));
 		}
 		measurement.DataContainer.AddData(new ColumnInfo(ColumnID.HarmonicsFrequency), pointID, frequencies, frequencies.Count);
 		measurement.DataContainer.AddData(new ColumnInfo(ColumnID.HarmonicsIAbsolute), pointID, currentHarmonics, currentHarmonics.Count);

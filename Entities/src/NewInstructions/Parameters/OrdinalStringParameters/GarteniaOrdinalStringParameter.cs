@@ -123,7 +123,7 @@ public class GarteniaOrdinalStringParameter : GarteniaParameter
             // A missing key leaves the current choice unchanged and adds nothing to the response.
             if (properties.TryGetValue(GetKey(prefix, suffix), out var result))
             {
-                this.Value = (string)result;
+                this.Value = result;
             }
         }
         catch (InvalidValueException e)

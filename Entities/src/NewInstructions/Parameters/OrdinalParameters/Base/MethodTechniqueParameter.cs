@@ -159,7 +159,7 @@ namespace Entities.NewInstructions.Parameters.OrdinalParameters.Base
 
                     // A null result leaves Value as it was.
                     if (currentMethodTechnique != null)
-                        Value = (Enum)currentMethodTechnique;
+                        Value = currentMethodTechnique;
                 }
             }
             catch (InvalidValueException ex)
