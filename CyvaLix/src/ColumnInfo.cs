@@ -253,8 +253,7 @@ namespace CyvaLix
         /// </summary>
         private static string GetLabelFromMethod(Database.Column column, SQLiteConnection conn, Int32 MeasID, string MethodParam)
         {
-            var label = Database.GetMethodParam(conn, MeasID, MethodParam);
-            return label;
+            return Database.GetMethodParam(conn, MeasID, MethodParam);
         }
 
         /// <summary>

@@ -416,9 +416,7 @@ namespace CyvaLix
 
         private static double ConvertToDouble(String input, NumberFormatInfo nfi)
         {
-            String toDoubleString = input;
-            double returnValue = Double.Parse(toDoubleString, nfi);
-            return returnValue;
+            return Double.Parse(input, nfi);
         }
 
         private static NumberFormatInfo GetNumberFormatInfo()

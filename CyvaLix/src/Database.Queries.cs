@@ -918,8 +918,7 @@ namespace CyvaLix
         {
             // Reads the Technique value from the method table with no measurement_id filter and
             // returns the RunQuery result as text.
-            var technique = RunQuery(GetConnection(dbHash), "SELECT v FROM method WHERE k='Technique'").ToString();
-            return technique;
+            return RunQuery(GetConnection(dbHash), "SELECT v FROM method WHERE k='Technique'").ToString();
         }
 
         /// <summary>

@@ -153,8 +153,7 @@ namespace CycliLab.Main
         {
             WindowsIdentity wi = WindowsIdentity.GetCurrent();
             WindowsPrincipal wp = new WindowsPrincipal(wi);
-            bool hasAdministratorRight = wp.IsInRole(WindowsBuiltInRole.Administrator);
-            return hasAdministratorRight;
+            return wp.IsInRole(WindowsBuiltInRole.Administrator);
         }
 
         /// <summary>

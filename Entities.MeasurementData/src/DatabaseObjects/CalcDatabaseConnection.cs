@@ -141,9 +141,7 @@ CREATE TABLE IF NOT EXISTS analysis_FitKk(
             }
 
             // Reads back the highest id as the id of the row just written.
-            int newID = Utility.ConvertObjectToInt(_connection.RunQuery("SELECT MAX(analysisfit_id) FROM analysis_FitSettings"));
-
-            return newID;
+            return Utility.ConvertObjectToInt(_connection.RunQuery("SELECT MAX(analysisfit_id) FROM analysis_FitSettings"));
         }
 
         public void ClearOldFittingAnalysis(int measurementId)
@@ -271,9 +269,7 @@ CREATE TABLE IF NOT EXISTS analysis_FitKk(
             // numbered 1, 2, 3 … without gaps.
             var query = $"SELECT MAX(usercycle) FROM cycledata WHERE measurement_id = {measurementID}";
 
-            int maxUserCycle = Utility.ConvertObjectToInt(_connection.RunQuery(query));
-
-            return maxUserCycle;
+            return Utility.ConvertObjectToInt(_connection.RunQuery(query));
         }
 
         internal void CreateCycleDataTable()

@@ -52,9 +52,7 @@ namespace Entities.MeasurementData.DatabaseObjects
                 cmd.ExecuteNonQuery();
             }
 
-            int newID = Utility.ConvertObjectToInt(_connection.RunQuery("SELECT MAX(analysisfit_id) FROM analysis_FitSettings"));
-            
-            return newID;
+            return Utility.ConvertObjectToInt(_connection.RunQuery("SELECT MAX(analysisfit_id) FROM analysis_FitSettings"));
         }
 
 

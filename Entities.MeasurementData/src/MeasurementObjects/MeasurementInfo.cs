@@ -325,8 +325,7 @@ public class MeasurementInfo
 
             var capacity = double.Parse(Parameters["Data Options.Cap0"]);
             var eCorrection = double.Parse(Parameters["Data Options.E_correction"]);
-            var dtv = new DataTransformValues(capacity, area, eCorrection);
-            return dtv;
+            return new DataTransformValues(capacity, area, eCorrection);
         }
     }
 

@@ -99,9 +99,7 @@ namespace Entities.Devices.Info
 		}
 		public string GetExtraDeviceName_Maintenance()
 		{
-			string ExtraDeviceName = "";
-			
-			return ExtraDeviceName;
+			return "";
 		}
 		/// <summary>
 		/// Builds the suffix in a fixed order: first the configuration part, then the settings

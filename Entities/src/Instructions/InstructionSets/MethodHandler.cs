@@ -49,8 +49,7 @@ public class MethodHandler
 
         // The parameters are built before the method, so the constructor receives a list whose
         // type, technique and DConfig are already set.
-        var method = GetMethod(methodType, methodTechnique, baseParameters);
-        return method;
+        return GetMethod(methodType, methodTechnique, baseParameters);
     }
 
     private Methods.Method GetMethod(ParameterEnums.MethodType methodType, ParameterEnums.MethodTechnique methodTechnique,

@@ -136,7 +136,6 @@ public static class AppliedPotentialExtensions
     /// </summary>
     public static string GetFloatValueStr(this float appliedPotential)
     {
-        string valStr = appliedPotential + "V";
-        return valStr;
+        return appliedPotential + "V";
     }
 }

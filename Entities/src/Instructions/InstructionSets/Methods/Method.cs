@@ -253,10 +253,7 @@ namespace Entities.Instructions.InstructionSets.Methods
         /// </summary>
         public DataGraphObject StartingDataGraphObject()
         {
-            DataGraphDisplay startingDataGraphDisplay = StartingDataGraphDisplay;
-            DataGraphTransform startingDataGraphTransform = StartingDataGraphTransform;
-            DataGraphObject dataGraphObject = GetDataGraphObject(startingDataGraphDisplay, startingDataGraphTransform);
-            return dataGraphObject;
+            return GetDataGraphObject(StartingDataGraphDisplay, StartingDataGraphTransform);
         }
         #region Starting
         /// <summary>

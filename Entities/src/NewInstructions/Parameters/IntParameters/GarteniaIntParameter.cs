@@ -96,8 +96,7 @@ namespace Entities.NewInstructions.Parameters.IntParameters {
         }
 
         public override GarteniaMultiEditorRow? GetComponent() {
-            GarteniaIntEditorRow editorRow = new GarteniaIntEditorRow(this);
-            return editorRow;
+            return new GarteniaIntEditorRow(this);
         }
     }
 }
