@@ -65,7 +65,7 @@ public partial class ParameterHandler
                         NumberFormat="0.##",
                         UnitText="min",
                         LowerBound = 2,
-                        UpperBound=65535,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=60,
                         ParameterGroup=ParameterGroup.ApplyAndMeasure
                     }
@@ -216,7 +216,7 @@ public partial class ParameterHandler
                         ShowInGrid = true,
                         UnitText="cls",
                         LowerBound=0,
-                        UpperBound=65535,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=1,
                         ParameterGroup=ParameterGroup.ApplyAndMeasure
                     }
@@ -398,8 +398,8 @@ public partial class ParameterHandler
                             ShowInGrid = true,
                             UnitText = "V",
                             NumberFormat = "0.0000",
-                            LowerBound = -20.92267f,
-                            UpperBound = 20.92267f,
+                            LowerBound = Constants.MIN_POTENTIAL,
+                            UpperBound = Constants.MAX_POTENTIAL,
                             Value = 1f,
                             ParameterGroup=ParameterGroup.ApplyAndMeasure
                         }
@@ -415,8 +415,8 @@ public partial class ParameterHandler
                         ShowInGrid = true,
                         UnitText="V",
                         NumberFormat="0.0000",
-                        LowerBound = -20.92267f,
-                        UpperBound=20.92267f,
+                        LowerBound = Constants.MIN_POTENTIAL,
+                        UpperBound=Constants.MAX_POTENTIAL,
                         Value=-1f,
                         ParameterGroup=ParameterGroup.ApplyAndMeasure
                     }
@@ -472,7 +472,7 @@ public partial class ParameterHandler
                         ShowInGrid = true,
                         UnitText="cls",
                         LowerBound=1,
-                        UpperBound=65535,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=4,
                         ParameterGroup=ParameterGroup.ApplyAndMeasure
                     }
@@ -649,7 +649,7 @@ public partial class ParameterHandler
                         ShowInGrid = true,
                         UnitText="s",
                         LowerBound=0,
-                        UpperBound=65535,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=0,
                         ParameterGroup=ParameterGroup.PreAndPostMeasurement
                     }
@@ -666,7 +666,7 @@ public partial class ParameterHandler
                         ShowInGrid = true,
                         UnitText="s",
                         LowerBound=0,
-                        UpperBound=65535,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=4,
                         ParameterGroup=ParameterGroup.ApplyAndMeasure
                     }
@@ -1038,8 +1038,8 @@ public partial class ParameterHandler
                         ShowInGrid = true,
                         UnitText="",
                         AccessMode=Entities.Enums.AccessMode.SERVICE,
-                        LowerBound=-65535,
-                        UpperBound=65535,
+                        LowerBound=-Constants.MAX_VALUE_UINT16,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=0,
                         ParameterGroup=ParameterGroup.Service
                     }
@@ -1588,8 +1588,8 @@ public partial class ParameterHandler
                         ShowInGrid = true,
                         UnitText="V",
                         NumberFormat="0.000#",
-                        LowerBound=-20.92267f,
-                        UpperBound=20.92267f,
+                        LowerBound=Constants.MIN_POTENTIAL,
+                        UpperBound=Constants.MAX_POTENTIAL,
                         Value=0
                     }
                 },
@@ -2046,7 +2046,7 @@ public partial class ParameterHandler
                         ShowInGrid = true,
                         UnitText="X",
                         LowerBound=0,
-                        UpperBound=65535,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=3
                     }
                 },
@@ -2124,7 +2124,7 @@ public partial class ParameterHandler
                         ShowInGrid = false,
                         UnitText="",
                         LowerBound=0,
-                        UpperBound=65535,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=0
                     }
                 },
@@ -2594,7 +2594,7 @@ public partial class ParameterHandler
                         ShowInGrid = false,
                         UnitText="",
                         LowerBound=0,
-                        UpperBound=65535,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=0
                     }
                 },
@@ -2611,7 +2611,7 @@ public partial class ParameterHandler
                         ShowInGrid = false,
                         UnitText="",
                         LowerBound=0,
-                        UpperBound=65535,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=0
                     }
                 },
@@ -2892,7 +2892,7 @@ public partial class ParameterHandler
                         ShowInGrid = false,
                         UnitText="",
                         LowerBound=0,
-                        UpperBound=65535,
+                        UpperBound=Constants.MAX_VALUE_UINT16,
                         Value=0
                     }
                 },

@@ -161,7 +161,7 @@ namespace Entities.Instructions.ParameterHandlers
                                 {66, new GarteniaFloatParameter(){Name = "LastCycleEnd", DisplayName = "Last cycle end", ParameterID = ParameterID.PID_ModifyLastCycle_LastCycleEnd, HelpID = HelpID.HLPID_2094, IsActiveParameter = true, ShowInGrid = true, UnitText = "V", NumberFormat = "0.0000", LowerBound = -100.001f, UpperBound = 100.001f, Value = 0}}
                             });
             _subListParameterDictionary.Add(SubListType.SLT_datareduction, new Dictionary<int, GarteniaParameter>{
-                                {180, new GarteniaIntParameter(){Name = "average every", ParameterID = ParameterID.PID_DataReduction_AverageEvery, HelpID = HelpID.HLPID_2454, IsActiveParameter = true, ShowInGrid = true, UnitText = "pnts", LowerBound = 1, UpperBound = 65535, Value = 1}},
+                                {180, new GarteniaIntParameter(){Name = "average every", ParameterID = ParameterID.PID_DataReduction_AverageEvery, HelpID = HelpID.HLPID_2454, IsActiveParameter = true, ShowInGrid = true, UnitText = "pnts", LowerBound = 1, UpperBound = Constants.MAX_VALUE_UINT16, Value = 1}},
                                 {181, new GarteniaBoolParameter(){Name = "no averaging", ParameterID = ParameterID.PID_DataReduction_NoAveraging, HelpID = HelpID.HLPID_2455, IsActiveParameter = true, ShowInGrid = true, UnitText = "", Value = false}},
                                 {182, new GarteniaFloatParameter(){Name = "min E delta", ParameterID = ParameterID.PID_DataReduction_MinEDelta, HelpID = HelpID.HLPID_2456, IsActiveParameter = true, ShowInGrid = true, UnitText = "V", NumberFormat = "0.00E+00", LowerBound = 0, UpperBound = 20, Value = 0}},
                                 {183, new GarteniaFloatParameter(){Name = "min I delta", ParameterID = ParameterID.PID_DataReduction_MinIDelta, HelpID = HelpID.HLPID_2457, IsActiveParameter = true, ShowInGrid = true, UnitText = "A", NumberFormat = "0.00E+00", LowerBound = 0, UpperBound = 100, Value = 0}},
@@ -301,7 +301,7 @@ namespace Entities.Instructions.ParameterHandlers
             // Standby potential defaults to 0 V within the symmetric limit of plus or minus
             // 20.92267. The same bound is used for E applied in the last set of this table.
             _subListParameterDictionary.Add(SubListType.SLT_standby, new Dictionary<int, GarteniaParameter>{
-                                {109, new GarteniaFloatParameter(){Name = "E standby", ParameterID = ParameterID.PID_PotentialAfterMeasement_Standby, HelpID = HelpID.HLPID_2430, IsActiveParameter = true, ShowInGrid = true, UnitText = "V", NumberFormat = "0.000#", LowerBound = -20.92267f, UpperBound = 20.92267f, Value = 0}}
+                                {109, new GarteniaFloatParameter(){Name = "E standby", ParameterID = ParameterID.PID_PotentialAfterMeasement_Standby, HelpID = HelpID.HLPID_2430, IsActiveParameter = true, ShowInGrid = true, UnitText = "V", NumberFormat = "0.000#", LowerBound = Constants.MIN_POTENTIAL, UpperBound = Constants.MAX_POTENTIAL, Value = 0}}
                             });
             // Switch frequency defaults to 0 Hz, which is its lower bound, within 0..2000000.
             _subListParameterDictionary.Add(SubListType.SLT_dualcr, new Dictionary<int, GarteniaParameter>{
@@ -352,7 +352,7 @@ namespace Entities.Instructions.ParameterHandlers
                             });
             // Repeat count is limited to 1..65535 and defaults to 1, the lowest value allowed.
             _subListParameterDictionary.Add(SubListType.SLT_sequencestart, new Dictionary<int, GarteniaParameter>{
-                                {427, new GarteniaIntParameter(){Name = "SeqRepeatCount", ParameterID = ParameterID.PID_MM_SequenceStart_SeqRepeatCount, IsActiveParameter = true, ShowInGrid = true, UnitText = "", LowerBound = 1, UpperBound = 65535, Value = 1}}
+                                {427, new GarteniaIntParameter(){Name = "SeqRepeatCount", ParameterID = ParameterID.PID_MM_SequenceStart_SeqRepeatCount, IsActiveParameter = true, ShowInGrid = true, UnitText = "", LowerBound = 1, UpperBound = Constants.MAX_VALUE_UINT16, Value = 1}}
                             });
             // Current EIS scan with the same frequency defaults as the potential scan: 1000 Hz to
             // 25 Hz with 8 points. The amplitude here is in A, limited to 0.0001..2.001 with
@@ -462,7 +462,7 @@ namespace Entities.Instructions.ParameterHandlers
                             });
             _subListParameterDictionary.Add(SubListType.SLT_mixmode, new Dictionary<int, GarteniaParameter>{
                                 {426, new GarteniaSubListParameter(GetSubList(SubListType.SLT_sequencestart).Values.ToList()){Name = "SequenceStart", ParameterID = ParameterID.PID_MM_SequenceStart, IsActiveParameter = true, ShowInGrid = true, UnitText = "", AccessMode = AccessMode.ADVANCED, Value = false}},
-                                {368, new GarteniaFloatParameter(){Name = "E applied", ParameterID = ParameterID.PID_MM_AppliedPotential, IsActiveParameter = true, ShowInGrid = true, UnitText = "V", NumberFormat = "0.000#", LowerBound = -20.92267f, UpperBound = 20.92267f, Value = 0}},
+                                {368, new GarteniaFloatParameter(){Name = "E applied", ParameterID = ParameterID.PID_MM_AppliedPotential, IsActiveParameter = true, ShowInGrid = true, UnitText = "V", NumberFormat = "0.000#", LowerBound = Constants.MIN_POTENTIAL, UpperBound = Constants.MAX_POTENTIAL, Value = 0}},
                                 {400, new GarteniaBoolParameter(){Name = "E vs Eprev", ParameterID = ParameterID.PID_MM_EvsEprev, IsActiveParameter = true, ShowInGrid = true, UnitText = "", AccessMode = AccessMode.BASIC, Value = false}},
                                 {369, new GarteniaFloatParameter(){Name = "I applied", ParameterID = ParameterID.PID_MM_AppliedCurrent, IsActiveParameter = true, ShowInGrid = true, UnitText = "A", NumberFormat = "0.000#", LowerBound = -5, UpperBound = 5, Value = 0}},
                                 {410, new GarteniaBoolParameter(){Name = "I vs Iprev", ParameterID = ParameterID.PID_MM_IvsIprev, IsActiveParameter = true, ShowInGrid = true, UnitText = "", AccessMode = AccessMode.BASIC, Value = false}},
