@@ -31,7 +31,6 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(_editValue, value)) return;
-                object old = _editValue;
                 _editValue = value;
                 OnEditValueChanged(EventArgs.Empty);
             }
