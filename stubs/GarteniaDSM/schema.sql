@@ -1,6 +1,6 @@
 -- Schema of the SQLite files the Gartenia data server (GarteniaDSM) writes and CycliLab reads.
--- Stand-in for the data server's own file layout, written from what 002_EntitiesMeasurementData
--- and 006_CyvaLix read. The data-server stand-in and the tests build their files from it.
+-- Stand-in for the data server's own file layout, written from what Entities.MeasurementData
+-- and CyvaLix read. The data-server stand-in and the tests build their files from it.
 -- Each file's tables follow a line "-- @file <name>"; a reader runs only that section on a new file.
 
 -- @file index

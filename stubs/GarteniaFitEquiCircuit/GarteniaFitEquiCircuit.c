@@ -1,7 +1,7 @@
 /*
  * Stand-in for GarteniaFitEquiCircuit.dll, the native equivalent-circuit fitting library that
- * 004_CycliLab calls through src/InterfaceDll/EquivalentCircuitDll.cs (stdcall, ANSI strings).
- * Written from those callers and from the tables 002_EntitiesMeasurementData reads back; built
+ * CycliLab calls through src/InterfaceDll/EquivalentCircuitDll.cs (stdcall, ANSI strings).
+ * Written from those callers and from the tables Entities.MeasurementData reads back; built
  * with gcc against Debian's libsqlite3 into libGarteniaFitEquiCircuit.so, which Mono finds
  * through the dllmap in CycliLab's App.config.
  *
