@@ -1,7 +1,7 @@
 /*
  * Tests of the library's property grid: VGridBuilder fills a grid with a Graph's editor rows
  * (GarteniaMultiEditorRow), the rows' in-place editors show the parameters' values, and a choice
- * made in an editor (an enum, a check box, a text choice) comes back to the parameter through the row's handler;
+ * made in an editor (an enum, a check box, a text choice, several enums) comes back to the parameter through the row's handler;
  * VsOpenCellPotentialParameter's on/off row shows its child rows only while switched on.
  */
 using System.Windows.Forms;
@@ -9,10 +9,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
 using Entities.Enums;
 using Entities.Instructions.Enums;
+using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.NewInstructions.Parameters;
 using Entities.NewInstructions.ParameterSets;
 using Entities.NewInstructions.ParameterSets.Analysis;
 using Entities.NewInstructions.Parameters.BoolParameters;
+using Entities.NewInstructions.Parameters.MultiOrdinalParameters;
 using Entities.NewInstructions.Parameters.OrdinalParameters;
 using Entities.NewInstructions.Parameters.OrdinalStringParameters;
 using Entities.UIBuilder.DevExpressGridControls;
@@ -47,16 +49,21 @@ namespace CycliLab.Tests
         {
             var flag = new GarteniaBoolParameter { Name = "Flag", Value = false };
             var choice = new GarteniaOrdinalStringParameter(["low", "high"]) { Name = "Choice" };
+            var columns = (GarteniaMultiOrdinalParameter)new Table().GetParameter(ParameterID.PID_A_TableData);
             using var grid = new VGridControl { Width = 400, Height = 300 };
             var flagRow = flag.GetComponent();
             var choiceRow = choice.GetComponent();
+            var columnsRow = columns.GetComponent();
             grid.Rows.Add(flagRow);
             grid.Rows.Add(choiceRow);
+            grid.Rows.Add(columnsRow);
 
             ((CheckEdit)grid.GetCellEditor(flagRow.ValueRow)).Checked = true;
             ((ComboBoxEdit)grid.GetCellEditor(choiceRow.ValueRow)).SelectedIndex = 1;
+            grid.GetCellEditor(columnsRow.ValueRow).EditValue = "Time, Potential";
             Assert.True((bool)flag.Value);
             Assert.Equal("high", choice.Value);
+            Assert.Equal([DataType.Time, DataType.Potential], columns.Value);
         }
 
         [Fact]

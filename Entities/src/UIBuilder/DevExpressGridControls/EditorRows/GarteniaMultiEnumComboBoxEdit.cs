@@ -5,7 +5,6 @@
  * parameter's whole list is replaced.
  */
 using System.ComponentModel;
-using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid.Rows;
@@ -69,7 +68,7 @@ public class GarteniaMultiEnumComboBoxEdit:GarteniaMultiEditorRow
         // Assign the RepositoryItemCheckedComboBoxEdit to your row
         ValueRow.RowEdit = repositoryItemCheckedComboBoxEdit1;
         // Link events value change
-        repositoryItemCheckedComboBoxEdit1.EditValueChanged += ValueChanged;
+        repositoryItemCheckedComboBoxEdit1.EditValueChanging += ValueChanged;
         
         InitializeComponent();
     }
@@ -80,10 +79,9 @@ public class GarteniaMultiEnumComboBoxEdit:GarteniaMultiEditorRow
     /// </summary>
     private void ValueChanged(object sender, EventArgs e)
     {
-        if (e is ChangingEventArgs || sender is BaseEdit)
+        if (e is ChangingEventArgs changingEventArgs)
         {
-            var newValue = e is ChangingEventArgs changingEventArgs ? changingEventArgs.NewValue : ((BaseEdit)sender).EditValue;
-            var text = newValue?.ToString() ?? "";
+            var text = changingEventArgs.NewValue?.ToString() ?? "";
             // The text is split on comma plus space; for example "A, B" gives "A" and "B".
             string[] densityValues = text.Split(", ");
             
