@@ -126,22 +126,7 @@ public static class DirectConnectStateExtensions
                 {
                     list.Add(DirectConnectState.DCS_BiStat4);
                     list.Add(DirectConnectState.DCS_BiStat2);
-
-                    //additional connectstates for pocketstat pro
-                    if (!list.Contains(DirectConnectState.DCS_Estat10kOhm))
-                    {
-                        list.Add(DirectConnectState.DCS_Estat10kOhm);
-                    }
-                    if (!list.Contains(DirectConnectState.DCS_Estat1MOhm))
-                    {
-                        list.Add(DirectConnectState.DCS_Estat1MOhm);
-                    }
-                    if (!list.Contains(DirectConnectState.DCS_Estat100Ohm))
-                    {
-                        list.Add(DirectConnectState.DCS_Estat100Ohm);
-                    }
                 }
-                //End of pocketstat pro additional connectstates
 
                 break;
 
