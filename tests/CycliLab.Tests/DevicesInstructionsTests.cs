@@ -3,6 +3,7 @@ using Entities.Devices.Enums.DeviceProperties;
 using Entities.Devices.Configuration;
 using Entities.Devices.HardwareProperties;
 using Entities.Devices.Info;
+using Entities.Devices.Settings;
 using Entities.Devices.Settings.PublicVariables;
 using Entities.Enums;
 using Entities.Instructions.Enums;
@@ -30,6 +31,16 @@ namespace CycliLab.Tests
             Assert.Equal(CurrentRange.CR_D_10A, xp10.HighestCurrentRange);
             Assert.Equal(AppliedCurrent.AC_POS_10A, xp10.CurrentAppliedMax);
             Assert.Equal(AppliedPotential.AP_NEG_10V, xp10.PotentialAppliedMin(false));
+        }
+
+        // CompactStat Plus type 1 gives the 20 V potential range; a range-changing booster comes first.
+        [Fact]
+        public void CompactStatPlusType1GivesThe20VRangeUnlessABoosterChangesIt()
+        {
+            var settings = new DeviceSettings(new DeviceSettingsPublicDataStruct()) { CompactStatPlusType1 = true };
+            Assert.Equal(PotentialRangeType.PRT_20V, settings.GetPotentialRangeType(DeviceType.CompactStat, PotentialRangeType.PRT_DEFAULT));
+            settings.BoosterTypeExternal = BoosterType.ibo_GarteniaBoost1001;
+            Assert.Equal(PotentialRangeType.PRT_100V, settings.GetPotentialRangeType(DeviceType.CompactStat, PotentialRangeType.PRT_DEFAULT));
         }
 
         [Fact]

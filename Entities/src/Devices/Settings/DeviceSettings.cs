@@ -1189,14 +1189,13 @@ namespace Entities.Devices.Settings
         public PotentialRangeType GetPotentialRangeType(DeviceType deviceType, PotentialRangeType devicePotentialRangeType)
         {
             PotentialRangeType result = devicePotentialRangeType;
-            // The CompactStat Plus type-1 override is applied only after a booster mapping; with
-            // no range-changing booster, the device range type is returned unchanged. With
-            // Boost1001 and type 1 both active, the 100 V result is replaced by PRT_20V.
+            // A range-changing booster comes first, as in the applied-potential limits; otherwise
+            // CompactStat Plus type 1 gives PRT_20V.
             if (BoosterModifies_PotentialRange)
             {
                 result = GetPotentialRangeType_Booster(devicePotentialRangeType);
-                if (CompactStatPlus1Activated(deviceType)) result = GetCompactStatPlusPotentialRangeType(deviceType, result);
             }
+            else if (CompactStatPlus1Activated(deviceType)) result = GetCompactStatPlusPotentialRangeType(deviceType, result);
             return result;
         }
 
