@@ -7,6 +7,7 @@ using Entities.Devices.Settings;
 using Entities.Devices.Settings.PublicVariables;
 using Entities.Enums;
 using Entities.Instructions.Enums;
+using Entities.Instructions.LevelObjects.LevelPayloads;
 using Entities.Instructions.ParameterHandlers;
 using Entities.Instructions.Procedures;
 using Entities.NewInstructions.ParameterSets;
@@ -116,6 +117,18 @@ namespace CycliLab.Tests
             Assert.Equal(MethodTechnique.MT_EA_SQUAREWAVE, loaded.MethodTechnique);
             Assert.Equal("run 7", loaded.GetParameter(ParameterID.PID_Title).Value);
             Assert.Equal(saved, loaded.GatherProperties());
+        }
+
+        // A method level passes on its method's parameter changes.
+        [Fact]
+        public void MethodLevelPassesOnItsMethodsParameterChanges()
+        {
+            var method = new ProcedureHandler().GetMethod(MethodType.MTP_TR, MethodTechnique.MT_TR_CHRONOAMP);
+            var changes = 0;
+            new MethodPayload(method).InstructionSetChanged += (s, e) => changes++;
+
+            method.GetParameter(ParameterID.PID_IntervalTime).Value = 0.5f;
+            Assert.NotEqual(0, changes);
         }
 
         // A mixed-mode level switched to I control carries the applied current instead of the

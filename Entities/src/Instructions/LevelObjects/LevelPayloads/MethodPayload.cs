@@ -1,5 +1,6 @@
 /*
- * Payload that exposes a method as its parameter set by returning it from an overridden getter.
+ * Payload that exposes a method as its parameter set by returning it from an overridden getter;
+ * the method's parameter changes are raised as this payload's InstructionSetChanged.
  * Its string form is the method's own, or the text Method when the method is null.
  */
 using Entities.Instructions.InstructionSets.Methods;
@@ -13,6 +14,8 @@ namespace Entities.Instructions.LevelObjects.LevelPayloads
         public MethodPayload(Method method)
         {
             _method = method;
+            // The base setter hooks the method's parameter changes to InstructionSetChanged.
+            base.InstructionSet = method;
         }
 
         public override IGarteniaParameterSet InstructionSet => _method;
