@@ -139,6 +139,9 @@ namespace CycliLab.Tests
             var procedure = new MixedModeProcedure(new ParameterHandler());
             Assert.NotNull(procedure.GetLevel(1).Payload.InstructionSet.GetParameter(ParameterID.PID_MM_AppliedPotential));
 
+            Assert.Null(procedure.ChangeProcedureContent("No Control", 1));
+            Assert.NotNull(procedure.GetLevel(1));
+
             var level = procedure.ChangeProcedureContent("I Control", 1);
 
             Assert.NotNull(level.Payload.InstructionSet.GetParameter(ParameterID.PID_MM_AppliedCurrent));

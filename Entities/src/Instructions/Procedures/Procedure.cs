@@ -71,11 +71,12 @@ namespace Entities.Instructions.Procedures
         {
             try
             {
-                // The old wrapper is removed first, so the Add below never hits a duplicate key.
-                procedureContents.Remove(level);
                 var levelWrapper = CreateLevelWrapper(level, CreatePayload(newPayloadType));
                 if (levelWrapper is not null)
                 {
+                    // The old wrapper is removed only once the new one exists, so a failed change
+                    // keeps the level.
+                    procedureContents.Remove(level);
                     procedureContents.Add(level, levelWrapper);
                     // Listeners receive the key of the level whose content was replaced.
                     OnProcedureLevelWrapperContentChanged(new ProcedureLevelContentChangedEventArgs(level));
@@ -96,10 +97,10 @@ namespace Entities.Instructions.Procedures
         {
             try
             {
-                procedureContents.Remove(level);
                 var levelWrapper = CreateLevelWrapper(level, newPayload);
                 if (levelWrapper is not null)
                 {
+                    procedureContents.Remove(level);
                     procedureContents.Add(level, levelWrapper);
                     OnProcedureLevelWrapperContentChanged(new ProcedureLevelContentChangedEventArgs(level));
                     return levelWrapper;
