@@ -7,6 +7,7 @@ using Entities.Devices.Settings;
 using Entities.Devices.Settings.PublicVariables;
 using Entities.Enums;
 using Entities.Instructions.Enums;
+using Entities.Instructions.InstructionSets.Methods.MethodData;
 using Entities.Instructions.LevelObjects.LevelPayloads;
 using Entities.Instructions.ParameterHandlers;
 using Entities.Instructions.Procedures;
@@ -129,6 +130,14 @@ namespace CycliLab.Tests
 
             method.GetParameter(ParameterID.PID_IntervalTime).Value = 0.5f;
             Assert.NotEqual(0, changes);
+        }
+
+        // Chrono-amperometry's analog input display gives the analog input chart.
+        [Fact]
+        public void AnalogInputDisplayGivesTheAnalogInputChart()
+        {
+            var method = new ProcedureHandler().GetMethod(MethodType.MTP_TR, MethodTechnique.MT_TR_CHRONOAMP);
+            Assert.Equal(DataType.AnalogInputVoltage, method.GetDataGraphObject(DataGraphDisplay.DGD_AnalogInput, DataGraphTransform.DGT_None).Y);
         }
 
         // A mixed-mode level switched to I control carries the applied current instead of the

@@ -38,12 +38,16 @@ public static class DataGraphOptionsSet_I_T
     }
 
     /// <summary>
-    /// The transform picks the object and biStat picks its _I2 variant. For example, DGT_IDensity
-    /// with biStat false returns GetDataGraphObject_IDensity_T, and every other transform returns
-    /// an I_T object.
+    /// DGD_AnalogInput returns the AnalogInput_T object. Otherwise the transform picks the object
+    /// and biStat picks its _I2 variant. For example, DGT_IDensity with biStat false returns
+    /// GetDataGraphObject_IDensity_T, and every other transform returns an I_T object.
     /// </summary>
     public static DataGraphObject GetDataGraphObject(DataGraphDisplay dataGraphDisplay, DataGraphTransform dataGraphTransform, bool biStat)
     {
+        if (dataGraphDisplay == DataGraphDisplay.DGD_AnalogInput)
+        {
+            return DataGraphObjectOptions.GetDataGraphObject_AnalogInput_T();
+        }
         switch (dataGraphTransform)
         {
             case DataGraphTransform.DGT_IDensity:
