@@ -1,6 +1,8 @@
 using Entities.Instructions.Enums;
 using Entities.Instructions.Enums.ParameterEnums;
 using Entities.Instructions.Procedures;
+using Entities.Instructions.ParameterHandlers;
+using Entities.NewInstructions.Parameters.DynamicParameters;
 using Entities.NewInstructions.Parameters.DynamicParameters.Batch;
 using Entities.NewInstructions.Parameters.Exceptions;
 using Entities.NewInstructions.Parameters.IntParameters;
@@ -69,6 +71,22 @@ namespace CycliLab.Tests
             var shorter = batch.GatherProperties();
             loaded.LoadProperties(shorter);
             Assert.Equal(shorter, loaded.GatherProperties());
+        }
+
+        // A copied levels or pretreatment parameter keeps its type, rows and values.
+        [Fact]
+        public void CopiedLevelsKeepTheirRowsAndValues()
+        {
+            foreach (var id in new[] { ParameterID.PID_CurrentLevels, ParameterID.PID_PotentialLevels, ParameterID.PID_PreTreatmentCurrent, ParameterID.PID_PreTreatmentPotential })
+            {
+                var levels = (GarteniaDynamicParameter)new ParameterHandler().GetParameter(id);
+                levels.Value = 2;
+                levels.Levels[2][0].Value = 0.5f;
+
+                var copy = (GarteniaDynamicParameter)levels.DeepCopy();
+                Assert.Equal(levels.GetType(), copy.GetType());
+                Assert.Equal(levels.GatherProperties(), copy.GatherProperties());
+            }
         }
 
         [Fact]

@@ -318,6 +318,19 @@ namespace Entities.NewInstructions.Parameters.DynamicParameters
                 FormType = FormType
             };
         }
+
+        /// <summary>
+        /// Gives copy, a new instance of a derived type, this instance's bounds, count and deep
+        /// copies of its rows, so a derived DeepCopy keeps its type and its own template.
+        /// </summary>
+        protected object CopyStateTo(GarteniaDynamicParameter copy)
+        {
+            copy.Levels = Levels.ToDictionary(level => level.Key, level => level.Value.Select(x => (GarteniaParameter)x.DeepCopy()).ToList());
+            copy._lowerBound = _lowerBound;
+            copy._upperBound = _upperBound;
+            copy._currentValue = _currentValue;
+            return copy;
+        }
         
         /// <summary>
         /// Stores the row count under this parameter's own key, then has each child write its

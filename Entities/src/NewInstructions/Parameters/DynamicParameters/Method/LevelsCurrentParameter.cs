@@ -166,12 +166,12 @@ namespace Entities.NewInstructions.Parameters.DynamicParameters.Method
         }
 
         /// <summary>
-        /// Builds a new instance through the constructor. Nothing from this instance, such as its
-        /// Value, its rows or its adjusted bounds, is passed to the copy.
+        /// Builds a new instance through the constructor and gives it this instance's Value, bounds
+        /// and rows.
         /// </summary>
         public override object DeepCopy()
         {
-            return new LevelsCurrentParameter();
+            return CopyStateTo(new LevelsCurrentParameter());
         }
     }
 }

@@ -123,12 +123,12 @@ namespace Entities.NewInstructions.Parameters.DynamicParameters.Method
         }
 
         /// <summary>
-        /// Returns a constructor-built instance, carrying none of this instance's rows, Value or
-        /// adjusted time bounds.
+        /// Returns a constructor-built instance carrying this instance's rows, with their adjusted
+        /// time bounds, and Value.
         /// </summary>
         public override object DeepCopy()
         {
-            return new LevelsPotentialParameter();
+            return CopyStateTo(new LevelsPotentialParameter());
         }
     }
 }

@@ -166,12 +166,12 @@ namespace Entities.NewInstructions.Parameters.DynamicParameters.Method
         }
 
         /// <summary>
-        /// Returns a constructor-built instance holding none of this instance's steps, Value or
-        /// range-based bounds.
+        /// Returns a constructor-built instance holding this instance's steps, with their
+        /// range-based bounds, and Value.
         /// </summary>
         public override object DeepCopy()
         {
-            return new PreTreatmentCurrentParameter();
+            return CopyStateTo(new PreTreatmentCurrentParameter());
         }
     }
 }

@@ -123,11 +123,11 @@ namespace Entities.NewInstructions.Parameters.DynamicParameters.Method
         }
 
         /// <summary>
-        /// Returns a constructor-built instance, carrying none of this instance's steps or Value.
+        /// Returns a constructor-built instance carrying this instance's steps and Value.
         /// </summary>
         public override object DeepCopy()
         {
-            return new PreTreatmentPotentialParameter();
+            return CopyStateTo(new PreTreatmentPotentialParameter());
         }
     }
 }
