@@ -141,13 +141,13 @@ namespace CyvaLix
         /// <summary>
         /// Each entry names its destination, the source columns in the order the Calculation
         /// indexes them, and the function. All four read Z1 then Z2. For Z1 = 3 and Z2 = 4 the sum
-        /// of squares is 25, so Y1 = 0.12, Y2 = 0.16 and ZAbs = 5. When both are 0, the Y1 and Y2
+        /// of squares is 25, so Y1 = 0.12, Y2 = -0.16 and ZAbs = 5. When both are 0, the Y1 and Y2
         /// divisions are 0/0, which is NaN in double arithmetic.
         /// </summary>
         public readonly static Dictionary<Database.Column, CalculationColumnInfo> CalculationColumnTable = new Dictionary<Database.Column, CalculationColumnInfo>
         {
            {Database.Column.Y1 ,new CalculationColumnInfo(){DesitnationColumn = Database.Column.Y1,SourceColums =new Database.Column[] {Database.Column.Z1,Database.Column.Z2},Calculation = (values => values[0]/(Math.Pow(values[0],2) + Math.Pow(values[1],2)))}},
-           {Database.Column.Y2,new CalculationColumnInfo(){DesitnationColumn = Database.Column.Y2,SourceColums =new Database.Column[] {Database.Column.Z1,Database.Column.Z2},Calculation = (values => values[1]/(Math.Pow(values[0],2) + Math.Pow(values[1],2)))} },
+           {Database.Column.Y2,new CalculationColumnInfo(){DesitnationColumn = Database.Column.Y2,SourceColums =new Database.Column[] {Database.Column.Z1,Database.Column.Z2},Calculation = (values => -values[1]/(Math.Pow(values[0],2) + Math.Pow(values[1],2)))} },
            {Database.Column.ZAbs,new CalculationColumnInfo(){DesitnationColumn = Database.Column.ZAbs,SourceColums =new Database.Column[] {Database.Column.Z1,Database.Column.Z2},Calculation = (values => Math.Sqrt(Math.Pow(values[0],2) + Math.Pow(values[1],2))) }},
            {Database.Column.Phase,new CalculationColumnInfo(){DesitnationColumn = Database.Column.Phase,SourceColums =new Database.Column[] {Database.Column.Z1,Database.Column.Z2},Calculation =(values =>
                                                                     { 

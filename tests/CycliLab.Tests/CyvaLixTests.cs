@@ -75,7 +75,7 @@ namespace CycliLab.Tests
             var export = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
 
             Assert.True(Database.ExportColumns(dbHash, 1, new[] { Database.Column.Frequency, Database.Column.Y2 }, export, false, ";", 1));
-            Assert.Equal(new[] { "1.0E+003;-9.9E-003", "3.0E+001;-1.9E-002", "1.0E+000;-2.8E-003", "" }, File.ReadAllLines(export));
+            Assert.Equal(new[] { "1.0E+003;9.9E-003", "3.0E+001;1.9E-002", "1.0E+000;2.8E-003", "" }, File.ReadAllLines(export));
             Database.CloseDBHash(dbHash);
         }
 
