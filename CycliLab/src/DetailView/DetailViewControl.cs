@@ -1,8 +1,8 @@
 /*
  * Shows one measurement's current and potential against time in two stacked graphs. The
  * constructor links the time axes, fixes the layout and starts a background loop. Every two
- * seconds that loop reads the measurement's graph data, redraws both plots, sets the time label
- * and auto-scales on the UI thread. A left-button release stores both plots' axis limits, and the
+ * seconds that loop reads the measurement's graph data, then on the UI thread redraws both plots,
+ * sets the time label and auto-scales. A left-button release stores both plots' axis limits, and the
  * loop compares against them to decide whether to auto-scale. UpdateMeasurement restarts the loop
  * only for a new start time, and StopUpdates cancels the token the loop holds.
  */
@@ -161,9 +161,6 @@ internal partial class DetailViewControl : UserControl
         // after its measurement ends.
         while (!cancellationToken.IsCancellationRequested)
         {
-            // Each pass clears and redraws the full series rather than appending new points.
-            CurrentFormsPlot.Plot.Clear();
-            PotentialFormsPlot.Plot.Clear();
             var graphData = measurement.GetGraphData();
             // Both plots use the same time array as x values, so their points line up on the
             // linked axis.
@@ -171,10 +168,17 @@ internal partial class DetailViewControl : UserControl
             var dataCurrentOne = graphData.Item2.ToArray();
             var dataPotentialOne = graphData.Item3.ToArray();
 
-            CurrentFormsPlot.PlotSignalXY(timeSpanArray, dataCurrentOne, string.Empty, false);
-            PotentialFormsPlot.PlotSignalXY(timeSpanArray, dataPotentialOne, string.Empty, false);
+            // Each pass clears and redraws the full series rather than appending new points, on
+            // the UI thread, so a render never sees a half-built plot.
+            CurrentFormsPlot.Invoke(new Action(() =>
+            {
+                CurrentFormsPlot.Plot.Clear();
+                PotentialFormsPlot.Plot.Clear();
+                CurrentFormsPlot.PlotSignalXY(timeSpanArray, dataCurrentOne, string.Empty, false);
+                PotentialFormsPlot.PlotSignalXY(timeSpanArray, dataPotentialOne, string.Empty, false);
 
-            SetAxisLabels();
+                SetAxisLabels();
+            }));
 
             // AutoScale runs through Invoke, which blocks this loop until the UI thread has
             // finished.
