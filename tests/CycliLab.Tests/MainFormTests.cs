@@ -80,7 +80,8 @@ namespace CycliLab.Tests
             string csv = Path.Combine(dir, "points.csv");
             File.WriteAllLines(csv, new[] { "t,I,E" }.Concat(Enumerable.Range(0, 20).Select(i => $"{i},0.01,{3 + i / 100.0}")));
             string discharge = Path.Combine(dir, "discharge.csv");
-            // Its run ends 17.5 s on, after the 2.5 s check below even when the row turns "Discharging" 15 s late.
+            // Its run ends 17.5 s on, after the 2.5 s check below even when the row turns "Discharging" 15 s late;
+            // so the wait for its end allows the whole run and more.
             File.WriteAllLines(discharge, Enumerable.Range(0, 36).Select(i => $"{i},-0.01,{3 - i / 100.0}"));
             using Process dataServer = MeasurementFiles.StartDataServer(dir);
             try
@@ -109,7 +110,7 @@ namespace CycliLab.Tests
                 dataServer.StandardInput.WriteLine($"measure A-1 {discharge} 0.5");
                 Assert.True(PumpUntil(() => Status() == "A-1 Discharging"));
                 Assert.False(PumpUntil(() => Status() != "A-1 Discharging", 2500));
-                Assert.True(PumpUntil(() => Status() == "A-1 NotMeasuring"));
+                Assert.True(PumpUntil(() => Status() == "A-1 NotMeasuring", 30000));
             }
             finally
             {
